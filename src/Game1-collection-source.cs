@@ -1,0 +1,670 @@
+namespace Combat_tanks
+{
+	/// <summary>
+	/// This is the main type for your game
+	/// </summary>
+	
+	public partial class Game1 : Microsoft.Xna.Framework.Game
+	{
+		/// <summary>
+		/// Runs once per frame. Counters fall by one every call, and the code that sets them to a
+		/// value turns that value into a frame count.
+		/// </summary>
+		void Logicgame()
+		{
+			controlvibration--;
+			// Motors run only while controlvibration is at least 10 and the state is LEVEL00 to
+			// LEVEL07. In any other state they are forced off every frame.
+			if (controlvibration < 10 || currentGameState != GameState.LEVEL00 && currentGameState != GameState.LEVEL01 && currentGameState != GameState.LEVEL02 && currentGameState != GameState.LEVEL03 && currentGameState != GameState.LEVEL04 && currentGameState != GameState.LEVEL05 && currentGameState != GameState.LEVEL06 && currentGameState != GameState.LEVEL07)
+				Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
+			else Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0.6f, 0.6f);
+
+			mAlphaValue10--;
+			mAlphaValue -= 2;
+			controlfire--;
+			controlfire1--;
+			controlmetralla--;
+			controldead--;
+			// controlfire is lowered every frame but never drops below 100. During play it stays
+			// at 100 until something raises it, such as the 150 set in menu states below.
+			if (controlfire <= 100) controlfire = 100;
+			
+
+				// Engine loops play only when the camera sound flag is 200, controlpausagame is
+				// 100 and a level from LEVEL00 to LEVEL08 is active.
+				if (camera.controlsound == 200 && controlpausagame == 100 && (currentGameState == GameState.LEVEL00 || currentGameState == GameState.LEVEL01 || currentGameState == GameState.LEVEL02 || currentGameState == GameState.LEVEL03 || currentGameState == GameState.LEVEL04 || currentGameState == GameState.LEVEL05 || currentGameState == GameState.LEVEL06 || currentGameState == GameState.LEVEL07 || currentGameState == GameState.LEVEL08))
+					tankreadinstance.Play();
+				// The stop check runs after the play check, so a pause or the statistics screen
+				// silences the loop in the same frame.
+				if (camera.controlsound == 100 || controlpause9 == 200 || currentGameState == GameState.ESTADISTICAS)
+					tankreadinstance.Stop();
+
+				if (camera.controlsound1 == 200 && controlpausagame == 100 && (currentGameState == GameState.LEVEL00 || currentGameState == GameState.LEVEL01 || currentGameState == GameState.LEVEL02 || currentGameState == GameState.LEVEL03 || currentGameState == GameState.LEVEL04 || currentGameState == GameState.LEVEL05 || currentGameState == GameState.LEVEL06 || currentGameState == GameState.LEVEL07 || currentGameState == GameState.LEVEL08))
+					tankreadinstance1.Play();
+				if (camera.controlsound1 == 100 || controlpause9 == 200 || currentGameState == GameState.ESTADISTICAS)
+					tankreadinstance1.Stop();
+
+
+			// The visual aid fades in only on LEVEL00, and only when the camera is within
+			// missilePower2 of ayudavisual.
+			if (currentGameState == GameState.LEVEL00 && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, ayudavisual) <= missilePower2)
+				mAlphaValue10 = 255;
+
+				if (armadura < 0)
+				armadura = 0;
+
+			// Each burning wreck within 350 units takes one health per frame, and overlapping
+			// wrecks add up. Standing near two wrecks costs 2 per frame, so 300 health lasts about
+			// 150 frames.
+			if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage) < 350)
+			{
+				health--;
+				mAlphaValue = 255;
+			}
+			if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage1) < 350)
+			{
+				health--;
+				mAlphaValue = 255;
+			}
+
+			if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage2) < 350)
+			{
+				health--;
+				mAlphaValue = 255;
+			}
+
+
+			if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage3) < 350)
+			{
+				health--;
+				mAlphaValue = 255;
+			}
+
+			// Menu and transition states hold controlfire at 150. This keeps it above the 140
+			// limit that UpdateMissiles checks before adding extra fire on a kill.
+			if (currentGameState == GameState.LOBBY || currentGameState == GameState.OPCION1 || currentGameState == GameState.OPCION2 || currentGameState == GameState.LEVEL_CHANGE || currentGameState == GameState.ESTADISTICAS)
+				controlfire = 150;
+
+
+			if (score > highScore) highScore = score;
+
+			// TimeSpan.Seconds is only the seconds part of the time, not the total time. The test
+			// therefore matches whenever that part reads 7. Resetting to zero starts the count
+			// again.
+			if (controlmetralla1.Seconds == 7)
+			{ controlmetralla = 150; controlmetralla1 = new System.TimeSpan(0, 0, 0); }
+
+
+			// Death needs health strictly below zero, so a player at 0 health is still alive. Only
+			// LEVEL00 to LEVEL06 are checked here.
+			if (health < 0 && lives > 0 && (currentGameState == GameState.LEVEL00 || currentGameState == GameState.LEVEL01 || currentGameState == GameState.LEVEL02 || currentGameState == GameState.LEVEL03 || currentGameState == GameState.LEVEL04 || currentGameState == GameState.LEVEL05 || currentGameState == GameState.LEVEL06))
+			{
+				 // Health is refilled before the state changes to DEAD1. Otherwise the game-over
+				 // check below would also see negative health in the same frame.
+				 health = 300;
+                controlvibration = 0;
+				Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
+               camera.Position = new Microsoft.Xna.Framework.Vector3(0.0f, 110.0f, 0.0f);
+                currentGameState = GameState.DEAD1;
+				videodeadplayer.Play(Videodead);
+				// When lives falls to 0 here, the game-over block does not run this frame, because
+				// health was already reset. Game over comes with the next death.
+				lives--;
+				// All four enemy position controls are set back to 100 so the enemies start from a
+				// known point after a respawn.
+				Controlposicionenemigo = 100;
+				Controlposicionenemigo1 = 100;
+				Controlposicionenemigo2 = 100;
+				Controlposicionenemigo3 = 100;
+				mAlphaValue34 = 0;
+				mAlphaValue = 0;
+
+            }
+			if (health < 0 && lives <= 0 && (currentGameState == GameState.LEVEL00 || currentGameState == GameState.LEVEL01 || currentGameState == GameState.LEVEL02 || currentGameState == GameState.LEVEL03 || currentGameState == GameState.LEVEL04 || currentGameState == GameState.LEVEL05 || currentGameState == GameState.LEVEL06))
+			{
+				controlmusica = 300;
+                controlvibration = 0;
+				Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
+				// Music and level resources are chosen by the current level state. They must be
+				// stopped and disposed before the state switches to DEAD below.
+				if (currentGameState == GameState.LEVEL00)
+                    nivel00soundinstance.Stop();
+				if (currentGameState == GameState.LEVEL01)
+                    nivel01soundinstance.Stop();
+				if (currentGameState == GameState.LEVEL02)
+                    nivel02soundinstance.Stop();
+				if (currentGameState == GameState.LEVEL03)
+                    nivel03soundinstance.Stop();
+				if (currentGameState == GameState.LEVEL04)
+                    nivel07soundinstance.Stop();
+				if (currentGameState == GameState.LEVEL05)
+                    nivel04soundinstance.Stop();
+				if (currentGameState == GameState.LEVEL06)
+                    nivel05soundinstance.Stop();
+				if (currentGameState == GameState.LEVEL07)
+                    nivel07soundinstance.Stop();
+
+				if (currentGameState == GameState.LEVEL08)
+                    nivel08soundinstance.Stop();
+				if (currentGameState == GameState.LEVEL00)
+                    level00.Dispose();
+				if (currentGameState == GameState.LEVEL01)
+                    level01.Dispose();
+				if (currentGameState == GameState.LEVEL02)
+                    level02.Dispose();
+				if (currentGameState == GameState.LEVEL03)
+                    level03.Dispose();
+				if (currentGameState == GameState.LEVEL04)
+                    level04.Dispose();
+				if (currentGameState == GameState.LEVEL05)
+                    level05.Dispose();
+				if (currentGameState == GameState.LEVEL06)
+                    level06.Dispose();
+				// The camera is moved far below the map at -5000 so nothing in the level is seen
+				// during the game-over screen.
+				currentGameState = GameState.DEAD;
+				camera.Position = new Microsoft.Xna.Framework.Vector3(0.0f, -5000.0f, 0.0f);
+				// controldead counts down from 900 frames, because it is lowered once per frame at
+				// the top of this method.
+				controldead = 900;
+				health = 300;
+				mAlphaValue15 = 255;
+				mAlphaValue16 = 180;
+				mAlphaValue17 = 180;
+				mAlphaValue18 = 180;
+				mAlphaValue19 = 255;
+				mAlphaValue20 = 180;
+				mAlphaValue21 = 180;
+				health = 300;
+				mAlphaValue34 = 0;
+                mAlphaValue = 0;
+
+            }
+
+
+
+			// All four wreck points emit fire while controlfire1 has not gone negative. A kill
+			// sets controlfire1 to 100, so the flames last about 100 frames after the latest kill.
+			if (firecontrol == true && controlfire1 >= 0)
+			{
+
+				// Flames are placed at the wreck's X and Z but at height missilePower2, not at the
+				// wreck's stored Y.
+				fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage.X, missilePower2, tankpositiondamage.Z), Microsoft.Xna.Framework.Vector3.Zero);
+				fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Microsoft.Xna.Framework.Vector3.Zero);
+				fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Microsoft.Xna.Framework.Vector3.Zero);
+				fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Microsoft.Xna.Framework.Vector3.Zero);
+			}
+
+
+			if (controlfire1 < 0)
+				firecontrol = false;
+		}
+		/// <summary>
+		/// Fires the first inactive missile in the pool. If every missile is active, nothing
+		/// happens: no sound plays and bullets does not change.
+		/// </summary>
+		void  FireMissile()
+		 {
+			GameObject object1;
+			foreach (GameObject object1_loopVariable in missiles)
+			{
+				object1 = object1_loopVariable;
+				if (!object1.alive)
+				{
+					object1.velocity = GetMissileMuzzleVelocity();
+					// The spawn point is moved along world -Z by shipMinVelocity1, whatever way
+					// the camera is facing.
+					object1.position = new Microsoft.Xna.Framework.Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - shipMinVelocity1);
+					// Degrees are converted to radians, for example 90 becomes about 1.5708. These
+					// are stored as yaw and pitch for drawing.
+					object1.rotation = new Microsoft.Xna.Framework.Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+					object1.alive = true;
+                    soundefectoinstancia1.Play();
+					bullets--;
+                 
+					break;
+				}
+			}
+		}
+
+		/// <summary>
+		/// This is the machine-gun version of FireMissile. It uses the enemymetrallatank pool and
+		/// the missilePower2 speed.
+		/// </summary>
+		void FireMissile1()
+		{
+			GameObject object1;
+			foreach (GameObject object1_loopVariable in enemymetrallatank)
+			{
+				object1 = object1_loopVariable;
+				if (!object1.alive)
+				{
+					object1.velocity = GetMissileMuzzleVelocity1();
+					object1.position = new Microsoft.Xna.Framework.Vector3(camera.Position.X, camera.Position.Y, camera.Position.Z - shipMinVelocity1);
+					object1.rotation = new Microsoft.Xna.Framework.Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+					object1.alive = true;
+					metralletainstance5.Play();
+					bullets--;
+
+					break;
+				}
+			}
+		}
+		/// <summary>
+		/// Aims from enemy tank 0 toward the camera. Atan2(dx, dz) gives the yaw that turns
+		/// Backward (+Z) toward the camera. With dx 0 and dz 100 the yaw is 0 and the shot travels
+		/// along +Z. The result has length missilePower1.
+		/// </summary>
+		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityA()
+		{
+			angulodisparo1 = (float)System.Math.Atan2((double)(camera.Position.X-tankposition.X), (double)(camera.Position.Z - tankposition.Z));
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo1, 0.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower1;
+		}
+
+		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityB()
+		{
+			angulodisparo2 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition1.X), (double)(camera.Position.Z - tankposition1.Z));
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo2, 0.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower1;
+		}
+
+		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityC()
+		{
+			angulodisparo3 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition2.X), (double)(camera.Position.Z - tankposition2.Z));
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo3, 0.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower1;
+		}
+
+		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityD()
+		{
+			angulodisparo4 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition3.X), (double)(camera.Position.Z - tankposition3.Z));
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo4, 0.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower1;
+		}
+
+		/// <summary>
+		/// Same aim as the A variant, but with speed missilePower2. The E to H variants match A to
+		/// D in the same tank order.
+		/// </summary>
+		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityE()
+		{
+			angulodisparo1 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition.X), (double)(camera.Position.Z - tankposition.Z));
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo1, 0.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower2;
+		}
+
+		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityF()
+		{
+			angulodisparo2 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition1.X), (double)(camera.Position.Z - tankposition1.Z));
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo2, 0.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower2;
+		}
+
+		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityG()
+		{
+			angulodisparo3 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition2.X), (double)(camera.Position.Z - tankposition2.Z));
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo3, 0.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower2;
+		}
+
+		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityH()
+		{
+			angulodisparo4 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition3.X), (double)(camera.Position.Z - tankposition3.Z));
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo4, 0.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower2;
+		}
+
+
+		/// <summary>
+		/// Forward is -Z, so a heading and pitch of 0 fire straight down -Z. The speed is
+		/// missilePower.
+		/// </summary>
+		private Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocity()
+		{
+
+			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Forward, matrix)) * missilePower;
+
+		}
+
+        private Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocity1()
+        {
+            Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+            return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Forward, matrix)) * missilePower2;
+
+        }
+        /// <summary>
+        /// Each pass of the loop overwrites the angles, so only the last ship in enemyShips decides
+        /// the aim. If the list is empty, the angles from the previous call are used.
+        /// </summary>
+        private Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocity2()
+		{
+
+			GameObject enemy1;
+			Microsoft.Xna.Framework.Matrix matrix1;
+			foreach (GameObject enemy1_loopVariable in enemyShips)
+			{
+				enemy1 = enemy1_loopVariable;
+				angulodisparo5 = (float)System.Math.Atan2((double)(camera.Position.X - enemy1.position.X), (double)(camera.Position.Z - enemy1.position.Z));
+				angulodisparoa = (float)System.Math.Atan2((double)(camera.Position.Y - enemy1.position.Y), (double)(camera.Position.Z - enemy1.position.Z));
+			}
+			// The pitch angle is negated so that a camera above the enemy tilts the +Z shot
+			// upward.
+			matrix1 = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo5, -angulodisparoa, 0.0f);
+			// Each shot gets a random speed, spread evenly between powerdisparomissilesmin and
+			// powerdisparomissilesmax.
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix1)) * Microsoft.Xna.Framework.MathHelper.Lerp(powerdisparomissilesmin, powerdisparomissilesmax, (float)r.NextDouble());
+		}
+
+		private Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocity3()
+		{
+
+			GameObject enemy1;
+			Microsoft.Xna.Framework.Matrix matrix1;
+			foreach (GameObject enemy1_loopVariable in enemyShips1)
+			{
+				enemy1 = enemy1_loopVariable;
+
+				//Calculation of the rotation angles from target
+
+				angulodisparo6 = (float) System.Math.Atan2((double)(camera.Position.X - enemy1.position.X), (double)(camera.Position.Z - enemy1.position.Z));
+				angulodisparob = (float) System.Math.Atan2((double)(camera.Position.Y - enemy1.position.Y), (double)(camera.Position.Z - enemy1.position.Z));
+
+			}
+
+			
+			matrix1 = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo6, -angulodisparob, 0.0f);
+
+
+			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix1)) * Microsoft.Xna.Framework.MathHelper.Lerp(powerdisparomissilesmin, powerdisparomissilesmax, (float)r.NextDouble());
+		}
+		
+		
+		/// <summary>
+		/// The cast fails if a mesh uses any effect other than BasicEffect.
+		/// </summary>
+		void DrawGameObject(GameObject gameobject)
+		{
+			 Microsoft.Xna.Framework.Graphics.ModelMesh modelmesh;
+			foreach (Microsoft.Xna.Framework.Graphics.ModelMesh modelmesh_loopVariable in gameobject.model.Meshes)
+			{
+				modelmesh = modelmesh_loopVariable;
+				 Microsoft.Xna.Framework.Graphics.BasicEffect effect;
+				foreach (Microsoft.Xna.Framework.Graphics.BasicEffect effect_loopVariable in modelmesh.Effects)
+				{
+					effect = ( Microsoft.Xna.Framework.Graphics.BasicEffect)effect_loopVariable;
+					effect.EnableDefaultLighting();
+					effect.PreferPerPixelLighting = true;
+					// XNA multiplies row vectors, so rotation is applied first, then scale, then
+					// translation. Changing the order would move the rotation pivot away from the
+					// model origin.
+					effect.World = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(gameobject.rotation.X, gameobject.rotation.Y, gameobject.rotation.Z) * Microsoft.Xna.Framework.Matrix.CreateScale(gameobject.scale) * Microsoft.Xna.Framework.Matrix.CreateTranslation(gameobject.position);
+					effect.Projection = camera.ProjectionMatrix;
+					effect.View = camera.ViewMatrix;
+				}
+				modelmesh.Draw();
+			}
+		}
+
+
+		void DrawGameObject1(GameObject gameobject)
+		{
+			 Microsoft.Xna.Framework.Graphics.ModelMesh modelmesh;
+			foreach (Microsoft.Xna.Framework.Graphics.ModelMesh modelmesh_loopVariable in gameobject.model.Meshes)
+			{
+				modelmesh = modelmesh_loopVariable;
+				 Microsoft.Xna.Framework.Graphics.BasicEffect effect;
+				foreach (Microsoft.Xna.Framework.Graphics.BasicEffect effect_loopVariable in modelmesh.Effects)
+				{
+					effect = ( Microsoft.Xna.Framework.Graphics.BasicEffect)effect_loopVariable;
+					effect.EnableDefaultLighting();
+					effect.PreferPerPixelLighting = true;
+					effect.World = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(gameobject.rotation.X, gameobject.rotation.Y, gameobject.rotation.Z) * Microsoft.Xna.Framework.Matrix.CreateScale(gameobject.scale) * Microsoft.Xna.Framework.Matrix.CreateTranslation(gameobject.position);
+					effect.Projection = camera.ProjectionMatrix;
+					effect.View = camera.ViewMatrix;
+				}
+				modelmesh.Draw();
+			}
+		}
+		/// <summary>
+		/// Moves the player's missiles by one velocity step per frame and tests them against the
+		/// four enemy tanks. Then it moves the machine-gun rounds.
+		/// </summary>
+		void  UpdateMissiles()
+		{
+			 GameObject object1;
+			foreach (GameObject object1_loopVariable in missiles)
+			{
+				object1 = object1_loopVariable;
+				if (object1.alive == true)
+				{
+					object1.position = object1.position + object1.velocity ;
+					// Missiles more than 15000 units from the camera are freed for reuse.
+					if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, object1.position) > 15000)
+					{
+						
+						object1.alive = false;
+                     
+                    }
+					// No smoke trail is drawn within 200 units, so the trail does not cover the
+					// camera.
+					if ((int)Microsoft.Xna.Framework.Vector3.Distance(camera.Position, (Microsoft.Xna.Framework.Vector3)(object1.position)) >= 200)
+					{
+						firemissileparticles.AddParticle(object1.position, Microsoft.Xna.Framework.Vector3.Zero);
+					}
+					// A hit is any missile within 600 units of the tank. Starting from 100 energy,
+					// a tank dies after 5 hits on Easy, 7 on Normal (15 per hit) and 10 on Hard.
+					if (Microsoft.Xna.Framework.Vector3.Distance(object1.position, tankposition) < 600)
+					{
+
+						
+                        choquetanqueenemigoinstancia.Play();
+
+						if (currentdificultadjuego== Dificultadjuego.Easy)
+							Controlenergiaenemigo -= 20;
+						else
+							if (currentdificultadjuego == Dificultadjuego.Normal)
+							Controlenergiaenemigo -= 15;
+						else 	if (currentdificultadjuego == Dificultadjuego.Hard)
+							Controlenergiaenemigo -= 10;
+
+						controlai = 100;
+						// Each hit switches controltanqueai between 100 and 200.
+						if (controltanqueai == 100)
+							controltanqueai = 200;
+						else
+							controltanqueai = 100;
+						// After a hit the missile is marked dead, but the later tank checks in
+						// this pass still run on its current position.
+						object1.alive = false;
+					}
+					// The kill check runs for every active missile, whether or not that missile
+					// hit this tank. Energy is reset to 100 straight away, so a kill is counted
+					// only once.
+					if (Controlenergiaenemigo <= 0)
+					{
+						
+                        soundexplosioninstance.Play();
+                        score = score + 350;
+                        // The wreck point keeps the tank's X and Z, with height missilePower. The
+                        // health drain in Logicgame measures distance to this point.
+                        tankpositiondamage = new Microsoft.Xna.Framework.Vector3(tankposition.X, missilePower, tankposition.Z);
+                        barra1.Valor = barra1.Valor - 80;
+                        // Together with the add below, a kill raises the position control by 200
+                        // in total.
+                        Controlposicionenemigo = Controlposicionenemigo + 100;
+						firecontrol = true;
+						Controlenergiaenemigo = 100;
+						controlexplosion = 40;
+						Controlposicionenemigo = Controlposicionenemigo + 100;
+					
+                        controlpostank1 = 50;
+						
+						object1.alive = false;
+                        // This restarts about 100 frames of wreck fire in Logicgame.
+                        controlfire1 = 100;
+
+                    }
+
+					if (Microsoft.Xna.Framework.Vector3.Distance(object1.position, tankposition1) < 600)
+					{
+
+                        choquetanqueenemigoinstancia.Play();
+						
+						if (currentdificultadjuego == Dificultadjuego.Easy)
+							Controlenergiaenemigo1 -= 20;
+						else
+							if (currentdificultadjuego == Dificultadjuego.Normal)
+							Controlenergiaenemigo1 -= 15;
+						else if (currentdificultadjuego == Dificultadjuego.Hard)
+							Controlenergiaenemigo1 -= 10;
+						
+			
+					
+						controlai = 100;
+						if (controltanqueai == 100)
+							controltanqueai = 200;
+						else
+							controltanqueai = 100;
+						object1.alive = false;
+					}
+					if (Controlenergiaenemigo1 <= 0)
+					{
+                        soundexplosioninstance.Play();
+                        score = score + 350;
+						barra1.Valor = barra1.Valor - 80;
+                        
+						tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(tankposition1.X, missilePower, tankposition1.Z);
+						firecontrol = true;
+						Controlposicionenemigo1 = Controlposicionenemigo1 + 100;
+						Controlenergiaenemigo1 = 100;
+
+						// On LEVEL05 and LEVEL07 the explosion counter starts at 0 instead of 30.
+						if (currentGameState == GameState.LEVEL05 || currentGameState == GameState.LEVEL07)
+							controlexplosion1 = 0;
+						else
+							controlexplosion1 = 30;
+
+						controlpostank2 = 50;
+						Controlposicionenemigo1 = Controlposicionenemigo1 + 100;
+
+                        // Extra fire is added only while controlfire is at or below 140. That is
+                        // the case during play, and not in menu states, where it is held at 150.
+                        if (controlfire <= 140)
+							fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Microsoft.Xna.Framework.Vector3.Zero);
+						object1.alive = false;
+                        controlfire1 = 100;
+                    }
+
+					if (Microsoft.Xna.Framework.Vector3.Distance(object1.position, tankposition2) < 600)
+					{
+                        choquetanqueenemigoinstancia.Play();
+
+                        if (currentdificultadjuego == Dificultadjuego.Easy)
+							Controlenergiaenemigo2 -= 20;
+						else
+							if (currentdificultadjuego == Dificultadjuego.Normal)
+							Controlenergiaenemigo2 -= 15;
+						else 	if (currentdificultadjuego == Dificultadjuego.Hard)
+							Controlenergiaenemigo2 -= 10;
+						
+						controlai = 100;
+						if (controltanqueai == 100)
+							controltanqueai = 200;
+						else
+							controltanqueai = 100;
+						object1.alive = false;
+					}
+					if (Controlenergiaenemigo2 <= 0)
+					{
+                        soundexplosioninstance.Play();
+                        score = score + 350;
+
+                        tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(tankposition2.X, missilePower, tankposition2.Z);
+                        barra1.Valor = barra1.Valor - 80;
+                        Controlposicionenemigo2 = Controlposicionenemigo2 + 100;
+						Controlenergiaenemigo2 = 100;
+
+						if (currentGameState == GameState.LEVEL05 || currentGameState == GameState.LEVEL07)
+							controlexplosion2 = 0;
+						else
+							controlexplosion2 = 30;
+						
+						controlpostank3 = 50;
+						firecontrol = true;
+						Controlposicionenemigo2 = Controlposicionenemigo2 + 100;
+
+                        if (controlfire <= 140)
+							fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Microsoft.Xna.Framework.Vector3.Zero);
+						object1.alive = false;
+                        controlfire1 = 100;
+                    }
+
+					if (Microsoft.Xna.Framework.Vector3.Distance(object1.position, tankposition3) < 600)
+					{
+
+                        choquetanqueenemigoinstancia.Play();
+						if (currentdificultadjuego == Dificultadjuego.Easy)
+							Controlenergiaenemigo3 -= 20;
+						else
+							if (currentdificultadjuego == Dificultadjuego.Normal)
+							Controlenergiaenemigo3 -= 15;
+						else 
+							if (currentdificultadjuego == Dificultadjuego.Hard)
+							Controlenergiaenemigo3 -= 10;
+					
+						controlai = 100;
+						if (controltanqueai == 100)
+							controltanqueai = 200;
+						else
+							controltanqueai = 100;
+						object1.alive = false;
+					}
+					if (Controlenergiaenemigo3 <= 0)
+					{
+                        soundexplosioninstance.Play();
+                        score = score + 350;
+                        
+						tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(tankposition3.X, missilePower, tankposition3.Z);
+						barra1.Valor = barra1.Valor - 80;
+						Controlposicionenemigo3 = Controlposicionenemigo3 + 100;
+						Controlenergiaenemigo3 = 100;
+						firecontrol = true;
+
+						if (currentGameState == GameState.LEVEL05 || currentGameState == GameState.LEVEL07)
+							controlexplosion3 = 0;
+						else
+							controlexplosion3 = 30;
+						
+						controlpostank4 = 50;
+						Controlposicionenemigo3 = Controlposicionenemigo3 + 100;
+
+                        if (controlfire <= 140)
+							fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Microsoft.Xna.Framework.Vector3.Zero);
+						object1.alive = false;
+                        controlfire1 = 100;
+                    }
+
+				}
+			}
+
+			// Machine-gun rounds are freed past 15000 units. Otherwise TestCollision1 handles
+			// their hits.
+			foreach (GameObject object2 in enemymetrallatank)
+			{
+				if (object2.alive == true)
+				{
+					object2.position = object2.position + object2.velocity ;
+					if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, object2.position) > 15000)
+					{
+						object2.alive = false;
+					}
+					else TestCollision1(object2);
+				}
+
+			}
+		}
+	}
+}
