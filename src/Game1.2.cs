@@ -563,31 +563,6 @@ namespace Combat_tanks
          int mAlphaValue14 = 0;
 
 
-        /// <summary>
-        /// Enum members number from 0 in order of declaration, so START is 0 and PALABRA is 16. If
-        /// these values are ever stored or compared as integers, add new states at the end so the
-        /// existing numbers stay the same.
-        /// </summary>
-        enum GameState
-            {
-                START,
-                PLAYING,
-                GOAL,
-                LOADING,
-                RESUMING,
-                LOAD,
-                RESTART,
-                SAVE,
-                CHARGING,
-                PAUSED,
-                CONTROLS,
-                COMBAT,
-                SALIR,
-                CREDITOS,
-                FISICA,
-                OBMEFEN,
-                PALABRA
-            };
 
         /// <summary>
         ///  Cd-Estado del juego
@@ -595,46 +570,14 @@ namespace Combat_tanks
         GameState currentGameState = GameState.START;
 
         /// <summary>
-        /// Six level values numbered 0 to 5. Cero is 0, and the game starts there.
-        /// </summary>
-        enum controlniveles
-            {
-                Cero,
-                Uno,
-                Dos,
-                Tres,
-                Cuatro,
-                Cinco
-            };
-        /// <summary>
         /// Control de niveles
         /// </summary>
         controlniveles currentcontrolniveles = controlniveles.Cero;
 
         /// <summary>
-        /// Easy is 0, Medium is 1, Hard is 2. Reordering these members changes any value kept as an
-        /// int.
-        /// </summary>
-        enum Dificultadjuego
-        {
-            Easy,
-            Medium,
-            Hard
-        };
-        /// <summary>
         ///  Control de dificultad del Juego
         /// </summary>
         Dificultadjuego currentdificultadjuego = Dificultadjuego.Easy;
-        /// <summary>
-        /// AI tank states. Every tank starts in Vigilia, the first member.
-        /// </summary>
-        enum Aitanksstate
-        {
-            Vigilia,
-            Investigacion,
-            SocorroInfo,
-            SocorroVisual
-        }
           /// <summary>
         /// Control de estados del tanque
         /// </summary>
