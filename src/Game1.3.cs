@@ -30,7 +30,7 @@ namespace Combat_tanks
             Components.Add(sky);
             sky.Visible = false;
 
-            // Create the player component
+            // Create the first enemy tank
             tank = new Tank();
             //Create the enemy tanks
             tank1 = new Tank1();
@@ -247,7 +247,7 @@ namespace Combat_tanks
 
             // The shadow target and its depth buffer must have the same square size so they can be
             // bound together.
-            shadowRenderTarget = new RenderTarget2D(graphics.GraphicsDevice, shadowMapWidthHeight, shadowMapWidthHeight, 1, format);
+            shadowRenderTarget = new RenderTarget2D(graphics.GraphicsDevice, shadowMapWidthHeight, shadowMapWidthHeight, false, format, DepthFormat.Depth24);
             // The 24-bit depth buffer goes with the shadow map, because the back buffer depth
             // buffer does not match its size.
             shadowDepthBuffer = new DepthStencilBuffer(graphics.GraphicsDevice, shadowMapWidthHeight, shadowMapWidthHeight, DepthFormat.Depth24);

@@ -542,10 +542,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 // Draw the model.
                 foreach (ModelMesh mesh in weapon.Meshes)
@@ -894,10 +892,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 #endregion
             }
@@ -928,10 +924,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 // Draw the model.
                 foreach (ModelMesh mesh in weapon.Meshes)
@@ -1250,10 +1244,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 #endregion
             }
@@ -1280,10 +1272,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 // Draw the model.
                 foreach (ModelMesh mesh in weapon.Meshes)
@@ -1564,10 +1554,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
 
 
@@ -1594,10 +1582,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 // Draw the model.
                 foreach (ModelMesh mesh in weapon.Meshes)
@@ -1977,10 +1963,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 #endregion
             }
@@ -2013,10 +1997,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 // Draw the model.
                 foreach (ModelMesh mesh in weapon.Meshes)
@@ -2334,10 +2316,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
 
                 #endregion
@@ -2368,10 +2348,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 // Draw the model.
                 foreach (ModelMesh mesh in weapon.Meshes)
@@ -2689,10 +2667,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
             }
 
 
@@ -2715,10 +2691,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
                 // Draw the model.
                 foreach (ModelMesh mesh in weapon.Meshes)
@@ -3035,10 +3009,8 @@ namespace Combat_tanks
                 device.RenderState.AlphaBlendEnable = false;
                 device.RenderState.AlphaTestEnable = false;
                 device.RenderState.DepthBufferEnable = true;
-                device.SamplerStates[0].AddressW = TextureAddressMode.Border;
+                device.SamplerStates[0] = SamplerState.LinearWrap;
                 device.RenderState.DepthBufferWriteEnable = true;
-                device.SamplerStates[0].AddressU = TextureAddressMode.Wrap;
-                device.SamplerStates[0].AddressV = TextureAddressMode.Wrap;
 
 
 
@@ -3288,7 +3260,7 @@ namespace Combat_tanks
             // The alpha is clamped to 0–255 before the cast to byte. An out-of-range float would
             // otherwise not give a valid alpha. For example, -20 becomes 0 and 300 becomes 255.
             spriteBatch.Draw(mCatCreature, new Rectangle(0, 0, windowWidth, windowHeight), 
-                new Color(255, 255, 255, (byte)MathHelper.Clamp(mAlphaValue, 0, 255)));
+                new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(mAlphaValue, 0, 255)));
 
         
             spriteBatch.End();
@@ -3302,7 +3274,7 @@ namespace Combat_tanks
             // Second full-window additive overlay, faded by mAlphaValue34 and clamped the same
             // way.
             spriteBatch.Draw(sangretexture2, new Rectangle(0, 0, windowWidth, windowHeight),
-                new Color(255, 255, 255, (byte)MathHelper.Clamp(mAlphaValue34, 0, 255)));
+                new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(mAlphaValue34, 0, 255)));
 
           
             spriteBatch.End();
@@ -3326,12 +3298,12 @@ namespace Combat_tanks
                 string reminda1 = "GAME SAVED...";
                 // "GAME SAVED..." fades with mAlphaValue13, and the squadron lines fade with
                 // mAlphaValue29. The lobby and the pause menu set both to zero.
-                spriteBatch.DrawString(Puntaje, reminda1, new Vector2((windowWidth / 2) - 60, (windowHeight / 2) - 50), new Color(255, 255, 255, (byte)MathHelper.Clamp(mAlphaValue13, 0, 255)));
+                spriteBatch.DrawString(Puntaje, reminda1, new Vector2((windowWidth / 2) - 60, (windowHeight / 2) - 50), new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(mAlphaValue13, 0, 255)));
                 string reminda2 = "look for your squadron";
-                spriteBatch.DrawString(Puntaje, reminda2, new Vector2((windowWidth / 2) - 200, (windowHeight / 2) - 50), new Color(255, 255, 255, (byte)MathHelper.Clamp(mAlphaValue29, 0, 255)));
+                spriteBatch.DrawString(Puntaje, reminda2, new Vector2((windowWidth / 2) - 200, (windowHeight / 2) - 50), new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(mAlphaValue29, 0, 255)));
 
                 string reminda3 = "to finish the mission...";
-                spriteBatch.DrawString(Puntaje, reminda3, new Vector2((windowWidth / 2) - 170, (windowHeight / 2)), new Color(255, 255, 255, (byte)MathHelper.Clamp(mAlphaValue29, 0, 255)));
+                spriteBatch.DrawString(Puntaje, reminda3, new Vector2((windowWidth / 2) - 170, (windowHeight / 2)), new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(mAlphaValue29, 0, 255)));
 
 
 
@@ -3376,7 +3348,7 @@ namespace Combat_tanks
                 spriteBatch.Begin(SpriteBlendMode.Additive, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
 
                 string text = "PAUSE...";
-                spriteBatch.DrawString(Puntaje, text, new Vector2((windowWidth / 2) - 40, (windowHeight / 2) - 130), new Color(255, 255, 255, (byte)MathHelper.Clamp(mAlphaValue14, 0, 255)));
+                spriteBatch.DrawString(Puntaje, text, new Vector2((windowWidth / 2) - 40, (windowHeight / 2) - 130), new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(mAlphaValue14, 0, 255)));
 
                 spriteBatch.End();
 
