@@ -275,5 +275,16 @@ namespace Combat_tanks
             // open.
             UpdateWeapon();
         }
+
+        /// <summary>
+        /// Places the cannon model in front of the eye, turning with the view: scaled by
+        /// WEAPON_SCALE, then moved by the WEAPON offsets in view space (Z forward, so it goes
+        /// along -Z), then carried into the world by the inverse of the view matrix.
+        /// </summary>
+        private void UpdateWeapon()
+        {
+            weapon.CopyAbsoluteBoneTransformsTo(weaponTransforms);
+            weaponWorldMatrix = Matrix.CreateScale(WEAPON_SCALE) * Matrix.CreateTranslation(WEAPON_X_OFFSET, WEAPON_Y_OFFSET, -WEAPON_Z_OFFSET) * Matrix.Invert(camera.ViewMatrix);
+        }
     }
 }
