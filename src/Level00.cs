@@ -369,5 +369,12 @@ namespace Combat_tanks
             return Vector3.Normalize(Vector3.Transform(Vector3.Forward, cameraMatrix)) * 1.0f;
         }
 
+        // XNA 3.1's GameComponent.Dispose took the component off Game.Components; MonoGame's does not.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Game.Components.Remove(this);
+            base.Dispose(disposing);
+        }
     }
 }

@@ -481,5 +481,13 @@ namespace Combat_tanks
 
             return dir;
         }
+
+        // XNA 3.1's GameComponent.Dispose took the component off Game.Components; MonoGame's does not.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Game.Components.Remove(this);
+            base.Dispose(disposing);
+        }
     }
 }

@@ -314,5 +314,13 @@ namespace Combat_tanks
 				transformedVector = Vector3.Normalize(transformedVector) * 1.0f;
 				return transformedVector;
 		}
+
+		// XNA 3.1's GameComponent.Dispose took the component off Game.Components; MonoGame's does not.
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				Game.Components.Remove(this);
+			base.Dispose(disposing);
+		}
     }
 }

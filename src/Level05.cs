@@ -378,5 +378,13 @@ namespace Combat_tanks
             // guaranteed to have length of 1.0
             return Vector3.Normalize(Vector3.Transform(Vector3.Forward, headRotation)) * 1.0f;
         }
+
+        // XNA 3.1's GameComponent.Dispose took the component off Game.Components; MonoGame's does not.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Game.Components.Remove(this);
+            base.Dispose(disposing);
+        }
     }
 }

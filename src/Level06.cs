@@ -425,5 +425,12 @@ namespace Combat_tanks
             return Vector3.Normalize(Vector3.Transform(Vector3.Forward, heading)) * 1f;
         }
 
+        // XNA 3.1's GameComponent.Dispose took the component off Game.Components; MonoGame's does not.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Game.Components.Remove(this);
+            base.Dispose(disposing);
+        }
     }
 }
