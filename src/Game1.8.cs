@@ -125,15 +125,15 @@ namespace Combat_tanks
             }
             if (currentGameState == Game1.GameState.LEVEL04)
             {
-                nivel04soundinstance.Pause();
+                nivel07soundinstance.Pause();
             }
             if (currentGameState == Game1.GameState.LEVEL05)
             {
-                nivel05soundinstance.Pause();
+                nivel04soundinstance.Pause();
             }
             if (currentGameState == Game1.GameState.LEVEL06)
             {
-                nivel06soundinstance.Pause();
+                nivel05soundinstance.Pause();
             }
             if (currentGameState == Game1.GameState.LEVEL07)
             {
@@ -179,15 +179,15 @@ namespace Combat_tanks
             }
             if (currentGameState == Game1.GameState.LEVEL04)
             {
-                nivel04soundinstance.Resume();
+                nivel07soundinstance.Resume();
             }
             if (currentGameState == Game1.GameState.LEVEL05)
             {
-                nivel05soundinstance.Resume();
+                nivel04soundinstance.Resume();
             }
             if (currentGameState == Game1.GameState.LEVEL06)
             {
-                nivel06soundinstance.Resume();
+                nivel05soundinstance.Resume();
             }
             if (currentGameState == Game1.GameState.LEVEL07)
             {
