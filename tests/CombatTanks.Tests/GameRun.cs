@@ -109,6 +109,40 @@ namespace Combat_tanks.Tests
             Frames(3);
         }
 
+        /// <summary>Start on the title screen, then waits out the lobby's entry delay.</summary>
+        public void ToLobby()
+        {
+            Press(Buttons.Start);
+            UntilState("LOBBY");
+            Until(() => Get<int>("controlmenuopcion1") == 200, 60, "lobby entry delay");
+        }
+
+        /// <summary>From the title screen: NEW GAME, the difficulty chosen by moving down
+        /// 0/1/2 times, then the loading screen, with its countdown cut short when asked.</summary>
+        public void ToLoading(int difficulty = 0)
+        {
+            ToLobby();
+            Press(Buttons.A);
+            UntilState("OPCION1");
+            Until(() => Get<int>("controlmenuopcion") == 200, 60, "difficulty entry delay");
+            for (int i = 0; i < difficulty; i++)
+            {
+                Press(Buttons.DPadDown);
+                Frames(20);
+            }
+            Press(Buttons.A);
+            UntilState("LEVEL_CHANGE");
+        }
+
+        /// <summary>Presses A on the loading screen once its countdown is over (cut short here).</summary>
+        public void StartFromLoading(string level)
+        {
+            Set("cargavalor", 0);
+            Frames(2);
+            Press(Buttons.A);
+            UntilState(level);
+        }
+
         public string State => Get<object>("currentGameState").ToString();
 
         public void UntilState(string state, int max = 600) => Until(() => State == state, max, "state " + state);
