@@ -17,13 +17,19 @@ namespace Combat_tanks
         Effect effect;
 
         public Level02(Game game, ref FirstPersonCamera camera)
+            : this(game, ref camera, "04")
+        {
+        }
+
+        /// <summary>
+        /// Loads the level's four models, Models\Nivel{nivel}_1 to _4.
+        /// </summary>
+        protected Level02(Game game, ref FirstPersonCamera camera, string nivel)
             : base(game)
         {
             this.camera = camera;
-            models[0] = game.Content.Load<Model>(@"Models\Nivel04_1");
-            models[1] = game.Content.Load<Model>(@"Models\Nivel04_2");
-            models[2] = game.Content.Load<Model>(@"Models\Nivel04_3");
-            models[3] = game.Content.Load<Model>(@"Models\Nivel04_4");
+            for (int i = 0; i < models.Length; i++)
+                models[i] = game.Content.Load<Model>(@"Models\Nivel" + nivel + "_" + (i + 1));
             colorMaps[0] = game.Content.Load<Texture2D>(@"Textures\region1");
             colorMaps[1] = game.Content.Load<Texture2D>(@"Textures\Canister");
             colorMaps[2] = game.Content.Load<Texture2D>(@"Textures\Textura_azul");
