@@ -2,8 +2,8 @@
 // GamerServicesComponent, MessageBoxIcon and the avatar types), which MonoGame does not have.
 // There is no Guide overlay and no Live service here: one local profile is signed in on
 // PlayerIndex.One, message boxes are written to the console and answered at once, the storage
-// selector hands back a folder on disk, and the game stays in trial mode unless a test sets
-// Guide.SimulateTrialMode to false.
+// selector hands back a folder on disk on the next GamerServicesComponent update, and the game
+// stays in trial mode unless a test sets Guide.SimulateTrialMode to false.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -60,11 +60,13 @@ namespace Microsoft.Xna.Framework.GamerServices
     }
 
     /// <summary>
-    /// The system Guide. Every Begin call finishes at once and calls its callback before it
-    /// returns, so IsVisible is always false.
+    /// The system Guide. Nothing is ever shown, so IsVisible is always false. Message boxes call
+    /// their callback before Begin returns; the storage selector answers later, as XNA's does.
     /// </summary>
     public static class Guide
     {
+        static readonly Queue<Action> answers = new Queue<Action>();
+
         /// <summary>
         /// Trial (unpaid) while true. Only a test's own call sets it to false.
         /// </summary>
@@ -114,13 +116,25 @@ namespace Microsoft.Xna.Framework.GamerServices
 
         /// <summary>
         /// Chooses the one storage device there is: the local application data folder, created if
-        /// missing.
+        /// missing. The callback runs in the next GamerServicesComponent update, after the code
+        /// that opened the selector has finished, as it did in XNA.
         /// </summary>
         public static IAsyncResult BeginShowStorageDeviceSelector(PlayerIndex player, AsyncCallback callback, object state)
         {
             GuideResult result = new GuideResult(state, new StorageDevice(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create)));
-            callback(result);
+            answers.Enqueue(() => callback(result));
             return result;
+        }
+
+        /// <summary>
+        /// Runs the callbacks of the selectors that have been answered.
+        /// </summary>
+        internal static void Update()
+        {
+            while (answers.Count > 0)
+            {
+                answers.Dequeue()();
+            }
         }
 
         public static StorageDevice EndShowStorageDeviceSelector(IAsyncResult result)
@@ -167,13 +181,19 @@ namespace Microsoft.Xna.Framework.GamerServices
     }
 
     /// <summary>
-    /// Nothing to pump here; a plain component.
+    /// Hands the Guide's answers to the game, as XNA's did.
     /// </summary>
     public class GamerServicesComponent : GameComponent
     {
         public GamerServicesComponent(Game game)
             : base(game)
         {
+        }
+
+        public override void Update(GameTime gameTime)
+        {
+            Guide.Update();
+            base.Update(gameTime);
         }
     }
 

@@ -37,6 +37,11 @@ namespace Combat_tanks.Tests
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", storage ?? NewStorage());
             Microsoft.Xna.Framework.GamerServices.Guide.SimulateTrialMode = true;
+            // MonoGame 3.8.3 keeps two statics from a disposed game that break the next one in this
+            // process: its GL context queued for deletion (a segfault) and the audio "initialized" flag.
+            ((System.Collections.IList)typeof(Microsoft.Xna.Framework.Graphics.GraphicsDevice).GetField("_disposeContexts", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+            var audio = typeof(Microsoft.Xna.Framework.Audio.SoundEffect).GetField("_systemState", BindingFlags.Static | BindingFlags.NonPublic);
+            audio.SetValue(null, Enum.ToObject(audio.FieldType, 0));
             using var game = new Game1();
             var run = new GameRun(game, script);
             game.Components.Add(run);
@@ -103,10 +108,14 @@ namespace Combat_tanks.Tests
 
         public void Press(Buttons button, int hold = 3)
         {
+            // SDL reads the pad between updates, and a slow frame is followed by several updates in a
+            // row, so wait until the game sees the button go down and up.
             VirtualPad.Set(button, true);
-            Frames(hold);
+            Until(() => GamePad.GetState(PlayerIndex.One).IsButtonDown(button), 60, button + " down");
+            Frames(hold - 1);
             VirtualPad.Set(button, false);
-            Frames(3);
+            Until(() => GamePad.GetState(PlayerIndex.One).IsButtonUp(button), 60, button + " up");
+            Frames(2);
         }
 
         /// <summary>Start on the title screen, then waits out the lobby's entry delay.</summary>
