@@ -70,7 +70,6 @@ namespace Combat_tanks
                 // three values.
                 controlvibration = 100;
             }
-            missilesenemigos.position = new Microsoft.Xna.Framework.Vector3(0, -100, 0);
 
             // The cue plays only while the shell is 2000 to 4000 units from the camera, both ends
             // included. It also needs the instance to be Stopped, so a sound already playing is
