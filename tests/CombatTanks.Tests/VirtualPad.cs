@@ -53,7 +53,8 @@ namespace Combat_tanks.Tests
             SDL_JoystickSetVirtualButton(handle, number, (byte)(down ? 1 : 0));
         }
 
-        /// <summary>Axis numbers as SDL_GameControllerAxis: 0/1 left stick, 2/3 right stick, 4/5 triggers (SDL's Y points down).</summary>
+        /// <summary>Axis numbers as SDL_GameControllerAxis: 0/1 left stick, 2/3 right stick (SDL's Y points down),
+        /// 4/5 triggers (-32768 released, 32767 fully pressed).</summary>
         public static void Axis(int axis, short value)
         {
             SDL_JoystickSetVirtualAxis(handle, axis, value);
