@@ -142,7 +142,6 @@ namespace ProjectMercury.Emitters
 
         /// <summary>The live particles.</summary>
         public List<Particle> Particles { get; } = new List<Particle>();
-        public int ActiveParticlesCount { get { return Particles.Count; } }
 
         float totalSeconds;
         float lastTrigger = float.NegativeInfinity;

@@ -90,7 +90,7 @@ namespace Combat_tanks.Tests
                 SetDifficulty(run, "Normal");
                 run.Set("tiempobombardeo", TimeSpan.FromSeconds(10)); // shells are cleared in the first 4 s of each minute
                 var screenSmoke = run.Get<ProjectMercury.ParticleEffect>("particleEffect2");
-                Assert.All(screenSmoke, e => Assert.Equal(0, e.ActiveParticlesCount));
+                Assert.All(screenSmoke, e => Assert.Equal(0, e.Particles.Count));
 
                 foreach (string tank in new[] { "tankposition", "tankposition2", "tankposition3" })
                     run.Set(tank, Parked);
@@ -103,7 +103,7 @@ namespace Combat_tanks.Tests
                 Assert.Equal(armour - 6, run.Get<int>("armadura"));
                 run.Frames(1);
                 Emitter smoke = screenSmoke[0];
-                Assert.True(smoke.ActiveParticlesCount > 0);
+                Assert.True(smoke.Particles.Count > 0);
                 var puff = smoke.Particles[0];
                 float scale = puff.Scale, opacity = puff.Opacity;
                 run.Frames(30);
@@ -132,9 +132,9 @@ namespace Combat_tanks.Tests
                 // The screen smoke is fed while controlhumo counts down, then dies out after Term (3 s).
                 run.Until(() => run.Get<int>("controlhumo") < 0, 120, "smoke trigger ends");
                 run.Frames(150);
-                Assert.True(smoke.ActiveParticlesCount > 0);
+                Assert.True(smoke.Particles.Count > 0);
                 run.Frames(30);
-                Assert.All(screenSmoke, e => Assert.Equal(0, e.ActiveParticlesCount));
+                Assert.All(screenSmoke, e => Assert.Equal(0, e.Particles.Count));
             });
         }
 
