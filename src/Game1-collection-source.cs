@@ -56,25 +56,25 @@ namespace Combat_tanks
 			// Each burning wreck within 350 units takes one health per frame, and overlapping
 			// wrecks add up. Standing near two wrecks costs 2 per frame, so 300 health lasts about
 			// 150 frames.
-			if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage) < 350)
+			if (firecontrol && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage) < 350)
 			{
 				health--;
 				mAlphaValue = 255;
 			}
-			if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage1) < 350)
-			{
-				health--;
-				mAlphaValue = 255;
-			}
-
-			if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage2) < 350)
+			if (firecontrol && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage1) < 350)
 			{
 				health--;
 				mAlphaValue = 255;
 			}
 
+			if (firecontrol && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage2) < 350)
+			{
+				health--;
+				mAlphaValue = 255;
+			}
 
-			if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage3) < 350)
+
+			if (firecontrol && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage3) < 350)
 			{
 				health--;
 				mAlphaValue = 255;

@@ -232,9 +232,8 @@ namespace Combat_tanks
                 tankreadinstance1.Stop();
             }
            
-            // This branch checks only the distance and the LEVEL02 state; barra1.Valor is not
-            // tested here.
-            if ((Vector3.Distance(camera.Position, nivel3position) < 1000) && (currentGameState == GameState.LEVEL02))
+            // This branch follows the same pattern for level 2 and sets controllevel to 300.
+            if ((Vector3.Distance(camera.Position, nivel3position) < 1000) && (currentGameState == GameState.LEVEL02) && (barra1.Valor <= 0))
             {
                 Savemission = 2;
                 controlvibration = 0;

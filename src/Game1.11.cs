@@ -160,7 +160,7 @@ namespace Combat_tanks
 
             //escena LEVEL02:
 
-            if (missilesenemigos.position.Z >= -1086 && missilesenemigos.position.Z <= -2181 && missilesenemigos.position.X <= 1573 && currentGameState == GameState.LEVEL02)
+            if (missilesenemigos.position.Z <= -1086 && missilesenemigos.position.Z >= -2181 && missilesenemigos.position.X <= 1573 && currentGameState == GameState.LEVEL02)
             {
                 missilesenemigos.position = tankposition;
                 missilesenemigos.alive = false;
@@ -541,7 +541,7 @@ namespace Combat_tanks
 
             //escena LEVEL02:
 
-            if (missilesenemigos1.position.Z >= -1086 && missilesenemigos1.position.Z <= -2181 && missilesenemigos1.position.X <= 1573 && currentGameState == GameState.LEVEL02)
+            if (missilesenemigos1.position.Z <= -1086 && missilesenemigos1.position.Z >= -2181 && missilesenemigos1.position.X <= 1573 && currentGameState == GameState.LEVEL02)
             {
                 missilesenemigos1.position = tankposition;
                 missilesenemigos1.alive = false;

@@ -203,7 +203,7 @@ namespace Combat_tanks
                 controlfire = 250;
             }
 
-            if (missilesenemigos2.position.Z >= -1086 && missilesenemigos2.position.Z <= -2181 && missilesenemigos2.position.X <= 1573 && currentGameState == GameState.LEVEL02)
+            if (missilesenemigos2.position.Z <= -1086 && missilesenemigos2.position.Z >= -2181 && missilesenemigos2.position.X <= 1573 && currentGameState == GameState.LEVEL02)
             {
                 missilesenemigos2.position = tankposition2;
                 missilesenemigos2.alive = false;
@@ -465,7 +465,7 @@ namespace Combat_tanks
                 controlfire = 250;
             }
 
-            if (missilesenemigos3.position.Z >= -1086 && missilesenemigos3.position.Z <= -2181 && missilesenemigos3.position.X <= 1573 && currentGameState == GameState.LEVEL02)
+            if (missilesenemigos3.position.Z <= -1086 && missilesenemigos3.position.Z >= -2181 && missilesenemigos3.position.X <= 1573 && currentGameState == GameState.LEVEL02)
             {
                 missilesenemigos3.position = tankposition3;
                 missilesenemigos3.alive = false;

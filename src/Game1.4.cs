@@ -185,9 +185,8 @@ namespace Combat_tanks
                 {
                     smokePlumeParticles.AddParticle(new Vector3(tankposition3.X, 200, tankposition3.Z), Vector3.Zero);
                 }
-                // iniciogame.Seconds is the seconds component, so the tank position counters run
-                // only while that component is 1 or more. It reads 0 again at each whole minute.
-                if (iniciogame.Seconds >= 1)
+                // The tank position counters run once the first second of mission time has passed.
+                if (iniciogame.TotalSeconds >= 1)
                 {
                     controlpostank1--;
                     controlpostank2--;
@@ -247,7 +246,7 @@ namespace Combat_tanks
                 // is hidden, and at least one second of mission time has passed. If any of these
                 // fails, the AI, missiles, collision and level change steps are skipped for this
                 // frame.
-                if (controlpause9 == 100 && Guide.IsVisible == false && arranquegame && iniciogame.Seconds >= 1)
+                if (controlpause9 == 100 && Guide.IsVisible == false && arranquegame && iniciogame.TotalSeconds >= 1)
                 {
                     Logicgame();
                     Updatemissilesenemigos();

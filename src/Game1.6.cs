@@ -123,7 +123,7 @@ namespace Combat_tanks
                 // wall to left of flag
                 if (camera.Position.Z <= -275 && camera.Position.X >= -15500 && camera.Position.X <= -15103)
                     tempCameraPos.X = -15103;
-                if (camera.Position.Z <= -275 && camera.Position.X >= -18152 && camera.Position.X <= -180000)
+                if (camera.Position.Z <= -275 && camera.Position.X >= -18152 && camera.Position.X <= -18000)
                     tempCameraPos.X = -18152;
                 // Top edge of the wall near the flag. A camera at Z -300, X -16000 is put back to
                 // Z -177.
@@ -144,7 +144,7 @@ namespace Combat_tanks
                 if (camera.Position.Z <= -12221 && camera.Position.X >= 628)
                     tempCameraPos.X = 628;
                 // wall far right
-                if (camera.Position.Z <= -659 && camera.Position.X >= -18115 && camera.Position.X <= -19000)
+                if (camera.Position.Z <= -659 && camera.Position.X <= -18115 && camera.Position.X >= -19000)
                     tempCameraPos.X = -18115;
                 // Far -X limit for level00.
                 if (camera.Position.X <= -21387)
@@ -658,7 +658,7 @@ namespace Combat_tanks
                 if (tankposition.X <= 7736 && tankposition.Z >= -11980 && tankposition.Z <= -11921)
                     tempTankPos.Z = -11921;
 
-                if (tankposition.X <= 7629 && tankposition.X >= 7800 &&
+                if (tankposition.X >= 7629 && tankposition.X <= 7800 &&
                     tankposition.Z >= -12129 && tankposition.Z <= -4679)
                     tempTankPos.X = 7629;
 
@@ -861,7 +861,7 @@ namespace Combat_tanks
                 if (tankposition1.X <= 7736 && tankposition1.Z >= -11980 && tankposition1.Z <= -11921)
                     tempTankPos1.Z = -11921;
 
-                if (tankposition1.X <= 7629 && tankposition1.X >= 7800 &&
+                if (tankposition1.X >= 7629 && tankposition1.X <= 7800 &&
                     tankposition1.Z >= -12129 && tankposition1.Z <= -4679)
                     tempTankPos1.X = 7629;
 
@@ -1050,7 +1050,7 @@ namespace Combat_tanks
                 if (tankposition2.X <= 7736 && tankposition2.Z >= -11980 && tankposition2.Z <= -11921)
                     tempTankPos2.Z = -11921;
 
-                if (tankposition2.X <= 7629 && tankposition2.X >= 7800 &&
+                if (tankposition2.X >= 7629 && tankposition2.X <= 7800 &&
                     tankposition2.Z >= -12129 && tankposition2.Z <= -4679)
                     tempTankPos2.X = 7629;
 
@@ -1239,7 +1239,7 @@ namespace Combat_tanks
                 if (tankposition3.X <= 7736 && tankposition3.Z >= -11980 && tankposition3.Z <= -11921)
                     tempTankPos3.Z = -11921;
 
-                if (tankposition3.X <= 7629 && tankposition3.X >= 7800 &&
+                if (tankposition3.X >= 7629 && tankposition3.X <= 7800 &&
                     tankposition3.Z >= -12129 && tankposition3.Z <= -4679)
                     tempTankPos3.X = 7629;
 

@@ -119,13 +119,18 @@ namespace Combat_tanks.Tests
                 run.Frames(1);
                 Assert.Equal(health - 30, run.Get<int>("health"));
 
-                // Two burning wrecks within 350 take one health each a frame.
+                // Two burning wrecks within 350 take one health each a frame, until the fire is out.
                 health = run.Get<int>("health");
                 run.Set("tankpositiondamage", camera.Position + new Vector3(200, 0, 0));
                 run.Set("tankpositiondamage3", camera.Position + new Vector3(0, 0, 200));
+                run.Set("firecontrol", true);
+                run.Set("controlfire1", 100);
                 run.Frames(10);
                 Assert.Equal(health - 20, run.Get<int>("health"));
                 Assert.Equal(255, run.Get<int>("mAlphaValue"));
+                run.Set("firecontrol", false);
+                run.Frames(10);
+                Assert.Equal(health - 20, run.Get<int>("health"));
                 run.Set("tankpositiondamage", Parked);
                 run.Set("tankpositiondamage3", Parked);
 
@@ -243,14 +248,14 @@ namespace Combat_tanks.Tests
         }
 
         /// <summary>Puts a live, still shell, bomb or missile at a point.</summary>
-        static void Place(object shot, Vector3 at)
+        internal static void Place(object shot, Vector3 at)
         {
             SetField(shot, "position", at);
             SetField(shot, "velocity", Vector3.Zero);
             SetField(shot, "alive", true);
         }
 
-        static T Field<T>(object o, string name) => (T)FieldOf(o, name).GetValue(o);
+        internal static T Field<T>(object o, string name) => (T)FieldOf(o, name).GetValue(o);
 
         static void SetField(object o, string name, object value) => FieldOf(o, name).SetValue(o, value);
 

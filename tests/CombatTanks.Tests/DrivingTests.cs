@@ -52,6 +52,14 @@ namespace Combat_tanks.Tests
                 Assert.InRange(camera.Position.X, 1080f, 1087f);
                 VirtualPad.Axis(1, 0);
                 run.Until(() => run.Get<SoundEffectInstance>("tankreadinstance").State == SoundState.Stopped, 10, "tread sound stops");
+
+                // The walls beside the flag hold the camera at X -18152 (Z <= -275) and -18115 (Z <= -659).
+                camera.Position = new Vector3(-18050, 110, -400);
+                run.Frames(1);
+                Assert.InRange(camera.Position.X, -18152f, -18142f);
+                camera.Position = new Vector3(-18500, 110, -1000);
+                run.Frames(1);
+                Assert.InRange(camera.Position.X, -18115f, -18105f);
             });
         }
 

@@ -64,6 +64,8 @@ namespace Combat_tanks.Tests
                 run.Frames(5);
                 Assert.Equal("LEVEL00", run.State); // away from the exit
 
+                // A whole minute into the mission the gameplay still runs.
+                run.Set("iniciogame", TimeSpan.FromMinutes(1));
                 camera.Position = Campaign.Exits[0];
                 run.UntilState("ESTADISTICAS", 5);
                 Assert.Equal(350, run.Get<int>("score"));
@@ -85,6 +87,8 @@ namespace Combat_tanks.Tests
                 Type[] levels = { typeof(Level00), typeof(Level01), typeof(Level02), typeof(Level03), typeof(Level04), typeof(Level05), typeof(Level06) };
                 for (int n = 0; n < 6; n++)
                 {
+                    if (n == 2)
+                        Level02(run);
                     Campaign.Clear(run, n, "LEVEL0" + (n + 1));
                     var level = (DrawableGameComponent)Assert.Single(run.Game1.Components, c => levels.Contains(c.GetType()));
                     Assert.Equal(levels[n + 1], level.GetType());
@@ -102,6 +106,31 @@ namespace Combat_tanks.Tests
                 Assert.Equal(0, run.Get<int>("score"));
                 Assert.Equal(3, run.Get<int>("lives"));
             });
+        }
+
+        /// <summary>LEVEL02 waits for the empty bar at its exit; its wall at Z -2181..-1086 stops
+        /// every enemy tank's shells, and its wall at X 7629..7800 stops the tanks.</summary>
+        static void Level02(GameRun run)
+        {
+            Campaign.Play(run);
+            run.Until(() => run.Get<int>("controlpostank1") <= 40, 200, "enemy tanks placed");
+            var camera = run.Get<FirstPersonCamera>("camera");
+            camera.Position = Campaign.Exits[2];
+            run.Frames(5);
+            Assert.Equal("LEVEL02", run.State);
+
+            camera.Position = new Vector3(0, 110, -800);
+            run.Set("tiempobombardeo", TimeSpan.FromSeconds(10)); // shells are cleared in the first 4 s of each minute
+            foreach (string tank in new[] { "tankposition1", "tankposition2", "tankposition3" })
+                run.Set(tank, new Vector3(3000, 50, -1500));
+            run.Set("tankposition", new Vector3(7700, 50, -8000));
+            var shells = new[] { "missilesenemigos", "missilesenemigos1", "missilesenemigos2", "missilesenemigos3" }
+                .Select(name => run.Get<Array>(name).GetValue(0)).ToArray();
+            foreach (object shell in shells)
+                CombatTests.Place(shell, new Vector3(0, 100, -1500));
+            run.Frames(1);
+            Assert.All(shells, shell => Assert.False(CombatTests.Field<bool>(shell, "alive")));
+            Assert.Equal(7629f, run.Get<Vector3>("tankposition").X);
         }
 
         [Fact]
