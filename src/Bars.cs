@@ -126,7 +126,7 @@ namespace Combat_tanks
                 lado = (1000 - valor) * imgh / 1000;
                 if (!inversa)
                 {
-                    rec1 = new Rectangle(0, imgh, imgw / 2, imgh);
+                    rec1 = new Rectangle(imgw / 2, 0, imgw / 2, imgh);
                     rec2 = new Rectangle(0, lado, imgw / 2, imgh - lado);
                     // The vertical bar fills from the bottom, so the cropped part is moved down by
                     // the empty amount.
@@ -134,7 +134,7 @@ namespace Combat_tanks
                 }
                 else
                 {
-                    rec1 = new Rectangle(0, imgh, imgw / 2, imgh);
+                    rec1 = new Rectangle(imgw / 2, 0, imgw / 2, imgh);
                     rec2 = new Rectangle(0, 0, imgw / 2, imgh - lado);
                 }
             }

@@ -122,6 +122,9 @@ namespace Combat_tanks
                     else
                         if (currentGameState == GameState.LEVEL06 && controlkits == 400)
                              kitsposicion = new Vector3(-751, 0, -20900);
+                        else
+                            if (currentGameState == GameState.LEVEL06 && controlkits == 500)
+                                kitsposicion = new Vector3(0, -1000, 0);
 
             // LEVEL07 and LEVEL08 have no parking step, so after the second pickup kitsposicion
             // keeps the last value assigned.

@@ -54,7 +54,7 @@ namespace Combat_tanks
             settings.Gravity = new Vector3(  20,   -5,   0);
 
             settings.MinColor = Color.LightGray;
-            settings.MaxColor =new Color(MathHelper.Lerp(0, 255, 0.5f), MathHelper.Lerp(0, 255, 0.5f), MathHelper.Lerp(0, 255, 0.5f));
+            settings.MaxColor =new Color((int)MathHelper.Lerp(0, 255, 0.5f), (int)MathHelper.Lerp(0, 255, 0.5f), (int)MathHelper.Lerp(0, 255, 0.5f));
 
             // Puffs start at 200–300 and end at 50–80, so they shrink over their life.
             settings.MinStartSize =  200;

@@ -74,9 +74,9 @@ namespace Combat_tanks
             {
                 foreach (BasicEffect effect in mesh.Effects)
                 {
-                    // The scale is applied after the absolute transform, so it also shrinks the
-                    // world translation. A tank placed at x=100 is drawn at x=70.
-                    effect.World = boneTransforms[mesh.ParentBone.Index]*Matrix.CreateScale(.7f);
+                    // The scale is applied before the absolute transform, so a tank placed at
+                    // x=100 is drawn at x=100.
+                    effect.World = Matrix.CreateScale(.7f)*boneTransforms[mesh.ParentBone.Index];
                     effect.View = view;
                     effect.Projection = projection;
                     effect.EnableDefaultLighting();

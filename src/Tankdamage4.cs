@@ -65,10 +65,9 @@ namespace Combat_tanks
             {
                 foreach (BasicEffect effect in mesh.Effects)
                 {
-                    // The scale is applied after the world transform already included in the bone
-                    // matrix, so the position is scaled toward the origin too. A translation of 10
-                    // ends up at 7.
-                    effect.World = boneTransforms[mesh.ParentBone.Index] * Matrix.CreateScale(.7f);
+                    // The scale is applied before the world transform in the bone matrix, so only
+                    // the model shrinks and its position stays where the caller placed it.
+                    effect.World = Matrix.CreateScale(.7f) * boneTransforms[mesh.ParentBone.Index];
                     effect.View = view;
                     effect.Projection = projection;
                     effect.EnableDefaultLighting();
