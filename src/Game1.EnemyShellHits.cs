@@ -1,3 +1,6 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+
 namespace Combat_tanks
 {
     public partial class Game1 : Microsoft.Xna.Framework.Game
@@ -12,7 +15,7 @@ namespace Combat_tanks
         {
             // The camera position stands for the player's tank here, so any shell closer than 200
             // units to it counts as a hit.
-            if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, missilesenemigos.position) < 200)
+            if (Vector3.Distance(camera.Position, missilesenemigos.position) < 200)
             {
                 // Damage depends on difficulty. Easy takes 3 health and 4 armour, Normal 5 and 6,
                 // Hard 8 and 8. For example, 100 health on Hard drops to 92 after one hit. Nothing
@@ -74,7 +77,7 @@ namespace Combat_tanks
             // The cue plays only while the shell is 2000 to 4000 units from the camera, both ends
             // included. It also needs the instance to be Stopped, so a sound already playing is
             // not restarted every frame while the shell stays in the band.
-            if ((Microsoft.Xna.Framework.Vector3.Distance(camera.Position, missilesenemigos.position) <= 4000) && (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, missilesenemigos.position) >= 2000) && cañontanqueinstance.State == Microsoft.Xna.Framework.Audio.SoundState.Stopped && tiempobombardeo.Seconds > 2)
+            if ((Vector3.Distance(camera.Position, missilesenemigos.position) <= 4000) && (Vector3.Distance(camera.Position, missilesenemigos.position) >= 2000) && cañontanqueinstance.State == SoundState.Stopped && tiempobombardeo.Seconds > 2)
             {
 
                 cañontanqueinstance.Play();
@@ -303,7 +306,7 @@ namespace Combat_tanks
 
             //missiles colisiones
 
-            if (Microsoft.Xna.Framework.Vector3.Distance(missilesenemigos.position, tankpositiondamage) < 350)
+            if (Vector3.Distance(missilesenemigos.position, tankpositiondamage) < 350)
             {
                 // Each enemy tank point has a radius of 350, larger than the 200 used for the
                 // player. These tests remove the shell without changing health or armour.
@@ -314,21 +317,21 @@ namespace Combat_tanks
 
             // The four tank tests do not depend on each other. More than one can match in the same
             // frame, and the result is the same either way.
-            if (Microsoft.Xna.Framework.Vector3.Distance(missilesenemigos.position, tankpositiondamage1) < 350)
+            if (Vector3.Distance(missilesenemigos.position, tankpositiondamage1) < 350)
             {
                 missilesenemigos.alive = false;
                 controlfire = 250;
                 missilesenemigos.position = tankposition;
             }
 
-            if (Microsoft.Xna.Framework.Vector3.Distance(missilesenemigos.position, tankpositiondamage2) < 350)
+            if (Vector3.Distance(missilesenemigos.position, tankpositiondamage2) < 350)
             {
                 missilesenemigos.alive = false;
                 controlfire = 250;
                 missilesenemigos.position = tankposition;
             }
 
-            if (Microsoft.Xna.Framework.Vector3.Distance(missilesenemigos.position, tankpositiondamage3) < 350)
+            if (Vector3.Distance(missilesenemigos.position, tankpositiondamage3) < 350)
             {
                 missilesenemigos.alive = false;
                 controlfire = 250;
@@ -345,7 +348,7 @@ namespace Combat_tanks
         /// </summary>
         void TestCollisioncamera1(GameObject missilesenemigos1)
         {
-            if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, missilesenemigos1.position) < 200)
+            if (Vector3.Distance(camera.Position, missilesenemigos1.position) < 200)
             {
                 if (currentdificultadjuego == Dificultadjuego.Easy)
                 {
@@ -395,7 +398,7 @@ namespace Combat_tanks
 
             // The band is the same 2000 to 4000, and the cue also needs the shared instance to be
             // stopped and the same tiempobombardeo condition.
-            if ((Microsoft.Xna.Framework.Vector3.Distance(camera.Position, missilesenemigos1.position) <= 4000) && (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, missilesenemigos1.position) >= 2000) == true && cañontanqueinstance.State == Microsoft.Xna.Framework.Audio.SoundState.Stopped && tiempobombardeo.Seconds > 2)
+            if ((Vector3.Distance(camera.Position, missilesenemigos1.position) <= 4000) && (Vector3.Distance(camera.Position, missilesenemigos1.position) >= 2000) == true && cañontanqueinstance.State == SoundState.Stopped && tiempobombardeo.Seconds > 2)
             {
 
                 cañontanqueinstance.Play();
@@ -623,27 +626,27 @@ namespace Combat_tanks
 
             //missiles colisiones
 
-            if (Microsoft.Xna.Framework.Vector3.Distance(missilesenemigos1.position, tankpositiondamage1) < 350)
+            if (Vector3.Distance(missilesenemigos1.position, tankpositiondamage1) < 350)
             {
                 missilesenemigos1.alive = false;
                 controlfire = 250;
                 missilesenemigos1.position = tankposition1;
             }
 
-            if (Microsoft.Xna.Framework.Vector3.Distance(missilesenemigos1.position, tankpositiondamage2) < 350)
+            if (Vector3.Distance(missilesenemigos1.position, tankpositiondamage2) < 350)
             {
                 missilesenemigos1.alive = false;
                 controlfire = 250;
                 missilesenemigos1.position = tankposition1;
             }
 
-            if (Microsoft.Xna.Framework.Vector3.Distance(missilesenemigos1.position, tankpositiondamage3) < 350)
+            if (Vector3.Distance(missilesenemigos1.position, tankpositiondamage3) < 350)
             {
                 missilesenemigos1.alive = false;
                 controlfire = 250;
                 missilesenemigos1.position = tankposition1;
             }
-            if (Microsoft.Xna.Framework.Vector3.Distance(missilesenemigos1.position, tankpositiondamage) < 350)
+            if (Vector3.Distance(missilesenemigos1.position, tankpositiondamage) < 350)
             {
                 missilesenemigos1.alive = false;
                 controlfire = 250;

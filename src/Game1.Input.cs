@@ -1,30 +1,35 @@
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Input;
+
 namespace Combat_tanks
 {
 	public partial class Game1 : Microsoft.Xna.Framework.Game
 	{
 		private void ProcessKeyboard()
 		{
-			Microsoft.Xna.Framework.PlayerIndex playerindex = Microsoft.Xna.Framework.PlayerIndex.One;
-			Microsoft.Xna.Framework.PlayerIndex playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+			PlayerIndex playerindex = PlayerIndex.One;
+			PlayerIndex playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // Start is accepted only when lobbyarranque is at least 1000. Setting it to 500 below
         // stops the same held press from running this block again.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).Buttons.Start == Microsoft.Xna.Framework.Input.ButtonState.Pressed && lobbyarranque >= 1000)
+        if (GamePad.GetState(playerIndex).Buttons.Start == ButtonState.Pressed && lobbyarranque >= 1000)
         {
             playerindex = playerIndex;
             usuarioconectado = playerIndex;
-            Microsoft.Xna.Framework.GamerServices.SignedInGamer gamer = Microsoft.Xna.Framework.GamerServices.Gamer.SignedInGamers[playerindex];
+            SignedInGamer gamer = Gamer.SignedInGamers[playerindex];
             if (gamer != null)
             {
-                currentGameState = Game1.GameState.LOBBY;
+                currentGameState = GameState.LOBBY;
                 // The storage selector is opened only when no Guide overlay is showing and there
                 // is no connected device. The result comes back through GetLoadingDevice.
-                if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && (device == null || !device.IsConnected))
+                if (!Guide.IsVisible && (device == null || !device.IsConnected))
                 {
                     device = null;
                     stateobj = "GetDevice for Player One";
-                    Microsoft.Xna.Framework.GamerServices.Guide.BeginShowStorageDeviceSelector(usuarioconectado, GetLoadingDevice, null);
+                    Guide.BeginShowStorageDeviceSelector(usuarioconectado, GetLoadingDevice, null);
                     // This value is overwritten by controlstorage = 100 a few lines later on the
                     // same path. So after a signed-in Start, controlstorage ends at 100.
                     controlstorage = 200;
@@ -49,7 +54,7 @@ namespace Combat_tanks
                 // With no signed-in gamer on the pad that pressed Start, the sign-in panel is
                 // shown instead. controlstorage = 200 then blocks the lobby entries that require
                 // 100.
-                Microsoft.Xna.Framework.GamerServices.Guide.ShowSignIn(1, false);
+                Guide.ShowSignIn(1, false);
                 controlstorage = 200;
             }
             // Only the first pad found pressing Start is handled in a pass.
@@ -57,12 +62,12 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // X reopens the storage selector from the lobby, but only while no device is held and no
         // Guide overlay is visible.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).Buttons.X == Microsoft.Xna.Framework.Input.ButtonState.Pressed && device == null && currentGameState == Game1.GameState.LOBBY && !Microsoft.Xna.Framework.GamerServices.Guide.IsVisible)
+        if (GamePad.GetState(playerIndex).Buttons.X == ButtonState.Pressed && device == null && currentGameState == GameState.LOBBY && !Guide.IsVisible)
         {
             playerindex = playerIndex;
             usuarioconectado = playerIndex;
@@ -72,7 +77,7 @@ namespace Combat_tanks
             // device null and X can be pressed again.
             try
             {
-                Microsoft.Xna.Framework.GamerServices.Guide.BeginShowStorageDeviceSelector(usuarioconectado, GetLoadingDevice, stateobj);
+                Guide.BeginShowStorageDeviceSelector(usuarioconectado, GetLoadingDevice, stateobj);
             }
             catch
             {
@@ -80,19 +85,19 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // Pausing needs controlpause9 at 100 and controlpause8 at 200, and a gameplay state, not a
         // menu, level change, statistics or DEAD. Setting controlpause9 to 200 makes the resume
         // check below the only Start handler that can match next.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).Buttons.Start == Microsoft.Xna.Framework.Input.ButtonState.Pressed && controlpause9 == 100 && controlpause8 == 200 && currentGameState != Game1.GameState.LOBBY && currentGameState != Game1.GameState.OPCION1 && currentGameState != Game1.GameState.START && currentGameState != Game1.GameState.OPCION2 && currentGameState != Game1.GameState.LEVEL_CHANGE && currentGameState != Game1.GameState.ESTADISTICAS && currentGameState != Game1.GameState.DEAD)
+        if (GamePad.GetState(playerIndex).Buttons.Start == ButtonState.Pressed && controlpause9 == 100 && controlpause8 == 200 && currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2 && currentGameState != GameState.LEVEL_CHANGE && currentGameState != GameState.ESTADISTICAS && currentGameState != GameState.DEAD)
         {
             playerindex = playerIndex;
             controlpause9 = 200;
             controlvibration = 0;
             // Vibration is cleared on the connected user's pad, not on the pad that pressed Start.
-            Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0f, 0f);
+            GamePad.SetVibration(usuarioconectado, 0f, 0f);
             paused = true;
             arranquegame = false;
             pausedForGuide = true;
@@ -107,35 +112,35 @@ namespace Combat_tanks
             mAlphaValue28 = 180;
             // Only the music of LEVEL00–LEVEL07 is paused. Other level states keep their music
             // playing.
-            if (currentGameState == Game1.GameState.LEVEL00)
+            if (currentGameState == GameState.LEVEL00)
             {
                 nivel00soundinstance.Pause();
             }
-            if (currentGameState == Game1.GameState.LEVEL01)
+            if (currentGameState == GameState.LEVEL01)
             {
                 nivel01soundinstance.Pause();
             }
-            if (currentGameState == Game1.GameState.LEVEL02)
+            if (currentGameState == GameState.LEVEL02)
             {
                 nivel02soundinstance.Pause();
             }
-            if (currentGameState == Game1.GameState.LEVEL03)
+            if (currentGameState == GameState.LEVEL03)
             {
                 nivel03soundinstance.Pause();
             }
-            if (currentGameState == Game1.GameState.LEVEL04)
+            if (currentGameState == GameState.LEVEL04)
             {
                 nivel07soundinstance.Pause();
             }
-            if (currentGameState == Game1.GameState.LEVEL05)
+            if (currentGameState == GameState.LEVEL05)
             {
                 nivel04soundinstance.Pause();
             }
-            if (currentGameState == Game1.GameState.LEVEL06)
+            if (currentGameState == GameState.LEVEL06)
             {
                 nivel05soundinstance.Pause();
             }
-            if (currentGameState == Game1.GameState.LEVEL07)
+            if (currentGameState == GameState.LEVEL07)
             {
                 nivel07soundinstance.Pause();
             }
@@ -143,12 +148,12 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // Resume needs controlpause7 and controlpause9 both at 200. Pausing sets controlpause7 to
         // 100, so the same held Start does not unpause in the same pass.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).Buttons.Start == Microsoft.Xna.Framework.Input.ButtonState.Pressed && controlpause7 == 200 && controlpause9 == 200 && currentGameState != Game1.GameState.LOBBY && currentGameState != Game1.GameState.OPCION1 && currentGameState != Game1.GameState.START && currentGameState != Game1.GameState.OPCION2 && currentGameState != Game1.GameState.LEVEL_CHANGE && currentGameState != Game1.GameState.ESTADISTICAS)
+        if (GamePad.GetState(playerIndex).Buttons.Start == ButtonState.Pressed && controlpause7 == 200 && controlpause9 == 200 && currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2 && currentGameState != GameState.LEVEL_CHANGE && currentGameState != GameState.ESTADISTICAS)
         {
             playerindex = playerIndex;
             controlpause9 = 100;
@@ -161,35 +166,35 @@ namespace Combat_tanks
             // is raised back to 200.
             controlpause8 = 100;
             arranquegame = false;
-            if (currentGameState == Game1.GameState.LEVEL00)
+            if (currentGameState == GameState.LEVEL00)
             {
                 nivel00soundinstance.Resume();
             }
-            if (currentGameState == Game1.GameState.LEVEL01)
+            if (currentGameState == GameState.LEVEL01)
             {
                 nivel01soundinstance.Resume();
             }
-            if (currentGameState == Game1.GameState.LEVEL02)
+            if (currentGameState == GameState.LEVEL02)
             {
                 nivel02soundinstance.Resume();
             }
-            if (currentGameState == Game1.GameState.LEVEL03)
+            if (currentGameState == GameState.LEVEL03)
             {
                 nivel03soundinstance.Resume();
             }
-            if (currentGameState == Game1.GameState.LEVEL04)
+            if (currentGameState == GameState.LEVEL04)
             {
                 nivel07soundinstance.Resume();
             }
-            if (currentGameState == Game1.GameState.LEVEL05)
+            if (currentGameState == GameState.LEVEL05)
             {
                 nivel04soundinstance.Resume();
             }
-            if (currentGameState == Game1.GameState.LEVEL06)
+            if (currentGameState == GameState.LEVEL06)
             {
                 nivel05soundinstance.Resume();
             }
-            if (currentGameState == Game1.GameState.LEVEL07)
+            if (currentGameState == GameState.LEVEL07)
             {
                 nivel07soundinstance.Resume();
             }
@@ -200,11 +205,11 @@ namespace Combat_tanks
             // The else branch runs for each pad that does not resume, and it always reads
             // PlayerIndex.One. A released D-pad re-arms key_Down_press so one press moves the
             // highlight one step.
-            if (Microsoft.Xna.Framework.Input.GamePad.GetState(Microsoft.Xna.Framework.PlayerIndex.One).DPad.Down == Microsoft.Xna.Framework.Input.ButtonState.Released)
+            if (GamePad.GetState(PlayerIndex.One).DPad.Down == ButtonState.Released)
             {
                 key_Down_press = true;
             }
-            if (Microsoft.Xna.Framework.Input.GamePad.GetState(Microsoft.Xna.Framework.PlayerIndex.One).DPad.Down == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState != Game1.GameState.LOBBY && currentGameState != Game1.GameState.OPCION1 && currentGameState != Game1.GameState.START && currentGameState != Game1.GameState.OPCION2)
+            if (GamePad.GetState(PlayerIndex.One).DPad.Down == ButtonState.Pressed && currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2)
             {
                 // This handles the two-entry toggle between mAlphaValue22 and mAlphaValue23, where
                 // 255 marks the highlighted entry and 180 the others. When neither entry is
@@ -227,11 +232,11 @@ namespace Combat_tanks
                     key_Down_press = false;
                 }
             }
-            if (Microsoft.Xna.Framework.Input.GamePad.GetState(Microsoft.Xna.Framework.PlayerIndex.One).DPad.Up == Microsoft.Xna.Framework.Input.ButtonState.Released)
+            if (GamePad.GetState(PlayerIndex.One).DPad.Up == ButtonState.Released)
             {
                 key_Up_press = true;
             }
-            if (Microsoft.Xna.Framework.Input.GamePad.GetState(Microsoft.Xna.Framework.PlayerIndex.One).DPad.Up == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState != Game1.GameState.LOBBY && currentGameState != Game1.GameState.OPCION1 && currentGameState != Game1.GameState.START && currentGameState != Game1.GameState.OPCION2)
+            if (GamePad.GetState(PlayerIndex.One).DPad.Up == ButtonState.Pressed && currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2)
             {
                 // Up only swaps between the two entries when key_Up_press was re-armed by a
                 // release.
@@ -251,18 +256,18 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // A drives level start, level advance, load and pause-menu choices. Every check below runs
         // in the same pass, so more than one may act on one press if their conditions are all
         // true.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+        if (GamePad.GetState(playerIndex).Buttons.A == ButtonState.Pressed)
         {
             playerindex = playerIndex;
             // cargavalor must be 0 or below to start a level. Each start sets it to 1000, which
             // stops the held A press from triggering another start in the following frames.
-            if (currentcontrolniveles == Game1.controlniveles.Cero && cargavalor <= 0)
+            if (currentcontrolniveles == controlniveles.Cero && cargavalor <= 0)
             {
                 menuintroinstance.Stop();
                 niveljugado = 1;
@@ -272,14 +277,14 @@ namespace Combat_tanks
                 level00 = new Level00(this, ref camera);
                 Components.Add(level00);
                 level00.Visible = true;
-                currentGameState = Game1.GameState.LEVEL00;
+                currentGameState = GameState.LEVEL00;
                 level00.DrawOrder = 2;
                 sky.Visible = true;
-                iniciogame = new System.TimeSpan(0, 0, 0);
-                timeshoot = new System.TimeSpan(0, 0, 0);
+                iniciogame = new TimeSpan(0, 0, 0);
+                timeshoot = new TimeSpan(0, 0, 0);
                 // controlcambionivel holds the X/Z of the level exit. Each level start sets it to
                 // the same X and Z as that level's nivelNposition.
-                controlcambionivel = new Microsoft.Xna.Framework.Vector2(-18717f, 0f);
+                controlcambionivel = new Vector2(-18717f, 0f);
                 Controlenergiaenemigo = 100;
                 Controlenergiaenemigo1 = 100;
                 Controlenergiaenemigo2 = 100;
@@ -288,12 +293,12 @@ namespace Combat_tanks
                 controlangulotorreta2 = missilePower2;
                 controlangulotorreta3 = missilePower2;
                 controlangulotorreta4 = missilePower2;
-                timemission = new System.TimeSpan(0, 3, 0);
+                timemission = new TimeSpan(0, 3, 0);
                 barra1.Valor = 1000;
                 score = 0;
                 lives = 3;
                 cargavalor = 1000;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 150f, 0f);
+                camera.Position = new Vector3(0f, 150f, 0f);
                 bullets = 100;
                 health = 300;
                 score = 0;
@@ -302,41 +307,41 @@ namespace Combat_tanks
                 controlpostank3 = 50;
                 controlpostank4 = 50;
                 sonidomenuinstancia.Play();
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 150f, 0f);
+                camera.Position = new Vector3(0f, 150f, 0f);
                 Controlposicionenemigo = 100;
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
                 Controlposicionenemigo3 = 100;
                 // Enemy heights use missilePower as their Y. tankposition2/3 and the damage
                 // positions go to -10000 in Y, which puts them out of play.
-                shipMintrucuPosition = new Microsoft.Xna.Framework.Vector3(-3096f, missilePower, -697f);
-                shipMaxtrucuPosition = new Microsoft.Xna.Framework.Vector3(-14929f, missilePower, -13242f);
-                tankposition = new Microsoft.Xna.Framework.Vector3(-4469f, missilePower, -1900f);
-                tankposition1 = new Microsoft.Xna.Framework.Vector3(-6728f, missilePower, -800f);
-                tankposition2 = new Microsoft.Xna.Framework.Vector3(-25000f, -10000f, -6800f);
-                tankposition3 = new Microsoft.Xna.Framework.Vector3(-25000f, -10000f, -7127f);
+                shipMintrucuPosition = new Vector3(-3096f, missilePower, -697f);
+                shipMaxtrucuPosition = new Vector3(-14929f, missilePower, -13242f);
+                tankposition = new Vector3(-4469f, missilePower, -1900f);
+                tankposition1 = new Vector3(-6728f, missilePower, -800f);
+                tankposition2 = new Vector3(-25000f, -10000f, -6800f);
+                tankposition3 = new Vector3(-25000f, -10000f, -7127f);
                 controlkits = 100;
-                tankpositiondamage = new Microsoft.Xna.Framework.Vector3(-25000f, -10000f, 25000f);
-                tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(-25000f, -10000f, 25000f);
-                tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(-25000f, -10000f, 25000f);
-                tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(-25000f, -10000f, 25000f);
+                tankpositiondamage = new Vector3(-25000f, -10000f, 25000f);
+                tankpositiondamage1 = new Vector3(-25000f, -10000f, 25000f);
+                tankpositiondamage2 = new Vector3(-25000f, -10000f, 25000f);
+                tankpositiondamage3 = new Vector3(-25000f, -10000f, 25000f);
                 controlmusica = 200;
-                nivel1position = new Microsoft.Xna.Framework.Vector3(-18717f, 110f, 0f);
+                nivel1position = new Vector3(-18717f, 110f, 0f);
                 controlpostank1 = 50;
                 controlpostank2 = 50;
                 controlpostank3 = 50;
                 controlpostank4 = 50;
                 health = 400;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 200f, 0f);
+                camera.Position = new Vector3(0f, 200f, 0f);
             }
             // In trial mode, moving past level 0 goes to the TRIAL state instead of loading
             // level01. The purchase handlers below take over from there.
-            if (currentcontrolniveles == Game1.controlniveles.Primero && cargavalor <= 0 && currentGameState == Game1.GameState.LEVEL_CHANGE && Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode)
+            if (currentcontrolniveles == controlniveles.Primero && cargavalor <= 0 && currentGameState == GameState.LEVEL_CHANGE && Guide.IsTrialMode)
             {
                 controltrial = 200;
-                currentGameState = Game1.GameState.TRIAL;
+                currentGameState = GameState.TRIAL;
             }
-            if (currentcontrolniveles == Game1.controlniveles.Primero && cargavalor <= 0 && currentGameState == Game1.GameState.LEVEL_CHANGE && !Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode)
+            if (currentcontrolniveles == controlniveles.Primero && cargavalor <= 0 && currentGameState == GameState.LEVEL_CHANGE && !Guide.IsTrialMode)
             {
                 // Each advance creates the next level, disposes the previous one, and gives the
                 // new one a higher DrawOrder. Levels 01 to 06 get DrawOrder 4 to 9.
@@ -344,28 +349,28 @@ namespace Combat_tanks
                 niveljugado++;
                 Components.Add(level01);
                 level01.Visible = true;
-                timeshoot = new System.TimeSpan(0, 0, 0);
+                timeshoot = new TimeSpan(0, 0, 0);
                 level++;
-                iniciogame = new System.TimeSpan(0, 0, 0);
+                iniciogame = new TimeSpan(0, 0, 0);
                 level01.DrawOrder = 4;
                 level00.Dispose();
                 barra1.Valor = 1000;
                 // Every level advance adds one life.
                 lives++;
-                timemission = new System.TimeSpan(0, 3, 0);
-                nivel2position = new Microsoft.Xna.Framework.Vector3(-8149f, 110f, -15620f);
+                timemission = new TimeSpan(0, 3, 0);
+                nivel2position = new Vector3(-8149f, 110f, -15620f);
                 Controlenergiaenemigo = 100;
                 Controlenergiaenemigo1 = 100;
                 Controlenergiaenemigo2 = 100;
                 Controlenergiaenemigo3 = 100;
-                controlcambionivel = new Microsoft.Xna.Framework.Vector2(-8149f, -15620f);
-                currentGameState = Game1.GameState.LEVEL01;
+                controlcambionivel = new Vector2(-8149f, -15620f);
+                currentGameState = GameState.LEVEL01;
                 cargavalor = 1000;
                 controlangulotorreta1 = missilePower2;
                 controlangulotorreta2 = missilePower2;
                 controlangulotorreta3 = missilePower2;
                 controlangulotorreta4 = missilePower2;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
                 sonidomenuinstancia.Play();
                 health = 300;
@@ -373,51 +378,51 @@ namespace Combat_tanks
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
                 Controlposicionenemigo3 = 100;
-                tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankposition = new Microsoft.Xna.Framework.Vector3(5000f, missilePower, -300f);
-                tankposition1 = new Microsoft.Xna.Framework.Vector3(7100f, missilePower, 598f);
+                tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
+                tankposition = new Vector3(5000f, missilePower, -300f);
+                tankposition1 = new Vector3(7100f, missilePower, 598f);
                 controlkits = 100;
                 // This chain runs after currentGameState has been switched to the new level, so
                 // savelevel records the level being entered. Here that is LEVEL01, which gives 1,
                 // not the level just left.
-                if (currentGameState == Game1.GameState.LEVEL00)
+                if (currentGameState == GameState.LEVEL00)
                 {
                     savelevel = 0;
                 }
-                if (currentGameState == Game1.GameState.LEVEL01)
+                if (currentGameState == GameState.LEVEL01)
                 {
                     savelevel = 1;
                 }
-                if (currentGameState == Game1.GameState.LEVEL02)
+                if (currentGameState == GameState.LEVEL02)
                 {
                     savelevel = 2;
                 }
-                if (currentGameState == Game1.GameState.LEVEL03)
+                if (currentGameState == GameState.LEVEL03)
                 {
                     savelevel = 3;
                 }
-                if (currentGameState == Game1.GameState.LEVEL04)
+                if (currentGameState == GameState.LEVEL04)
                 {
                     savelevel = 4;
                 }
-                if (currentGameState == Game1.GameState.LEVEL05)
+                if (currentGameState == GameState.LEVEL05)
                 {
                     savelevel = 5;
                 }
-                if (currentGameState == Game1.GameState.LEVEL06)
+                if (currentGameState == GameState.LEVEL06)
                 {
                     savelevel = 6;
                 }
-                if (currentGameState == Game1.GameState.LEVEL07)
+                if (currentGameState == GameState.LEVEL07)
                 {
                     savelevel = 7;
                 }
-                if (currentGameState == Game1.GameState.LEVEL09)
+                if (currentGameState == GameState.LEVEL09)
                 {
                     savelevel = 9;
                 }
-                if (currentGameState == Game1.GameState.LEVEL10)
+                if (currentGameState == GameState.LEVEL10)
                 {
                     savelevel = 10;
                 }
@@ -437,15 +442,15 @@ namespace Combat_tanks
                 }
                 // If the difficulty is none of the three, Savedificultadlevel keeps its previous
                 // value.
-                if (currentdificultadjuego == Game1.Dificultadjuego.Easy)
+                if (currentdificultadjuego == Dificultadjuego.Easy)
                 {
                     Savedificultadlevel = 1;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Normal)
+                else if (currentdificultadjuego == Dificultadjuego.Normal)
                 {
                     Savedificultadlevel = 2;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Hard)
+                else if (currentdificultadjuego == Dificultadjuego.Hard)
                 {
                     Savedificultadlevel = 3;
                 }
@@ -462,9 +467,9 @@ namespace Combat_tanks
                 controlpostank3 = 50;
                 controlpostank4 = 50;
                 health = 400;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 200f, 0f);
+                camera.Position = new Vector3(0f, 200f, 0f);
             }
-            if (currentcontrolniveles == Game1.controlniveles.segundo && cargavalor <= 0)
+            if (currentcontrolniveles == controlniveles.segundo && cargavalor <= 0)
             {
                 level02 = new Level02(this, ref camera);
                 Components.Add(level02);
@@ -472,76 +477,76 @@ namespace Combat_tanks
                 level02.Visible = true;
                 level01.Dispose();
                 level++;
-                iniciogame = new System.TimeSpan(0, 0, 0);
-                timemission = new System.TimeSpan(0, 3, 0);
+                iniciogame = new TimeSpan(0, 0, 0);
+                timemission = new TimeSpan(0, 3, 0);
                 level02.DrawOrder = 5;
-                controlcambionivel = new Microsoft.Xna.Framework.Vector2(6647f, -18780f);
-                nivel3position = new Microsoft.Xna.Framework.Vector3(6647f, 110f, -18780f);
+                controlcambionivel = new Vector2(6647f, -18780f);
+                nivel3position = new Vector3(6647f, 110f, -18780f);
                 cargavalor = 1000;
-                timeshoot = new System.TimeSpan(0, 0, 0);
+                timeshoot = new TimeSpan(0, 0, 0);
                 lives++;
                 barra1.Valor = 1000;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
                 controlangulotorreta1 = missilePower2;
                 controlangulotorreta2 = missilePower2;
                 controlangulotorreta3 = missilePower2;
                 controlangulotorreta4 = missilePower2;
-                currentGameState = Game1.GameState.LEVEL02;
+                currentGameState = GameState.LEVEL02;
                 Controlenergiaenemigo = 100;
                 Controlenergiaenemigo1 = 100;
                 Controlenergiaenemigo2 = 100;
                 Controlenergiaenemigo3 = 100;
                 sonidomenuinstancia.Play();
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 Controlposicionenemigo = 100;
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
                 Controlposicionenemigo3 = 100;
-                tankpositiondamage = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankposition = new Microsoft.Xna.Framework.Vector3(6500f, missilePower, -1000f);
-                tankposition1 = new Microsoft.Xna.Framework.Vector3(5357f, missilePower, -1250f);
+                tankpositiondamage = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
+                tankposition = new Vector3(6500f, missilePower, -1000f);
+                tankposition1 = new Vector3(5357f, missilePower, -1250f);
                 controlkits = 100;
-                if (currentGameState == Game1.GameState.LEVEL00)
+                if (currentGameState == GameState.LEVEL00)
                 {
                     savelevel = 0;
                 }
-                if (currentGameState == Game1.GameState.LEVEL01)
+                if (currentGameState == GameState.LEVEL01)
                 {
                     savelevel = 1;
                 }
-                if (currentGameState == Game1.GameState.LEVEL02)
+                if (currentGameState == GameState.LEVEL02)
                 {
                     savelevel = 2;
                 }
-                if (currentGameState == Game1.GameState.LEVEL03)
+                if (currentGameState == GameState.LEVEL03)
                 {
                     savelevel = 3;
                 }
-                if (currentGameState == Game1.GameState.LEVEL04)
+                if (currentGameState == GameState.LEVEL04)
                 {
                     savelevel = 4;
                 }
-                if (currentGameState == Game1.GameState.LEVEL05)
+                if (currentGameState == GameState.LEVEL05)
                 {
                     savelevel = 5;
                 }
-                if (currentGameState == Game1.GameState.LEVEL06)
+                if (currentGameState == GameState.LEVEL06)
                 {
                     savelevel = 6;
                 }
-                if (currentGameState == Game1.GameState.LEVEL07)
+                if (currentGameState == GameState.LEVEL07)
                 {
                     savelevel = 7;
                 }
-                if (currentGameState == Game1.GameState.LEVEL09)
+                if (currentGameState == GameState.LEVEL09)
                 {
                     savelevel = 9;
                 }
-                if (currentGameState == Game1.GameState.LEVEL10)
+                if (currentGameState == GameState.LEVEL10)
                 {
                     savelevel = 10;
                 }
@@ -555,15 +560,15 @@ namespace Combat_tanks
                 {
                     score2 = score;
                 }
-                if (currentdificultadjuego == Game1.Dificultadjuego.Easy)
+                if (currentdificultadjuego == Dificultadjuego.Easy)
                 {
                     Savedificultadlevel = 1;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Normal)
+                else if (currentdificultadjuego == Dificultadjuego.Normal)
                 {
                     Savedificultadlevel = 2;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Hard)
+                else if (currentdificultadjuego == Dificultadjuego.Hard)
                 {
                     Savedificultadlevel = 3;
                 }
@@ -578,30 +583,30 @@ namespace Combat_tanks
                 controlpostank3 = 50;
                 controlpostank4 = 50;
                 health = 400;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 200f, 0f);
+                camera.Position = new Vector3(0f, 200f, 0f);
             }
-            if (currentcontrolniveles == Game1.controlniveles.tercero && cargavalor <= 0)
+            if (currentcontrolniveles == controlniveles.tercero && cargavalor <= 0)
             {
                 level03 = new Level03(this, ref camera);
                 Components.Add(level03);
                 level03.Visible = true;
                 niveljugado++;
                 level++;
-                iniciogame = new System.TimeSpan(0, 0, 0);
-                timemission = new System.TimeSpan(0, 3, 0);
+                iniciogame = new TimeSpan(0, 0, 0);
+                timemission = new TimeSpan(0, 3, 0);
                 level02.Dispose();
                 level03.DrawOrder = 6;
-                currentGameState = Game1.GameState.LEVEL03;
-                controlcambionivel = new Microsoft.Xna.Framework.Vector2(10128f, -25275f);
+                currentGameState = GameState.LEVEL03;
+                controlcambionivel = new Vector2(10128f, -25275f);
                 cargavalor = 1000;
-                nivel4position = new Microsoft.Xna.Framework.Vector3(10128f, 110f, -25275f);
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                nivel4position = new Vector3(10128f, 110f, -25275f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
-                timeshoot = new System.TimeSpan(0, 0, 0);
+                timeshoot = new TimeSpan(0, 0, 0);
                 lives++;
                 barra1.Valor = 1000;
                 sonidomenuinstancia.Play();
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 Controlposicionenemigo = 100;
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
@@ -614,53 +619,53 @@ namespace Combat_tanks
                 controlangulotorreta2 = missilePower2;
                 controlangulotorreta3 = missilePower2;
                 controlangulotorreta4 = missilePower2;
-                tankpositiondamage = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankposition = new Microsoft.Xna.Framework.Vector3(4900f, missilePower, -2494f);
-                tankposition1 = new Microsoft.Xna.Framework.Vector3(3900f, missilePower, -3652f);
+                tankpositiondamage = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
+                tankposition = new Vector3(4900f, missilePower, -2494f);
+                tankposition1 = new Vector3(3900f, missilePower, -3652f);
                 // Health is set to 100 just before the snapshot, so Savehealth stores 100. The
                 // player still gets 400 a few lines later.
                 health = 100;
                 controlkits = 100;
-                if (currentGameState == Game1.GameState.LEVEL00)
+                if (currentGameState == GameState.LEVEL00)
                 {
                     savelevel = 0;
                 }
-                if (currentGameState == Game1.GameState.LEVEL01)
+                if (currentGameState == GameState.LEVEL01)
                 {
                     savelevel = 1;
                 }
-                if (currentGameState == Game1.GameState.LEVEL02)
+                if (currentGameState == GameState.LEVEL02)
                 {
                     savelevel = 2;
                 }
-                if (currentGameState == Game1.GameState.LEVEL03)
+                if (currentGameState == GameState.LEVEL03)
                 {
                     savelevel = 3;
                 }
-                if (currentGameState == Game1.GameState.LEVEL04)
+                if (currentGameState == GameState.LEVEL04)
                 {
                     savelevel = 4;
                 }
-                if (currentGameState == Game1.GameState.LEVEL05)
+                if (currentGameState == GameState.LEVEL05)
                 {
                     savelevel = 5;
                 }
-                if (currentGameState == Game1.GameState.LEVEL06)
+                if (currentGameState == GameState.LEVEL06)
                 {
                     savelevel = 6;
                 }
-                if (currentGameState == Game1.GameState.LEVEL07)
+                if (currentGameState == GameState.LEVEL07)
                 {
                     savelevel = 7;
                 }
-                if (currentGameState == Game1.GameState.LEVEL09)
+                if (currentGameState == GameState.LEVEL09)
                 {
                     savelevel = 9;
                 }
-                if (currentGameState == Game1.GameState.LEVEL10)
+                if (currentGameState == GameState.LEVEL10)
                 {
                     savelevel = 10;
                 }
@@ -672,21 +677,21 @@ namespace Combat_tanks
                 // This resets the level selector to Cero inside the level-start block. Later
                 // checks in the same pass that compare currentcontrolniveles then see Cero, not
                 // tercero.
-                currentcontrolniveles = Game1.controlniveles.Cero;
+                currentcontrolniveles = controlniveles.Cero;
                 score1 = score;
                 if (score2 < score1)
                 {
                     score2 = score;
                 }
-                if (currentdificultadjuego == Game1.Dificultadjuego.Easy)
+                if (currentdificultadjuego == Dificultadjuego.Easy)
                 {
                     Savedificultadlevel = 1;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Normal)
+                else if (currentdificultadjuego == Dificultadjuego.Normal)
                 {
                     Savedificultadlevel = 2;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Hard)
+                else if (currentdificultadjuego == Dificultadjuego.Hard)
                 {
                     Savedificultadlevel = 3;
                 }
@@ -701,31 +706,31 @@ namespace Combat_tanks
                 controlpostank3 = 50;
                 controlpostank4 = 50;
                 health = 400;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 200f, 0f);
+                camera.Position = new Vector3(0f, 200f, 0f);
             }
-            if (currentcontrolniveles == Game1.controlniveles.cuarto && cargavalor <= 0)
+            if (currentcontrolniveles == controlniveles.cuarto && cargavalor <= 0)
             {
                 level04 = new Level04(this, ref camera);
                 Components.Add(level04);
                 level04.Visible = true;
                 niveljugado++;
-                timemission = new System.TimeSpan(0, 3, 0);
+                timemission = new TimeSpan(0, 3, 0);
                 level03.Dispose();
-                iniciogame = new System.TimeSpan(0, 0, 0);
+                iniciogame = new TimeSpan(0, 0, 0);
                 level04.DrawOrder = 7;
                 level++;
-                timeshoot = new System.TimeSpan(0, 0, 0);
-                currentGameState = Game1.GameState.LEVEL04;
-                controlcambionivel = new Microsoft.Xna.Framework.Vector2(-4163f, -16614f);
+                timeshoot = new TimeSpan(0, 0, 0);
+                currentGameState = GameState.LEVEL04;
+                controlcambionivel = new Vector2(-4163f, -16614f);
                 cargavalor = 1000;
-                nivel5position = new Microsoft.Xna.Framework.Vector3(-4163f, 110f, -16614f);
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                nivel5position = new Vector3(-4163f, 110f, -16614f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
                 lives++;
                 barra1.Valor = 1000;
                 controlmusica = 200;
                 sonidomenuinstancia.Play();
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 Controlposicionenemigo = 100;
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
@@ -738,51 +743,51 @@ namespace Combat_tanks
                 controlangulotorreta2 = missilePower2;
                 controlangulotorreta3 = missilePower2;
                 controlangulotorreta4 = missilePower2;
-                tankpositiondamage = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankposition = new Microsoft.Xna.Framework.Vector3(4900f, missilePower, -2494f);
-                tankposition1 = new Microsoft.Xna.Framework.Vector3(3900f, missilePower, -3652f);
+                tankpositiondamage = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
+                tankposition = new Vector3(4900f, missilePower, -2494f);
+                tankposition1 = new Vector3(3900f, missilePower, -3652f);
                 health = 100;
                 controlkits = 100;
-                if (currentGameState == Game1.GameState.LEVEL00)
+                if (currentGameState == GameState.LEVEL00)
                 {
                     savelevel = 0;
                 }
-                if (currentGameState == Game1.GameState.LEVEL01)
+                if (currentGameState == GameState.LEVEL01)
                 {
                     savelevel = 1;
                 }
-                if (currentGameState == Game1.GameState.LEVEL02)
+                if (currentGameState == GameState.LEVEL02)
                 {
                     savelevel = 2;
                 }
-                if (currentGameState == Game1.GameState.LEVEL03)
+                if (currentGameState == GameState.LEVEL03)
                 {
                     savelevel = 3;
                 }
-                if (currentGameState == Game1.GameState.LEVEL04)
+                if (currentGameState == GameState.LEVEL04)
                 {
                     savelevel = 4;
                 }
-                if (currentGameState == Game1.GameState.LEVEL05)
+                if (currentGameState == GameState.LEVEL05)
                 {
                     savelevel = 5;
                 }
-                if (currentGameState == Game1.GameState.LEVEL06)
+                if (currentGameState == GameState.LEVEL06)
                 {
                     savelevel = 6;
                 }
-                if (currentGameState == Game1.GameState.LEVEL07)
+                if (currentGameState == GameState.LEVEL07)
                 {
                     savelevel = 7;
                 }
-                if (currentGameState == Game1.GameState.LEVEL09)
+                if (currentGameState == GameState.LEVEL09)
                 {
                     savelevel = 9;
                 }
-                if (currentGameState == Game1.GameState.LEVEL10)
+                if (currentGameState == GameState.LEVEL10)
                 {
                     savelevel = 10;
                 }
@@ -796,15 +801,15 @@ namespace Combat_tanks
                 {
                     score2 = score;
                 }
-                if (currentdificultadjuego == Game1.Dificultadjuego.Easy)
+                if (currentdificultadjuego == Dificultadjuego.Easy)
                 {
                     Savedificultadlevel = 1;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Normal)
+                else if (currentdificultadjuego == Dificultadjuego.Normal)
                 {
                     Savedificultadlevel = 2;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Hard)
+                else if (currentdificultadjuego == Dificultadjuego.Hard)
                 {
                     Savedificultadlevel = 3;
                 }
@@ -820,31 +825,31 @@ namespace Combat_tanks
                 controlpostank4 = 50;
                 health = 400;
                 arranquegame = true;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 200f, 0f);
+                camera.Position = new Vector3(0f, 200f, 0f);
             }
-            if (currentcontrolniveles == Game1.controlniveles.quinto && cargavalor <= 0)
+            if (currentcontrolniveles == controlniveles.quinto && cargavalor <= 0)
             {
                 level05 = new Level05(this, ref camera);
                 Components.Add(level05);
                 level05.Visible = true;
                 niveljugado++;
-                timemission = new System.TimeSpan(0, 3, 0);
+                timemission = new TimeSpan(0, 3, 0);
                 level04.Dispose();
-                iniciogame = new System.TimeSpan(0, 0, 0);
+                iniciogame = new TimeSpan(0, 0, 0);
                 level05.DrawOrder = 8;
                 level++;
-                timeshoot = new System.TimeSpan(0, 0, 0);
-                currentGameState = Game1.GameState.LEVEL05;
-                controlcambionivel = new Microsoft.Xna.Framework.Vector2(-2611f, -17510f);
+                timeshoot = new TimeSpan(0, 0, 0);
+                currentGameState = GameState.LEVEL05;
+                controlcambionivel = new Vector2(-2611f, -17510f);
                 cargavalor = 1000;
-                nivel6position = new Microsoft.Xna.Framework.Vector3(-2611f, 110f, -17510f);
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                nivel6position = new Vector3(-2611f, 110f, -17510f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
                 lives++;
                 barra1.Valor = 1000;
                 controlmusica = 200;
                 sonidomenuinstancia.Play();
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 Controlposicionenemigo = 100;
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
@@ -857,51 +862,51 @@ namespace Combat_tanks
                 controlangulotorreta2 = missilePower2;
                 controlangulotorreta3 = missilePower2;
                 controlangulotorreta4 = missilePower2;
-                tankpositiondamage = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankposition = new Microsoft.Xna.Framework.Vector3(4900f, missilePower, -2494f);
-                tankposition1 = new Microsoft.Xna.Framework.Vector3(3900f, missilePower, -3652f);
+                tankpositiondamage = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
+                tankposition = new Vector3(4900f, missilePower, -2494f);
+                tankposition1 = new Vector3(3900f, missilePower, -3652f);
                 health = 100;
                 controlkits = 100;
-                if (currentGameState == Game1.GameState.LEVEL00)
+                if (currentGameState == GameState.LEVEL00)
                 {
                     savelevel = 0;
                 }
-                if (currentGameState == Game1.GameState.LEVEL01)
+                if (currentGameState == GameState.LEVEL01)
                 {
                     savelevel = 1;
                 }
-                if (currentGameState == Game1.GameState.LEVEL02)
+                if (currentGameState == GameState.LEVEL02)
                 {
                     savelevel = 2;
                 }
-                if (currentGameState == Game1.GameState.LEVEL03)
+                if (currentGameState == GameState.LEVEL03)
                 {
                     savelevel = 3;
                 }
-                if (currentGameState == Game1.GameState.LEVEL04)
+                if (currentGameState == GameState.LEVEL04)
                 {
                     savelevel = 4;
                 }
-                if (currentGameState == Game1.GameState.LEVEL05)
+                if (currentGameState == GameState.LEVEL05)
                 {
                     savelevel = 5;
                 }
-                if (currentGameState == Game1.GameState.LEVEL06)
+                if (currentGameState == GameState.LEVEL06)
                 {
                     savelevel = 6;
                 }
-                if (currentGameState == Game1.GameState.LEVEL07)
+                if (currentGameState == GameState.LEVEL07)
                 {
                     savelevel = 7;
                 }
-                if (currentGameState == Game1.GameState.LEVEL09)
+                if (currentGameState == GameState.LEVEL09)
                 {
                     savelevel = 9;
                 }
-                if (currentGameState == Game1.GameState.LEVEL10)
+                if (currentGameState == GameState.LEVEL10)
                 {
                     savelevel = 10;
                 }
@@ -910,21 +915,21 @@ namespace Combat_tanks
                 SavecamerapositionZ = (int)camera.Position.Z;
                 Savehealth = health;
                 Saveammunition = bullets;
-                currentcontrolniveles = Game1.controlniveles.Cero;
+                currentcontrolniveles = controlniveles.Cero;
                 score1 = score;
                 if (score2 < score1)
                 {
                     score2 = score;
                 }
-                if (currentdificultadjuego == Game1.Dificultadjuego.Easy)
+                if (currentdificultadjuego == Dificultadjuego.Easy)
                 {
                     Savedificultadlevel = 1;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Normal)
+                else if (currentdificultadjuego == Dificultadjuego.Normal)
                 {
                     Savedificultadlevel = 2;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Hard)
+                else if (currentdificultadjuego == Dificultadjuego.Hard)
                 {
                     Savedificultadlevel = 3;
                 }
@@ -940,33 +945,33 @@ namespace Combat_tanks
                 controlpostank4 = 50;
                 health = 400;
                 arranquegame = true;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 200f, 0f);
+                camera.Position = new Vector3(0f, 200f, 0f);
             }
-            if (currentcontrolniveles == Game1.controlniveles.sexto && cargavalor <= 0)
+            if (currentcontrolniveles == controlniveles.sexto && cargavalor <= 0)
             {
                 level06 = new Level06(this, ref camera);
                 Components.Add(level06);
                 level06.Visible = true;
                 niveljugado++;
-                timemission = new System.TimeSpan(0, 3, 0);
+                timemission = new TimeSpan(0, 3, 0);
                 level05.Dispose();
-                iniciogame = new System.TimeSpan(0, 0, 0);
+                iniciogame = new TimeSpan(0, 0, 0);
                 level06.DrawOrder = 9;
                 level++;
-                timeshoot = new System.TimeSpan(0, 0, 0);
-                currentGameState = Game1.GameState.LEVEL06;
+                timeshoot = new TimeSpan(0, 0, 0);
+                currentGameState = GameState.LEVEL06;
                 // controlcambionivel here repeats level04's exit and does not match
                 // nivel7position.
-                controlcambionivel = new Microsoft.Xna.Framework.Vector2(-4163f, -16614f);
+                controlcambionivel = new Vector2(-4163f, -16614f);
                 cargavalor = 1000;
-                nivel7position = new Microsoft.Xna.Framework.Vector3(9374f, 110f, -18353f);
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                nivel7position = new Vector3(9374f, 110f, -18353f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
                 lives++;
                 barra1.Valor = 1000;
                 controlmusica = 200;
                 sonidomenuinstancia.Play();
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+                camera.Position = new Vector3(0f, 110f, 0f);
                 Controlposicionenemigo = 100;
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
@@ -979,51 +984,51 @@ namespace Combat_tanks
                 controlangulotorreta2 = missilePower2;
                 controlangulotorreta3 = missilePower2;
                 controlangulotorreta4 = missilePower2;
-                tankpositiondamage = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankposition = new Microsoft.Xna.Framework.Vector3(4900f, missilePower, -2494f);
-                tankposition1 = new Microsoft.Xna.Framework.Vector3(3900f, missilePower, -3652f);
+                tankpositiondamage = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
+                tankposition = new Vector3(4900f, missilePower, -2494f);
+                tankposition1 = new Vector3(3900f, missilePower, -3652f);
                 health = 100;
                 controlkits = 100;
-                if (currentGameState == Game1.GameState.LEVEL00)
+                if (currentGameState == GameState.LEVEL00)
                 {
                     savelevel = 0;
                 }
-                if (currentGameState == Game1.GameState.LEVEL01)
+                if (currentGameState == GameState.LEVEL01)
                 {
                     savelevel = 1;
                 }
-                if (currentGameState == Game1.GameState.LEVEL02)
+                if (currentGameState == GameState.LEVEL02)
                 {
                     savelevel = 2;
                 }
-                if (currentGameState == Game1.GameState.LEVEL03)
+                if (currentGameState == GameState.LEVEL03)
                 {
                     savelevel = 3;
                 }
-                if (currentGameState == Game1.GameState.LEVEL04)
+                if (currentGameState == GameState.LEVEL04)
                 {
                     savelevel = 4;
                 }
-                if (currentGameState == Game1.GameState.LEVEL05)
+                if (currentGameState == GameState.LEVEL05)
                 {
                     savelevel = 5;
                 }
-                if (currentGameState == Game1.GameState.LEVEL06)
+                if (currentGameState == GameState.LEVEL06)
                 {
                     savelevel = 6;
                 }
-                if (currentGameState == Game1.GameState.LEVEL07)
+                if (currentGameState == GameState.LEVEL07)
                 {
                     savelevel = 7;
                 }
-                if (currentGameState == Game1.GameState.LEVEL09)
+                if (currentGameState == GameState.LEVEL09)
                 {
                     savelevel = 9;
                 }
-                if (currentGameState == Game1.GameState.LEVEL10)
+                if (currentGameState == GameState.LEVEL10)
                 {
                     savelevel = 10;
                 }
@@ -1032,21 +1037,21 @@ namespace Combat_tanks
                 SavecamerapositionZ = (int)camera.Position.Z;
                 Savehealth = health;
                 Saveammunition = bullets;
-                currentcontrolniveles = Game1.controlniveles.Cero;
+                currentcontrolniveles = controlniveles.Cero;
                 score1 = score;
                 if (score2 < score1)
                 {
                     score2 = score;
                 }
-                if (currentdificultadjuego == Game1.Dificultadjuego.Easy)
+                if (currentdificultadjuego == Dificultadjuego.Easy)
                 {
                     Savedificultadlevel = 1;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Normal)
+                else if (currentdificultadjuego == Dificultadjuego.Normal)
                 {
                     Savedificultadlevel = 2;
                 }
-                else if (currentdificultadjuego == Game1.Dificultadjuego.Hard)
+                else if (currentdificultadjuego == Dificultadjuego.Hard)
                 {
                     Savedificultadlevel = 3;
                 }
@@ -1064,18 +1069,18 @@ namespace Combat_tanks
                 arranquegame = true;
                 // The level selector returns to Cero, so this block cannot run again until the
                 // statistics screen sets a new selector.
-                currentcontrolniveles = Game1.controlniveles.Cero;
-                camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 200f, 0f);
+                currentcontrolniveles = controlniveles.Cero;
+                camera.Position = new Vector3(0f, 200f, 0f);
             }
             // This check sits among the level-start checks, so the same A press that leaves FINAL
             // is also seen by every check placed after it in this pass.
-            if (currentGameState == Game1.GameState.FINAL)
+            if (currentGameState == GameState.FINAL)
             {
-                currentGameState = Game1.GameState.LOBBY;
+                currentGameState = GameState.LOBBY;
             }
             // This restores a saved game. The fields are reset first, then GetSavedData refreshes
             // the Save* fields, and then savelevel picks the level state.
-            if (currentcontrolniveles == Game1.controlniveles.load && cargavalor <= 0)
+            if (currentcontrolniveles == controlniveles.load && cargavalor <= 0)
             {
                 abcd = 200;
                 sonidomenuinstancia.Play();
@@ -1083,10 +1088,10 @@ namespace Combat_tanks
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
                 Controlposicionenemigo3 = 100;
-                tankpositiondamage = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
+                tankpositiondamage = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
                 cargavalor = 1000;
                 health = 200;
                 // armadura is copied from Savehealth before GetSavedData runs, so it holds the
@@ -1101,18 +1106,18 @@ namespace Combat_tanks
                 // mapping matches the one used when saving: Easy 1, Normal 2, Hard 3.
                 if (Savedificultadlevel == 1)
                 {
-                    currentdificultadjuego = Game1.Dificultadjuego.Easy;
+                    currentdificultadjuego = Dificultadjuego.Easy;
                 }
                 else if (Savedificultadlevel == 2)
                 {
-                    currentdificultadjuego = Game1.Dificultadjuego.Normal;
+                    currentdificultadjuego = Dificultadjuego.Normal;
                 }
                 else if (Savedificultadlevel == 3)
                 {
-                    currentdificultadjuego = Game1.Dificultadjuego.Hard;
+                    currentdificultadjuego = Dificultadjuego.Hard;
                 }
-                tankposition1 = new Microsoft.Xna.Framework.Vector3(0f, 0f, -25000f);
-                tankposition = new Microsoft.Xna.Framework.Vector3(0f, 0f, 25000f);
+                tankposition1 = new Vector3(0f, 0f, -25000f);
+                tankposition = new Vector3(0f, 0f, 25000f);
                 score = score1;
                 paused = false;
                 camaradaño = 100;
@@ -1121,22 +1126,22 @@ namespace Combat_tanks
                 // write. Any other value leaves currentGameState unchanged.
                 if (savelevel == 0)
                 {
-                    currentGameState = Game1.GameState.LEVEL00;
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
+                    currentGameState = GameState.LEVEL00;
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
                     controlmusica = 200;
                     health = Savehealth;
                     // Level 0 restores 200 bullets rather than Saveammunition. Its tank is also
                     // placed at a fixed spot.
                     bullets = 200;
                     armadura = Savehealth;
-                    tankposition = new Microsoft.Xna.Framework.Vector3(3000f, 0f, -4000f);
+                    tankposition = new Vector3(3000f, 0f, -4000f);
                     controlaipos = 100;
                 }
                 if (savelevel == 1)
                 {
-                    currentGameState = Game1.GameState.LEVEL01;
+                    currentGameState = GameState.LEVEL01;
                     // Level 1 keeps only the saved height. X and Z are fixed at -1010 and 500.
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(-1010f, SavecamerapositionY, 500f);
+                    camera.Position = new Vector3(-1010f, SavecamerapositionY, 500f);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1145,8 +1150,8 @@ namespace Combat_tanks
                 }
                 if (savelevel == 2)
                 {
-                    currentGameState = Game1.GameState.LEVEL02;
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
+                    currentGameState = GameState.LEVEL02;
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1155,8 +1160,8 @@ namespace Combat_tanks
                 }
                 if (savelevel == 3)
                 {
-                    currentGameState = Game1.GameState.LEVEL03;
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
+                    currentGameState = GameState.LEVEL03;
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1165,9 +1170,9 @@ namespace Combat_tanks
                 }
                 if (savelevel == 4)
                 {
-                    currentGameState = Game1.GameState.LEVEL04;
+                    currentGameState = GameState.LEVEL04;
                     // Level 4 keeps the saved X and Y but fixes Z at -400.
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, -400f);
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, -400f);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1176,8 +1181,8 @@ namespace Combat_tanks
                 }
                 if (savelevel == 5)
                 {
-                    currentGameState = Game1.GameState.LEVEL05;
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
+                    currentGameState = GameState.LEVEL05;
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1186,8 +1191,8 @@ namespace Combat_tanks
                 }
                 if (savelevel == 6)
                 {
-                    currentGameState = Game1.GameState.LEVEL06;
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
+                    currentGameState = GameState.LEVEL06;
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1196,8 +1201,8 @@ namespace Combat_tanks
                 }
                 if (savelevel == 7)
                 {
-                    currentGameState = Game1.GameState.LEVEL07;
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
+                    currentGameState = GameState.LEVEL07;
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1206,8 +1211,8 @@ namespace Combat_tanks
                 }
                 if (savelevel == 9)
                 {
-                    currentGameState = Game1.GameState.LEVEL09;
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
+                    currentGameState = GameState.LEVEL09;
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1216,8 +1221,8 @@ namespace Combat_tanks
                 }
                 if (savelevel == 10)
                 {
-                    currentGameState = Game1.GameState.LEVEL10;
-                    camera.Position = new Microsoft.Xna.Framework.Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
+                    currentGameState = GameState.LEVEL10;
+                    camera.Position = new Vector3(SavecamerapositionX, SavecamerapositionY, SavecamerapositionZ);
                     controlmusica = 200;
                     health = Savehealth;
                     bullets = Saveammunition;
@@ -1228,136 +1233,136 @@ namespace Combat_tanks
             // From the statistics screen, controllevel picks the next level selector. For example,
             // 100 gives Primero, 200 gives segundo, and so on up to 600 giving sexto, while 700
             // wraps to Cero.
-            if (controllevel == 100 && currentGameState == Game1.GameState.ESTADISTICAS)
+            if (controllevel == 100 && currentGameState == GameState.ESTADISTICAS)
             {
-                currentGameState = Game1.GameState.LEVEL_CHANGE;
-                currentcontrolniveles = Game1.controlniveles.Primero;
-                tankpositiondamage = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
+                currentGameState = GameState.LEVEL_CHANGE;
+                currentcontrolniveles = controlniveles.Primero;
+                tankpositiondamage = new Vector3(0f, -10000f, 0f);
+                tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
                 camaradamage = false;
-                tankposition = new Microsoft.Xna.Framework.Vector3(0f, 0f, -25000f);
+                tankposition = new Vector3(0f, 0f, -25000f);
                 // If the storage device has gone away, a message box is queued and the game
                 // returns to START. lobbyarranque is set to 1000 so that the Start check at the
                 // top of this method accepts the next press.
-                if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !device.IsConnected)
+                if (!Guide.IsVisible && !device.IsConnected)
                 {
-                    Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
+                    Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
                     {
                         "Ok"
-                    }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
+                    }, 0, MessageBoxIcon.Alert, confirmwarning, null);
                     // The message box call is asynchronous, so the state changes straight away
                     // rather than when Ok is pressed.
-                    currentGameState = Game1.GameState.START;
+                    currentGameState = GameState.START;
                     lobbyarranque = 1000;
                 }
             }
             else
             {
-                if (controllevel == 200 && currentGameState == Game1.GameState.ESTADISTICAS)
+                if (controllevel == 200 && currentGameState == GameState.ESTADISTICAS)
                 {
-                    currentGameState = Game1.GameState.LEVEL_CHANGE;
-                    currentcontrolniveles = Game1.controlniveles.segundo;
+                    currentGameState = GameState.LEVEL_CHANGE;
+                    currentcontrolniveles = controlniveles.segundo;
                     camaradamage = false;
-                    tankposition = new Microsoft.Xna.Framework.Vector3(0f, 0f, -25000f);
-                    tankpositiondamage = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                    tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-                    if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !device.IsConnected)
+                    tankposition = new Vector3(0f, 0f, -25000f);
+                    tankpositiondamage = new Vector3(0f, -10000f, 0f);
+                    tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
+                    if (!Guide.IsVisible && !device.IsConnected)
                     {
-                        Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
+                        Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
                         {
                             "Ok"
-                        }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
-                        currentGameState = Game1.GameState.START;
+                        }, 0, MessageBoxIcon.Alert, confirmwarning, null);
+                        currentGameState = GameState.START;
                         lobbyarranque = 1000;
                     }
                 }
                 else
                 {
-                    if (controllevel == 300 && currentGameState == Game1.GameState.ESTADISTICAS)
+                    if (controllevel == 300 && currentGameState == GameState.ESTADISTICAS)
                     {
-                        currentGameState = Game1.GameState.LEVEL_CHANGE;
-                        currentcontrolniveles = Game1.controlniveles.tercero;
+                        currentGameState = GameState.LEVEL_CHANGE;
+                        currentcontrolniveles = controlniveles.tercero;
                         camaradamage = false;
-                        tankposition = new Microsoft.Xna.Framework.Vector3(0f, 0f, -25000f);
-                        if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !device.IsConnected)
+                        tankposition = new Vector3(0f, 0f, -25000f);
+                        if (!Guide.IsVisible && !device.IsConnected)
                         {
-                            Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
+                            Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
                             {
                                 "Ok"
-                            }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
-                            currentGameState = Game1.GameState.START;
+                            }, 0, MessageBoxIcon.Alert, confirmwarning, null);
+                            currentGameState = GameState.START;
                             lobbyarranque = 1000;
                         }
                     }
                     else
                     {
-                        if (controllevel == 400 && currentGameState == Game1.GameState.ESTADISTICAS)
+                        if (controllevel == 400 && currentGameState == GameState.ESTADISTICAS)
                         {
-                            currentGameState = Game1.GameState.LEVEL_CHANGE;
-                            currentcontrolniveles = Game1.controlniveles.cuarto;
+                            currentGameState = GameState.LEVEL_CHANGE;
+                            currentcontrolniveles = controlniveles.cuarto;
                             camaradamage = false;
-                            tankposition = new Microsoft.Xna.Framework.Vector3(0f, 0f, -25000f);
-                            if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !device.IsConnected)
+                            tankposition = new Vector3(0f, 0f, -25000f);
+                            if (!Guide.IsVisible && !device.IsConnected)
                             {
-                                Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
+                                Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
                                 {
                                     "Ok"
-                                }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
-                                currentGameState = Game1.GameState.START;
+                                }, 0, MessageBoxIcon.Alert, confirmwarning, null);
+                                currentGameState = GameState.START;
                                 lobbyarranque = 1000;
                             }
                         }
                         else
                         {
-                            if (controllevel == 500 && currentGameState == Game1.GameState.ESTADISTICAS)
+                            if (controllevel == 500 && currentGameState == GameState.ESTADISTICAS)
                             {
-                                currentGameState = Game1.GameState.LEVEL_CHANGE;
-                                currentcontrolniveles = Game1.controlniveles.quinto;
+                                currentGameState = GameState.LEVEL_CHANGE;
+                                currentcontrolniveles = controlniveles.quinto;
                                 camaradamage = false;
-                                tankposition = new Microsoft.Xna.Framework.Vector3(0f, 0f, -25000f);
-                                if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !device.IsConnected)
+                                tankposition = new Vector3(0f, 0f, -25000f);
+                                if (!Guide.IsVisible && !device.IsConnected)
                                 {
-                                    Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
+                                    Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
                                     {
                                         "Ok"
-                                    }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
-                                    currentGameState = Game1.GameState.START;
+                                    }, 0, MessageBoxIcon.Alert, confirmwarning, null);
+                                    currentGameState = GameState.START;
                                     lobbyarranque = 1000;
                                 }
                             }
                             else
                             {
-                                if (controllevel == 600 && currentGameState == Game1.GameState.ESTADISTICAS)
+                                if (controllevel == 600 && currentGameState == GameState.ESTADISTICAS)
                                 {
-                                    currentGameState = Game1.GameState.LEVEL_CHANGE;
-                                    currentcontrolniveles = Game1.controlniveles.sexto;
+                                    currentGameState = GameState.LEVEL_CHANGE;
+                                    currentcontrolniveles = controlniveles.sexto;
                                     camaradamage = false;
-                                    tankposition = new Microsoft.Xna.Framework.Vector3(0f, 0f, -25000f);
-                                    if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !device.IsConnected)
+                                    tankposition = new Vector3(0f, 0f, -25000f);
+                                    if (!Guide.IsVisible && !device.IsConnected)
                                     {
-                                        Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
+                                        Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
                                         {
                                             "Ok"
-                                        }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
-                                        currentGameState = Game1.GameState.START;
+                                        }, 0, MessageBoxIcon.Alert, confirmwarning, null);
+                                        currentGameState = GameState.START;
                                         lobbyarranque = 1000;
                                     }
                                 }
                                 else
                                 {
-                                    if (controllevel == 700 && currentGameState == Game1.GameState.ESTADISTICAS)
+                                    if (controllevel == 700 && currentGameState == GameState.ESTADISTICAS)
                                     {
-                                        currentGameState = Game1.GameState.LEVEL_CHANGE;
-                                        currentcontrolniveles = Game1.controlniveles.Cero;
+                                        currentGameState = GameState.LEVEL_CHANGE;
+                                        currentcontrolniveles = controlniveles.Cero;
                                         camaradamage = false;
-                                        tankposition = new Microsoft.Xna.Framework.Vector3(0f, 0f, -25000f);
-                                        if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !device.IsConnected)
+                                        tankposition = new Vector3(0f, 0f, -25000f);
+                                        if (!Guide.IsVisible && !device.IsConnected)
                                         {
-                                            Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
+                                            Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
                                             {
                                                 "Ok"
-                                            }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
-                                            currentGameState = Game1.GameState.START;
+                                            }, 0, MessageBoxIcon.Alert, confirmwarning, null);
+                                            currentGameState = GameState.START;
                                             lobbyarranque = 1000;
                                         }
                                     }
@@ -1380,35 +1385,35 @@ namespace Combat_tanks
                 sonidomenuinstancia.Play();
                 controlpause8 = 100;
                 arranquegame = true;
-                if (currentGameState == Game1.GameState.LEVEL00)
+                if (currentGameState == GameState.LEVEL00)
                 {
                     nivel00soundinstance.Resume();
                 }
-                if (currentGameState == Game1.GameState.LEVEL01)
+                if (currentGameState == GameState.LEVEL01)
                 {
                     nivel01soundinstance.Resume();
                 }
-                if (currentGameState == Game1.GameState.LEVEL02)
+                if (currentGameState == GameState.LEVEL02)
                 {
                     nivel02soundinstance.Resume();
                 }
-                if (currentGameState == Game1.GameState.LEVEL03)
+                if (currentGameState == GameState.LEVEL03)
                 {
                     nivel03soundinstance.Resume();
                 }
-                if (currentGameState == Game1.GameState.LEVEL04)
+                if (currentGameState == GameState.LEVEL04)
                 {
                     nivel07soundinstance.Resume();
                 }
-                if (currentGameState == Game1.GameState.LEVEL05)
+                if (currentGameState == GameState.LEVEL05)
                 {
                     nivel04soundinstance.Resume();
                 }
-                if (currentGameState == Game1.GameState.LEVEL06)
+                if (currentGameState == GameState.LEVEL06)
                 {
                     nivel05soundinstance.Resume();
                 }
-                if (currentGameState == Game1.GameState.LEVEL07)
+                if (currentGameState == GameState.LEVEL07)
                 {
                     nivel07soundinstance.Resume();
                 }
@@ -1418,39 +1423,39 @@ namespace Combat_tanks
             // lobby.
             if (paused = (mAlphaValue23 == 255 && controlpause9 == 200))
             {
-                if (currentGameState == Game1.GameState.LEVEL00)
+                if (currentGameState == GameState.LEVEL00)
                 {
                     level00.Dispose();
                 }
-                if (currentGameState == Game1.GameState.LEVEL01)
+                if (currentGameState == GameState.LEVEL01)
                 {
                     level01.Dispose();
                 }
-                if (currentGameState == Game1.GameState.LEVEL02)
+                if (currentGameState == GameState.LEVEL02)
                 {
                     level02.Dispose();
                 }
-                if (currentGameState == Game1.GameState.LEVEL03)
+                if (currentGameState == GameState.LEVEL03)
                 {
                     level03.Dispose();
                 }
-                if (currentGameState == Game1.GameState.LEVEL04)
+                if (currentGameState == GameState.LEVEL04)
                 {
                     level04.Dispose();
                 }
-                if (currentGameState == Game1.GameState.LEVEL05)
+                if (currentGameState == GameState.LEVEL05)
                 {
                     level05.Dispose();
                 }
-                if (currentGameState == Game1.GameState.LEVEL06)
+                if (currentGameState == GameState.LEVEL06)
                 {
                     level06.Dispose();
                 }
-                currentGameState = Game1.GameState.LOBBY;
+                currentGameState = GameState.LOBBY;
                 menuintroinstance.Play();
                 controlmenuopcion1 = 100;
                 controlmenuopcion = 100;
-                iniciogame = new System.TimeSpan(0, 0, 0);
+                iniciogame = new TimeSpan(0, 0, 0);
                 arranquegame = false;
                 mAlphaValue23 = 180;
                 controlpause9 = 100;
@@ -1460,7 +1465,7 @@ namespace Combat_tanks
                 mAlphaValue15 = 255;
                 sonidomenuinstancia.Play();
                 controlpause8 = 100;
-                tankposition = new Microsoft.Xna.Framework.Vector3(0f, -5000f, 0f);
+                tankposition = new Vector3(0f, -5000f, 0f);
                 mAlphaValue = 0;
                 mAlphaValue34 = 0;
                 soundefectoinstancia4.Stop();
@@ -1493,18 +1498,18 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // The condition reads usuarioconectado, not playerIndex, so all four passes test the same
         // pad. The state change to OPCION1 makes the later passes fail.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.LOBBY && mAlphaValue15 == 255 && controlmenuopcion1 == 200 && controlstorage == 100)
+        if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue15 == 255 && controlmenuopcion1 == 200 && controlstorage == 100)
         {
             playerindex = usuarioconectado;
-            currentGameState = Game1.GameState.OPCION1;
+            currentGameState = GameState.OPCION1;
             mAlphaValue19 = 255;
             camaradaño = 100;
-            currentcontrolniveles = Game1.controlniveles.Cero;
+            currentcontrolniveles = controlniveles.Cero;
             level = 0;
             score = 0;
             sonidomenuinstancia.Play();
@@ -1513,21 +1518,21 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.LOBBY && mAlphaValue18 == 255 && controlstorage == 100)
+        if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue18 == 255 && controlstorage == 100)
         {
             playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
-            currentGameState = Game1.GameState.OPCION3;
+            currentGameState = GameState.OPCION3;
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.LOBBY && mAlphaValue32 == 255 && controlstorage == 100)
+        if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue32 == 255 && controlstorage == 100)
         {
             playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
@@ -1535,38 +1540,38 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.LOBBY && mAlphaValue33 == 255)
+        if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue33 == 255)
         {
             playerindex = usuarioconectado;
-            currentGameState = Game1.GameState.HIGHSCORE;
+            currentGameState = GameState.HIGHSCORE;
             sonidomenuinstancia.Play();
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // Difficulty picks set the enemy spawn box relative to the current camera. For example, on
         // Easy with the camera at X = 0, ships spawn between X -5000 and +5000. Normal narrows
         // this to ±2000 and Hard to ±800.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.OPCION1 && mAlphaValue19 == 255 && controlmenuopcion == 200)
+        if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.OPCION1 && mAlphaValue19 == 255 && controlmenuopcion == 200)
         {
             playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
-            currentGameState = Game1.GameState.LEVEL_CHANGE;
-            currentdificultadjuego = Game1.Dificultadjuego.Easy;
+            currentGameState = GameState.LEVEL_CHANGE;
+            currentdificultadjuego = Dificultadjuego.Easy;
             // Easy, Normal and Hard use missilePower1 values of 30, 35 and 40. Their missile power
             // ranges are 20–30, 30–40 and 40–60.
             missilePower1 = 30f;
-            shipMinPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X - 5000f, 4000f, camera.Position.Z - RadarRange);
-            shipMaxPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X + 5000f, 12000f, camera.Position.Z - 30000f);
+            shipMinPosition = new Vector3(camera.Position.X - 5000f, 4000f, camera.Position.Z - RadarRange);
+            shipMaxPosition = new Vector3(camera.Position.X + 5000f, 12000f, camera.Position.Z - 30000f);
             shipMinVelocity = 30f;
             shipMaxVelocity = missilePower;
-            shipMinminesPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X - 5000f, 10f, camera.Position.Z - 5000f);
-            shipMaxminesPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X + 5000f, 10f, camera.Position.Z + 5000f);
+            shipMinminesPosition = new Vector3(camera.Position.X - 5000f, 10f, camera.Position.Z - 5000f);
+            shipMaxminesPosition = new Vector3(camera.Position.X + 5000f, 10f, camera.Position.Z + 5000f);
             controlniveldificultad = 50;
             powerdisparomissilesmin = 20;
             powerdisparomissilesmax = 30;
@@ -1581,24 +1586,24 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.OPCION1 && mAlphaValue20 == 255)
+        if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.OPCION1 && mAlphaValue20 == 255)
         {
             playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
-            currentGameState = Game1.GameState.LEVEL_CHANGE;
-            currentdificultadjuego = Game1.Dificultadjuego.Normal;
-            shipMinPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X - 2000f, 4000f, camera.Position.Z - RadarRange);
-            shipMaxPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X + 2000f, 12000f, camera.Position.Z - 30000f);
+            currentGameState = GameState.LEVEL_CHANGE;
+            currentdificultadjuego = Dificultadjuego.Normal;
+            shipMinPosition = new Vector3(camera.Position.X - 2000f, 4000f, camera.Position.Z - RadarRange);
+            shipMaxPosition = new Vector3(camera.Position.X + 2000f, 12000f, camera.Position.Z - 30000f);
             shipMinVelocity = missilePower;
             shipMaxVelocity = 80f;
             missilePower1 = 35f;
             powerdisparomissilesmin = 30;
             powerdisparomissilesmax = 40;
-            shipMinminesPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X - 4000f, 10f, camera.Position.Z - 4000f);
-            shipMaxminesPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X + 4000f, 10f, camera.Position.Z + 4000f);
+            shipMinminesPosition = new Vector3(camera.Position.X - 4000f, 10f, camera.Position.Z - 4000f);
+            shipMaxminesPosition = new Vector3(camera.Position.X + 4000f, 10f, camera.Position.Z + 4000f);
             controlniveldificultad = 100;
             Numberenemy = 20;
             bullets = 200;
@@ -1608,24 +1613,24 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.OPCION1 && mAlphaValue21 == 255)
+        if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.OPCION1 && mAlphaValue21 == 255)
         {
             playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
-            currentGameState = Game1.GameState.LEVEL_CHANGE;
-            currentdificultadjuego = Game1.Dificultadjuego.Hard;
-            shipMinPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X - 800f, 4000f, camera.Position.Z - RadarRange);
-            shipMaxPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X + 800f, 12000f, camera.Position.Z - 30000f);
+            currentGameState = GameState.LEVEL_CHANGE;
+            currentdificultadjuego = Dificultadjuego.Hard;
+            shipMinPosition = new Vector3(camera.Position.X - 800f, 4000f, camera.Position.Z - RadarRange);
+            shipMaxPosition = new Vector3(camera.Position.X + 800f, 12000f, camera.Position.Z - 30000f);
             shipMinVelocity = 80f;
             missilePower1 = 40f;
             shipMaxVelocity = 110f;
             powerdisparomissilesmin = 40;
             powerdisparomissilesmax = 60;
-            shipMinminesPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X - 3500f, 10f, camera.Position.Z - 3500f);
-            shipMaxminesPosition = new Microsoft.Xna.Framework.Vector3(camera.Position.X + 3500f, 10f, camera.Position.Z + 3500f);
+            shipMinminesPosition = new Vector3(camera.Position.X - 3500f, 10f, camera.Position.Z - 3500f);
+            shipMaxminesPosition = new Vector3(camera.Position.X + 3500f, 10f, camera.Position.Z + 3500f);
             controlniveldificultad = 150;
             Numberenemy = 45;
             bullets = 400;
@@ -1635,15 +1640,15 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // B backs out of the difficulty menu to the lobby and resets the menu highlights. Only the
         // first pass acts because of the break.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.OPCION1)
+        if (GamePad.GetState(usuarioconectado).Buttons.B == ButtonState.Pressed && currentGameState == GameState.OPCION1)
         {
             playerindex = usuarioconectado;
-            currentGameState = Game1.GameState.LOBBY;
+            currentGameState = GameState.LOBBY;
             controlmenuopcion = 100;
             mAlphaValue15 = 255;
             mAlphaValue16 = 180;
@@ -1656,13 +1661,13 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.OPCION2)
+        if (GamePad.GetState(usuarioconectado).Buttons.B == ButtonState.Pressed && currentGameState == GameState.OPCION2)
         {
             playerindex = usuarioconectado;
-            currentGameState = Game1.GameState.LOBBY;
+            currentGameState = GameState.LOBBY;
             controlmenuopcion = 100;
             mAlphaValue15 = 255;
             mAlphaValue16 = 180;
@@ -1675,13 +1680,13 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed && (currentGameState == Game1.GameState.OPCION3 || currentGameState == Game1.GameState.OTHER || currentGameState == Game1.GameState.HIGHSCORE))
+        if (GamePad.GetState(usuarioconectado).Buttons.B == ButtonState.Pressed && (currentGameState == GameState.OPCION3 || currentGameState == GameState.OTHER || currentGameState == GameState.HIGHSCORE))
         {
             playerindex = usuarioconectado;
-            currentGameState = Game1.GameState.LOBBY;
+            currentGameState = GameState.LOBBY;
             controlmenuopcion = 100;
             mAlphaValue15 = 255;
             mAlphaValue16 = 180;
@@ -1695,10 +1700,10 @@ namespace Combat_tanks
         }
         // B on the trial screen disposes level00, which the trial path left loaded, and returns to
         // the lobby with the intro music.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.TRIAL)
+        if (GamePad.GetState(usuarioconectado).Buttons.B == ButtonState.Pressed && currentGameState == GameState.TRIAL)
         {
             level00.Dispose();
-            currentGameState = Game1.GameState.LOBBY;
+            currentGameState = GameState.LOBBY;
             menuintroinstance.Play();
             controlmenuopcion1 = 100;
             controlmenuopcion = 100;
@@ -1711,40 +1716,40 @@ namespace Combat_tanks
             mAlphaValue15 = 255;
             sonidomenuinstancia.Play();
             controlpause8 = 100;
-            tankposition = new Microsoft.Xna.Framework.Vector3(0f, -5000f, 0f);
+            tankposition = new Vector3(0f, -5000f, 0f);
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.LOBBY && mAlphaValue17 == 255 && controlstorage == 100)
+        if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue17 == 255 && controlstorage == 100)
         {
             playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
-            currentGameState = Game1.GameState.OPCION2;
+            currentGameState = GameState.OPCION2;
             mAlphaValue10 = 0;
             mAlphaValue17 = 180;
             camaradaño = 100;
             // Entering this menu also checks the storage device. If it is gone, a message box is
             // queued and the game returns to START.
-            if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible && !device.IsConnected)
+            if (!Guide.IsVisible && !device.IsConnected)
             {
-                Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
+                Guide.BeginShowMessageBox("Combat Tanks II", "The Storage device has been disconnected. You will now be returned to the Start menu", new string[]
                 {
                     "Ok"
-                }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
-                currentGameState = Game1.GameState.START;
+                }, 0, MessageBoxIcon.Alert, confirmwarning, null);
+                currentGameState = GameState.START;
                 lobbyarranque = 1000;
             }
             break;
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if ((Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).DPad.Down == Microsoft.Xna.Framework.Input.ButtonState.Pressed || Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y < 0f) && (currentGameState != Game1.GameState.LOBBY && currentGameState != Game1.GameState.OPCION1 && currentGameState != Game1.GameState.START && currentGameState != Game1.GameState.OPCION2))
+        if ((GamePad.GetState(usuarioconectado).DPad.Down == ButtonState.Pressed || GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y < 0f) && (currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2))
         {
             playerindex = usuarioconectado;
             // This is the three-entry pause menu (22, 23, 24), which wraps from 24 back to 22. A
@@ -1781,12 +1786,12 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // The D-pad reads usuarioconectado but the stick reads the looping playerIndex, so any
         // pad's left stick can move the highlight up. Up wraps from 22 to 24.
-        if ((Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).DPad.Up == Microsoft.Xna.Framework.Input.ButtonState.Pressed || Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Left.Y > 0f) && (currentGameState != Game1.GameState.LOBBY && currentGameState != Game1.GameState.OPCION1 && currentGameState != Game1.GameState.START && currentGameState != Game1.GameState.OPCION2))
+        if ((GamePad.GetState(usuarioconectado).DPad.Up == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.Y > 0f) && (currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2))
         {
             playerindex = usuarioconectado;
             if (mAlphaValue22 == 255 && PRESIONARRIBA == 50)
@@ -1814,110 +1819,110 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // Firing needs the right trigger or the L key, a gameplay state, tiempodisparo at 0 or
         // below, and no pause (controlpause9 = 100). Setting tiempodisparo to 150 spaces out shots
         // until it counts down.
-        if ((Microsoft.Xna.Framework.Input.GamePad.GetState(usuarioconectado).Triggers.Right > 0f || Microsoft.Xna.Framework.Input.Keyboard.GetState().IsKeyDown(Microsoft.Xna.Framework.Input.Keys.L)) && (currentGameState != Game1.GameState.START && currentGameState != Game1.GameState.LOBBY && currentGameState != Game1.GameState.OPCION1 && currentGameState != Game1.GameState.LOBBY && currentGameState != Game1.GameState.LEVEL_CHANGE && currentGameState != Game1.GameState.OPCION2 && tiempodisparo <= 0 && controlpause9 == 100))
+        if ((GamePad.GetState(usuarioconectado).Triggers.Right > 0f || Keyboard.GetState().IsKeyDown(Keys.L)) && (currentGameState != GameState.START && currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.LOBBY && currentGameState != GameState.LEVEL_CHANGE && currentGameState != GameState.OPCION2 && tiempodisparo <= 0 && controlpause9 == 100))
         {
             playerindex = usuarioconectado;
             FireMissile();
             soundefectoinstancia1.Play();
             tiempodisparo = 150;
             // Both particle effects start at (640, 360), the centre of a 1280×720 screen.
-            particleEffect.Trigger(new Microsoft.Xna.Framework.Vector2(640f, 360f));
-            particleEffect1.Trigger(new Microsoft.Xna.Framework.Vector2(640f, 360f));
+            particleEffect.Trigger(new Vector2(640f, 360f));
+            particleEffect1.Trigger(new Vector2(640f, 360f));
             break;
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // The mAlphaValue16 entry opens OTHER only for the full game with storage ready. In trial
         // mode the next loop sends the player to buy instead.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && mAlphaValue16 == 255 && !Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode && controlstorage == 100)
+        if (GamePad.GetState(playerIndex).Buttons.A == ButtonState.Pressed && mAlphaValue16 == 255 && !Guide.IsTrialMode && controlstorage == 100)
         {
             playerindex = playerIndex;
-            currentGameState = Game1.GameState.OTHER;
+            currentGameState = GameState.OTHER;
             break;
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && mAlphaValue16 == 255 && Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode)
+        if (GamePad.GetState(playerIndex).Buttons.A == ButtonState.Pressed && mAlphaValue16 == 255 && Guide.IsTrialMode)
         {
             playerindex = playerIndex;
-            Microsoft.Xna.Framework.GamerServices.SignedInGamer gamer2 = Microsoft.Xna.Framework.GamerServices.Gamer.SignedInGamers[playerIndex];
+            SignedInGamer gamer2 = Gamer.SignedInGamers[playerIndex];
             // The marketplace is shown only to a gamer signed in to Live. Otherwise a message box
             // is shown, but only if no Guide overlay is already up.
             if (gamer2 != null && gamer2.IsSignedInToLive)
             {
-                Microsoft.Xna.Framework.GamerServices.Guide.ShowMarketplace(playerIndex);
+                Guide.ShowMarketplace(playerIndex);
             }
-            else if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible)
+            else if (!Guide.IsVisible)
             {
-                Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "You must sign In with a live profile that is allowed to purchase content", new string[]
+                Guide.BeginShowMessageBox("Combat Tanks II", "You must sign In with a live profile that is allowed to purchase content", new string[]
                 {
                     "Ok"
-                }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
+                }, 0, MessageBoxIcon.Alert, confirmwarning, null);
             }
             break;
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).Buttons.X == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentGameState == Game1.GameState.TRIAL && Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode)
+        if (GamePad.GetState(playerIndex).Buttons.X == ButtonState.Pressed && currentGameState == GameState.TRIAL && Guide.IsTrialMode)
         {
             playerindex = playerIndex;
-            Microsoft.Xna.Framework.GamerServices.SignedInGamer gamer2 = Microsoft.Xna.Framework.GamerServices.Gamer.SignedInGamers[playerIndex];
+            SignedInGamer gamer2 = Gamer.SignedInGamers[playerIndex];
             if (gamer2 != null && gamer2.IsSignedInToLive)
             {
-                Microsoft.Xna.Framework.GamerServices.Guide.ShowMarketplace(playerIndex);
+                Guide.ShowMarketplace(playerIndex);
             }
-            else if (!Microsoft.Xna.Framework.GamerServices.Guide.IsVisible)
+            else if (!Guide.IsVisible)
             {
-                Microsoft.Xna.Framework.GamerServices.Guide.BeginShowMessageBox("Combat Tanks II", "You must sign In with a live profile that is allowed to purchase content", new string[]
+                Guide.BeginShowMessageBox("Combat Tanks II", "You must sign In with a live profile that is allowed to purchase content", new string[]
                 {
                     "Ok"
-                }, 0, Microsoft.Xna.Framework.GamerServices.MessageBoxIcon.Alert, confirmwarning, null);
+                }, 0, MessageBoxIcon.Alert, confirmwarning, null);
             }
             break;
         }
         // Once the trial is unlocked while on the TRIAL screen, level01 is started directly with
         // the same set-up and save as a normal advance.
-        if (currentGameState == Game1.GameState.TRIAL && !Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode)
+        if (currentGameState == GameState.TRIAL && !Guide.IsTrialMode)
         {
             level01 = new Level01(this, ref camera);
             niveljugado++;
             Components.Add(level01);
             level01.Visible = true;
-            timeshoot = new System.TimeSpan(0, 0, 0);
+            timeshoot = new TimeSpan(0, 0, 0);
             level++;
             level01.DrawOrder = 4;
             level00.Dispose();
             barra1.Valor = 1000;
             lives++;
-            timemission = new System.TimeSpan(0, 3, 0);
-            nivel2position = new Microsoft.Xna.Framework.Vector3(-8391f, 110f, -14384f);
+            timemission = new TimeSpan(0, 3, 0);
+            nivel2position = new Vector3(-8391f, 110f, -14384f);
             Controlenergiaenemigo = 100;
             Controlenergiaenemigo1 = 100;
             Controlenergiaenemigo2 = 100;
             Controlenergiaenemigo3 = 100;
-            controlcambionivel = new Microsoft.Xna.Framework.Vector2(-8391f, -14384f);
-            currentGameState = Game1.GameState.LEVEL01;
+            controlcambionivel = new Vector2(-8391f, -14384f);
+            currentGameState = GameState.LEVEL01;
             cargavalor = 1000;
             controlangulotorreta1 = missilePower2;
             controlangulotorreta2 = missilePower2;
             controlangulotorreta3 = missilePower2;
             controlangulotorreta4 = missilePower2;
-            camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 110f, 0f);
+            camera.Position = new Vector3(0f, 110f, 0f);
             bullets = 100;
             sonidomenuinstancia.Play();
             // Health here is 200, and the final reset to 400 used by the other level starts is not
@@ -1927,48 +1932,48 @@ namespace Combat_tanks
             Controlposicionenemigo1 = 100;
             Controlposicionenemigo2 = 100;
             Controlposicionenemigo3 = 100;
-            tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-            tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(0f, -10000f, 0f);
-            tankposition = new Microsoft.Xna.Framework.Vector3(5000f, missilePower, -300f);
-            tankposition1 = new Microsoft.Xna.Framework.Vector3(7100f, missilePower, 598f);
+            tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
+            tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
+            tankposition = new Vector3(5000f, missilePower, -300f);
+            tankposition1 = new Vector3(7100f, missilePower, 598f);
             controlkits = 100;
-            if (currentGameState == Game1.GameState.LEVEL00)
+            if (currentGameState == GameState.LEVEL00)
             {
                 savelevel = 0;
             }
-            if (currentGameState == Game1.GameState.LEVEL01)
+            if (currentGameState == GameState.LEVEL01)
             {
                 savelevel = 1;
             }
-            if (currentGameState == Game1.GameState.LEVEL02)
+            if (currentGameState == GameState.LEVEL02)
             {
                 savelevel = 2;
             }
-            if (currentGameState == Game1.GameState.LEVEL03)
+            if (currentGameState == GameState.LEVEL03)
             {
                 savelevel = 3;
             }
-            if (currentGameState == Game1.GameState.LEVEL04)
+            if (currentGameState == GameState.LEVEL04)
             {
                 savelevel = 4;
             }
-            if (currentGameState == Game1.GameState.LEVEL05)
+            if (currentGameState == GameState.LEVEL05)
             {
                 savelevel = 5;
             }
-            if (currentGameState == Game1.GameState.LEVEL06)
+            if (currentGameState == GameState.LEVEL06)
             {
                 savelevel = 6;
             }
-            if (currentGameState == Game1.GameState.LEVEL07)
+            if (currentGameState == GameState.LEVEL07)
             {
                 savelevel = 7;
             }
-            if (currentGameState == Game1.GameState.LEVEL09)
+            if (currentGameState == GameState.LEVEL09)
             {
                 savelevel = 9;
             }
-            if (currentGameState == Game1.GameState.LEVEL10)
+            if (currentGameState == GameState.LEVEL10)
             {
                 savelevel = 10;
             }
@@ -1982,15 +1987,15 @@ namespace Combat_tanks
             {
                 score2 = score;
             }
-            if (currentdificultadjuego == Game1.Dificultadjuego.Easy)
+            if (currentdificultadjuego == Dificultadjuego.Easy)
             {
                 Savedificultadlevel = 1;
             }
-            else if (currentdificultadjuego == Game1.Dificultadjuego.Normal)
+            else if (currentdificultadjuego == Dificultadjuego.Normal)
             {
                 Savedificultadlevel = 2;
             }
-            else if (currentdificultadjuego == Game1.Dificultadjuego.Hard)
+            else if (currentdificultadjuego == Dificultadjuego.Hard)
             {
                 Savedificultadlevel = 3;
             }
@@ -2004,17 +2009,17 @@ namespace Combat_tanks
             controlpostank2 = 50;
             controlpostank3 = 50;
             controlpostank4 = 50;
-            camera.Position = new Microsoft.Xna.Framework.Vector3(0f, 200f, 0f);
+            camera.Position = new Vector3(0f, 200f, 0f);
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
         // Any stick or D-pad input from any pad sets camera.controlgamepad. The value is 200 when
         // it comes from the connected user's pad and 100 otherwise, and only the first matching
         // pad in each loop counts.
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Right.X < 0f)
+        if (GamePad.GetState(playerIndex).ThumbSticks.Right.X < 0f)
         {
             playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
@@ -2029,10 +2034,10 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Right.X > 0f)
+        if (GamePad.GetState(playerIndex).ThumbSticks.Right.X > 0f)
         {
             playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
@@ -2047,10 +2052,10 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Right.Y > 0f)
+        if (GamePad.GetState(playerIndex).ThumbSticks.Right.Y > 0f)
         {
             playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
@@ -2065,10 +2070,10 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Right.Y < 0f)
+        if (GamePad.GetState(playerIndex).ThumbSticks.Right.Y < 0f)
         {
             playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
@@ -2083,10 +2088,10 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).DPad.Up == Microsoft.Xna.Framework.Input.ButtonState.Pressed || Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Left.Y > 0f)
+        if (GamePad.GetState(playerIndex).DPad.Up == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.Y > 0f)
         {
             playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
@@ -2101,10 +2106,10 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).DPad.Down == Microsoft.Xna.Framework.Input.ButtonState.Pressed || Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Left.Y < 0f)
+        if (GamePad.GetState(playerIndex).DPad.Down == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.Y < 0f)
         {
             playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
@@ -2119,10 +2124,10 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).DPad.Right == Microsoft.Xna.Framework.Input.ButtonState.Pressed || Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Left.X > 0f)
+        if (GamePad.GetState(playerIndex).DPad.Right == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.X > 0f)
         {
             playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
@@ -2137,10 +2142,10 @@ namespace Combat_tanks
         }
         playerIndex = playerIndex + 1;
     }
-    playerIndex = Microsoft.Xna.Framework.PlayerIndex.One;
-    while (playerIndex <= Microsoft.Xna.Framework.PlayerIndex.Four)
+    playerIndex = PlayerIndex.One;
+    while (playerIndex <= PlayerIndex.Four)
     {
-        if (Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).DPad.Left == Microsoft.Xna.Framework.Input.ButtonState.Pressed || Microsoft.Xna.Framework.Input.GamePad.GetState(playerIndex).ThumbSticks.Left.X < 0f)
+        if (GamePad.GetState(playerIndex).DPad.Left == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.X < 0f)
         {
             playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
@@ -2157,7 +2162,7 @@ namespace Combat_tanks
     }
     // G fires with no cooldown, state or pause check, and without the sound or particle effects
     // used by the trigger.
-    if (Microsoft.Xna.Framework.Input.Keyboard.GetState().IsKeyDown(Microsoft.Xna.Framework.Input.Keys.G))
+    if (Keyboard.GetState().IsKeyDown(Keys.G))
     {
         FireMissile();
     }

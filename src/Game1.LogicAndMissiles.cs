@@ -1,3 +1,8 @@
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
 namespace Combat_tanks
 {
 	/// <summary>
@@ -16,8 +21,8 @@ namespace Combat_tanks
 			// Motors run only while controlvibration is at least 10 and the state is LEVEL00 to
 			// LEVEL07. In any other state they are forced off every frame.
 			if (controlvibration < 10 || currentGameState != GameState.LEVEL00 && currentGameState != GameState.LEVEL01 && currentGameState != GameState.LEVEL02 && currentGameState != GameState.LEVEL03 && currentGameState != GameState.LEVEL04 && currentGameState != GameState.LEVEL05 && currentGameState != GameState.LEVEL06 && currentGameState != GameState.LEVEL07)
-				Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
-			else Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0.6f, 0.6f);
+				GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
+			else GamePad.SetVibration(usuarioconectado, 0.6f, 0.6f);
 
 			mAlphaValue10--;
 			mAlphaValue -= 2;
@@ -47,7 +52,7 @@ namespace Combat_tanks
 
 			// The visual aid fades in only on LEVEL00, and only when the camera is within
 			// missilePower2 of ayudavisual.
-			if (currentGameState == GameState.LEVEL00 && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, ayudavisual) <= missilePower2)
+			if (currentGameState == GameState.LEVEL00 && Vector3.Distance(camera.Position, ayudavisual) <= missilePower2)
 				mAlphaValue10 = 255;
 
 				if (armadura < 0)
@@ -56,25 +61,25 @@ namespace Combat_tanks
 			// Each burning wreck within 350 units takes one health per frame, and overlapping
 			// wrecks add up. Standing near two wrecks costs 2 per frame, so 300 health lasts about
 			// 150 frames.
-			if (firecontrol && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage) < 350)
+			if (firecontrol && Vector3.Distance(camera.Position, tankpositiondamage) < 350)
 			{
 				health--;
 				mAlphaValue = 255;
 			}
-			if (firecontrol && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage1) < 350)
-			{
-				health--;
-				mAlphaValue = 255;
-			}
-
-			if (firecontrol && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage2) < 350)
+			if (firecontrol && Vector3.Distance(camera.Position, tankpositiondamage1) < 350)
 			{
 				health--;
 				mAlphaValue = 255;
 			}
 
+			if (firecontrol && Vector3.Distance(camera.Position, tankpositiondamage2) < 350)
+			{
+				health--;
+				mAlphaValue = 255;
+			}
 
-			if (firecontrol && Microsoft.Xna.Framework.Vector3.Distance(camera.Position, tankpositiondamage3) < 350)
+
+			if (firecontrol && Vector3.Distance(camera.Position, tankpositiondamage3) < 350)
 			{
 				health--;
 				mAlphaValue = 255;
@@ -92,7 +97,7 @@ namespace Combat_tanks
 			// therefore matches whenever that part reads 7. Resetting to zero starts the count
 			// again.
 			if (controlmetralla1.Seconds == 7)
-			{ controlmetralla = 150; controlmetralla1 = new System.TimeSpan(0, 0, 0); }
+			{ controlmetralla = 150; controlmetralla1 = new TimeSpan(0, 0, 0); }
 
 
 			// Death needs health strictly below zero, so a player at 0 health is still alive. Only
@@ -103,8 +108,8 @@ namespace Combat_tanks
 				 // check below would also see negative health in the same frame.
 				 health = 300;
                 controlvibration = 0;
-				Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
-               camera.Position = new Microsoft.Xna.Framework.Vector3(0.0f, 110.0f, 0.0f);
+				GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
+               camera.Position = new Vector3(0.0f, 110.0f, 0.0f);
                 currentGameState = GameState.DEAD1;
 				videodeadplayer.Play(Videodead);
 				// When lives falls to 0 here, the game-over block does not run this frame, because
@@ -124,7 +129,7 @@ namespace Combat_tanks
 			{
 				controlmusica = 300;
                 controlvibration = 0;
-				Microsoft.Xna.Framework.Input.GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
+				GamePad.SetVibration(usuarioconectado, 0.0f, 0.0f);
 				// Music and level resources are chosen by the current level state. They must be
 				// stopped and disposed before the state switches to DEAD below.
 				if (currentGameState == GameState.LEVEL00)
@@ -163,7 +168,7 @@ namespace Combat_tanks
 				// The camera is moved far below the map at -5000 so nothing in the level is seen
 				// during the game-over screen.
 				currentGameState = GameState.DEAD;
-				camera.Position = new Microsoft.Xna.Framework.Vector3(0.0f, -5000.0f, 0.0f);
+				camera.Position = new Vector3(0.0f, -5000.0f, 0.0f);
 				// controldead counts down from 900 frames, because it is lowered once per frame at
 				// the top of this method.
 				controldead = 900;
@@ -190,10 +195,10 @@ namespace Combat_tanks
 
 				// Flames are placed at the wreck's X and Z but at height missilePower2, not at the
 				// wreck's stored Y.
-				fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage.X, missilePower2, tankpositiondamage.Z), Microsoft.Xna.Framework.Vector3.Zero);
-				fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Microsoft.Xna.Framework.Vector3.Zero);
-				fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Microsoft.Xna.Framework.Vector3.Zero);
-				fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Microsoft.Xna.Framework.Vector3.Zero);
+				fireParticles.AddParticle(new Vector3(tankpositiondamage.X, missilePower2, tankpositiondamage.Z), Vector3.Zero);
+				fireParticles.AddParticle(new Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Vector3.Zero);
+				fireParticles.AddParticle(new Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Vector3.Zero);
+				fireParticles.AddParticle(new Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Vector3.Zero);
 			}
 
 
@@ -215,10 +220,10 @@ namespace Combat_tanks
 					object1.velocity = GetMissileMuzzleVelocity();
 					// The spawn point is moved along world -Z by shipMinVelocity1, whatever way
 					// the camera is facing.
-					object1.position = new Microsoft.Xna.Framework.Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - shipMinVelocity1);
+					object1.position = new Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - shipMinVelocity1);
 					// Degrees are converted to radians, for example 90 becomes about 1.5708. These
 					// are stored as yaw and pitch for drawing.
-					object1.rotation = new Microsoft.Xna.Framework.Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+					object1.rotation = new Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
 					object1.alive = true;
                     soundefectoinstancia1.Play();
 					bullets--;
@@ -241,8 +246,8 @@ namespace Combat_tanks
 				if (!object1.alive)
 				{
 					object1.velocity = GetMissileMuzzleVelocity1();
-					object1.position = new Microsoft.Xna.Framework.Vector3(camera.Position.X, camera.Position.Y, camera.Position.Z - shipMinVelocity1);
-					object1.rotation = new Microsoft.Xna.Framework.Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+					object1.position = new Vector3(camera.Position.X, camera.Position.Y, camera.Position.Z - shipMinVelocity1);
+					object1.rotation = new Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
 					object1.alive = true;
 					metralletainstance5.Play();
 					bullets--;
@@ -256,64 +261,64 @@ namespace Combat_tanks
 		/// Backward (+Z) toward the camera. With dx 0 and dz 100 the yaw is 0 and the shot travels
 		/// along +Z. The result has length missilePower1.
 		/// </summary>
-		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityA()
+		Vector3 GetMissileMuzzleVelocityA()
 		{
-			angulodisparo1 = (float)System.Math.Atan2((double)(camera.Position.X-tankposition.X), (double)(camera.Position.Z - tankposition.Z));
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo1, 0.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower1;
+			angulodisparo1 = (float)Math.Atan2((double)(camera.Position.X-tankposition.X), (double)(camera.Position.Z - tankposition.Z));
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo1, 0.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower1;
 		}
 
-		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityB()
+		Vector3 GetMissileMuzzleVelocityB()
 		{
-			angulodisparo2 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition1.X), (double)(camera.Position.Z - tankposition1.Z));
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo2, 0.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower1;
+			angulodisparo2 = (float)Math.Atan2((double)(camera.Position.X - tankposition1.X), (double)(camera.Position.Z - tankposition1.Z));
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo2, 0.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower1;
 		}
 
-		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityC()
+		Vector3 GetMissileMuzzleVelocityC()
 		{
-			angulodisparo3 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition2.X), (double)(camera.Position.Z - tankposition2.Z));
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo3, 0.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower1;
+			angulodisparo3 = (float)Math.Atan2((double)(camera.Position.X - tankposition2.X), (double)(camera.Position.Z - tankposition2.Z));
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo3, 0.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower1;
 		}
 
-		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityD()
+		Vector3 GetMissileMuzzleVelocityD()
 		{
-			angulodisparo4 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition3.X), (double)(camera.Position.Z - tankposition3.Z));
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo4, 0.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower1;
+			angulodisparo4 = (float)Math.Atan2((double)(camera.Position.X - tankposition3.X), (double)(camera.Position.Z - tankposition3.Z));
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo4, 0.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower1;
 		}
 
 		/// <summary>
 		/// Same aim as the A variant, but with speed missilePower2. The E to H variants match A to
 		/// D in the same tank order.
 		/// </summary>
-		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityE()
+		Vector3 GetMissileMuzzleVelocityE()
 		{
-			angulodisparo1 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition.X), (double)(camera.Position.Z - tankposition.Z));
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo1, 0.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower2;
+			angulodisparo1 = (float)Math.Atan2((double)(camera.Position.X - tankposition.X), (double)(camera.Position.Z - tankposition.Z));
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo1, 0.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower2;
 		}
 
-		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityF()
+		Vector3 GetMissileMuzzleVelocityF()
 		{
-			angulodisparo2 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition1.X), (double)(camera.Position.Z - tankposition1.Z));
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo2, 0.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower2;
+			angulodisparo2 = (float)Math.Atan2((double)(camera.Position.X - tankposition1.X), (double)(camera.Position.Z - tankposition1.Z));
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo2, 0.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower2;
 		}
 
-		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityG()
+		Vector3 GetMissileMuzzleVelocityG()
 		{
-			angulodisparo3 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition2.X), (double)(camera.Position.Z - tankposition2.Z));
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo3, 0.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower2;
+			angulodisparo3 = (float)Math.Atan2((double)(camera.Position.X - tankposition2.X), (double)(camera.Position.Z - tankposition2.Z));
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo3, 0.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower2;
 		}
 
-		Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocityH()
+		Vector3 GetMissileMuzzleVelocityH()
 		{
-			angulodisparo4 = (float)System.Math.Atan2((double)(camera.Position.X - tankposition3.X), (double)(camera.Position.Z - tankposition3.Z));
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo4, 0.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix)) * missilePower2;
+			angulodisparo4 = (float)Math.Atan2((double)(camera.Position.X - tankposition3.X), (double)(camera.Position.Z - tankposition3.Z));
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo4, 0.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower2;
 		}
 
 
@@ -321,64 +326,64 @@ namespace Combat_tanks
 		/// Forward is -Z, so a heading and pitch of 0 fire straight down -Z. The speed is
 		/// missilePower.
 		/// </summary>
-		private Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocity()
+		private Vector3 GetMissileMuzzleVelocity()
 		{
 
-			Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Forward, matrix)) * missilePower;
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+			return Vector3.Normalize(Vector3.Transform(Vector3.Forward, matrix)) * missilePower;
 
 		}
 
-        private Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocity1()
+        private Vector3 GetMissileMuzzleVelocity1()
         {
-            Microsoft.Xna.Framework.Matrix matrix = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
-            return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Forward, matrix)) * missilePower2;
+            Matrix matrix = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+            return Vector3.Normalize(Vector3.Transform(Vector3.Forward, matrix)) * missilePower2;
 
         }
         /// <summary>
         /// Each pass of the loop overwrites the angles, so only the last ship in enemyShips decides
         /// the aim. If the list is empty, the angles from the previous call are used.
         /// </summary>
-        private Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocity2()
+        private Vector3 GetMissileMuzzleVelocity2()
 		{
 
 			GameObject enemy1;
-			Microsoft.Xna.Framework.Matrix matrix1;
+			Matrix matrix1;
 			foreach (GameObject enemy1_loopVariable in enemyShips)
 			{
 				enemy1 = enemy1_loopVariable;
-				angulodisparo5 = (float)System.Math.Atan2((double)(camera.Position.X - enemy1.position.X), (double)(camera.Position.Z - enemy1.position.Z));
-				angulodisparoa = (float)System.Math.Atan2((double)(camera.Position.Y - enemy1.position.Y), (double)(camera.Position.Z - enemy1.position.Z));
+				angulodisparo5 = (float)Math.Atan2((double)(camera.Position.X - enemy1.position.X), (double)(camera.Position.Z - enemy1.position.Z));
+				angulodisparoa = (float)Math.Atan2((double)(camera.Position.Y - enemy1.position.Y), (double)(camera.Position.Z - enemy1.position.Z));
 			}
 			// The pitch angle is negated so that a camera above the enemy tilts the +Z shot
 			// upward.
-			matrix1 = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo5, -angulodisparoa, 0.0f);
+			matrix1 = Matrix.CreateFromYawPitchRoll(angulodisparo5, -angulodisparoa, 0.0f);
 			// Each shot gets a random speed, spread evenly between powerdisparomissilesmin and
 			// powerdisparomissilesmax.
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix1)) * Microsoft.Xna.Framework.MathHelper.Lerp(powerdisparomissilesmin, powerdisparomissilesmax, (float)r.NextDouble());
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix1)) * MathHelper.Lerp(powerdisparomissilesmin, powerdisparomissilesmax, (float)r.NextDouble());
 		}
 
-		private Microsoft.Xna.Framework.Vector3 GetMissileMuzzleVelocity3()
+		private Vector3 GetMissileMuzzleVelocity3()
 		{
 
 			GameObject enemy1;
-			Microsoft.Xna.Framework.Matrix matrix1;
+			Matrix matrix1;
 			foreach (GameObject enemy1_loopVariable in enemyShips1)
 			{
 				enemy1 = enemy1_loopVariable;
 
 				//Calculation of the rotation angles from target
 
-				angulodisparo6 = (float) System.Math.Atan2((double)(camera.Position.X - enemy1.position.X), (double)(camera.Position.Z - enemy1.position.Z));
-				angulodisparob = (float) System.Math.Atan2((double)(camera.Position.Y - enemy1.position.Y), (double)(camera.Position.Z - enemy1.position.Z));
+				angulodisparo6 = (float) Math.Atan2((double)(camera.Position.X - enemy1.position.X), (double)(camera.Position.Z - enemy1.position.Z));
+				angulodisparob = (float) Math.Atan2((double)(camera.Position.Y - enemy1.position.Y), (double)(camera.Position.Z - enemy1.position.Z));
 
 			}
 
 			
-			matrix1 = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(angulodisparo6, -angulodisparob, 0.0f);
+			matrix1 = Matrix.CreateFromYawPitchRoll(angulodisparo6, -angulodisparob, 0.0f);
 
 
-			return Microsoft.Xna.Framework.Vector3.Normalize(Microsoft.Xna.Framework.Vector3.Transform(Microsoft.Xna.Framework.Vector3.Backward, matrix1)) * Microsoft.Xna.Framework.MathHelper.Lerp(powerdisparomissilesmin, powerdisparomissilesmax, (float)r.NextDouble());
+			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix1)) * MathHelper.Lerp(powerdisparomissilesmin, powerdisparomissilesmax, (float)r.NextDouble());
 		}
 		
 		
@@ -387,20 +392,20 @@ namespace Combat_tanks
 		/// </summary>
 		void DrawGameObject(GameObject gameobject)
 		{
-			 Microsoft.Xna.Framework.Graphics.ModelMesh modelmesh;
-			foreach (Microsoft.Xna.Framework.Graphics.ModelMesh modelmesh_loopVariable in gameobject.model.Meshes)
+			 ModelMesh modelmesh;
+			foreach (ModelMesh modelmesh_loopVariable in gameobject.model.Meshes)
 			{
 				modelmesh = modelmesh_loopVariable;
-				 Microsoft.Xna.Framework.Graphics.BasicEffect effect;
-				foreach (Microsoft.Xna.Framework.Graphics.BasicEffect effect_loopVariable in modelmesh.Effects)
+				 BasicEffect effect;
+				foreach (BasicEffect effect_loopVariable in modelmesh.Effects)
 				{
-					effect = ( Microsoft.Xna.Framework.Graphics.BasicEffect)effect_loopVariable;
+					effect = ( BasicEffect)effect_loopVariable;
 					effect.EnableDefaultLighting();
 					effect.PreferPerPixelLighting = true;
 					// XNA multiplies row vectors, so rotation is applied first, then scale, then
 					// translation. Changing the order would move the rotation pivot away from the
 					// model origin.
-					effect.World = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(gameobject.rotation.X, gameobject.rotation.Y, gameobject.rotation.Z) * Microsoft.Xna.Framework.Matrix.CreateScale(gameobject.scale) * Microsoft.Xna.Framework.Matrix.CreateTranslation(gameobject.position);
+					effect.World = Matrix.CreateFromYawPitchRoll(gameobject.rotation.X, gameobject.rotation.Y, gameobject.rotation.Z) * Matrix.CreateScale(gameobject.scale) * Matrix.CreateTranslation(gameobject.position);
 					effect.Projection = camera.ProjectionMatrix;
 					effect.View = camera.ViewMatrix;
 				}
@@ -411,17 +416,17 @@ namespace Combat_tanks
 
 		void DrawGameObject1(GameObject gameobject)
 		{
-			 Microsoft.Xna.Framework.Graphics.ModelMesh modelmesh;
-			foreach (Microsoft.Xna.Framework.Graphics.ModelMesh modelmesh_loopVariable in gameobject.model.Meshes)
+			 ModelMesh modelmesh;
+			foreach (ModelMesh modelmesh_loopVariable in gameobject.model.Meshes)
 			{
 				modelmesh = modelmesh_loopVariable;
-				 Microsoft.Xna.Framework.Graphics.BasicEffect effect;
-				foreach (Microsoft.Xna.Framework.Graphics.BasicEffect effect_loopVariable in modelmesh.Effects)
+				 BasicEffect effect;
+				foreach (BasicEffect effect_loopVariable in modelmesh.Effects)
 				{
-					effect = ( Microsoft.Xna.Framework.Graphics.BasicEffect)effect_loopVariable;
+					effect = ( BasicEffect)effect_loopVariable;
 					effect.EnableDefaultLighting();
 					effect.PreferPerPixelLighting = true;
-					effect.World = Microsoft.Xna.Framework.Matrix.CreateFromYawPitchRoll(gameobject.rotation.X, gameobject.rotation.Y, gameobject.rotation.Z) * Microsoft.Xna.Framework.Matrix.CreateScale(gameobject.scale) * Microsoft.Xna.Framework.Matrix.CreateTranslation(gameobject.position);
+					effect.World = Matrix.CreateFromYawPitchRoll(gameobject.rotation.X, gameobject.rotation.Y, gameobject.rotation.Z) * Matrix.CreateScale(gameobject.scale) * Matrix.CreateTranslation(gameobject.position);
 					effect.Projection = camera.ProjectionMatrix;
 					effect.View = camera.ViewMatrix;
 				}
@@ -442,7 +447,7 @@ namespace Combat_tanks
 				{
 					object1.position = object1.position + object1.velocity ;
 					// Missiles more than 15000 units from the camera are freed for reuse.
-					if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, object1.position) > 15000)
+					if (Vector3.Distance(camera.Position, object1.position) > 15000)
 					{
 						
 						object1.alive = false;
@@ -450,13 +455,13 @@ namespace Combat_tanks
                     }
 					// No smoke trail is drawn within 200 units, so the trail does not cover the
 					// camera.
-					if ((int)Microsoft.Xna.Framework.Vector3.Distance(camera.Position, (Microsoft.Xna.Framework.Vector3)(object1.position)) >= 200)
+					if ((int)Vector3.Distance(camera.Position, (Vector3)(object1.position)) >= 200)
 					{
-						firemissileparticles.AddParticle(object1.position, Microsoft.Xna.Framework.Vector3.Zero);
+						firemissileparticles.AddParticle(object1.position, Vector3.Zero);
 					}
 					// A hit is any missile within 600 units of the tank. Starting from 100 energy,
 					// a tank dies after 5 hits on Easy, 7 on Normal (15 per hit) and 10 on Hard.
-					if (Microsoft.Xna.Framework.Vector3.Distance(object1.position, tankposition) < 600)
+					if (Vector3.Distance(object1.position, tankposition) < 600)
 					{
 
 						
@@ -490,7 +495,7 @@ namespace Combat_tanks
                         score = score + 350;
                         // The wreck point keeps the tank's X and Z, with height missilePower. The
                         // health drain in Logicgame measures distance to this point.
-                        tankpositiondamage = new Microsoft.Xna.Framework.Vector3(tankposition.X, missilePower, tankposition.Z);
+                        tankpositiondamage = new Vector3(tankposition.X, missilePower, tankposition.Z);
                         barra1.Valor = barra1.Valor - 80;
                         // Together with the add below, a kill raises the position control by 200
                         // in total.
@@ -508,7 +513,7 @@ namespace Combat_tanks
 
                     }
 
-					if (Microsoft.Xna.Framework.Vector3.Distance(object1.position, tankposition1) < 600)
+					if (Vector3.Distance(object1.position, tankposition1) < 600)
 					{
 
                         choquetanqueenemigoinstancia.Play();
@@ -536,7 +541,7 @@ namespace Combat_tanks
                         score = score + 350;
 						barra1.Valor = barra1.Valor - 80;
                         
-						tankpositiondamage1 = new Microsoft.Xna.Framework.Vector3(tankposition1.X, missilePower, tankposition1.Z);
+						tankpositiondamage1 = new Vector3(tankposition1.X, missilePower, tankposition1.Z);
 						firecontrol = true;
 						Controlposicionenemigo1 = Controlposicionenemigo1 + 100;
 						Controlenergiaenemigo1 = 100;
@@ -553,12 +558,12 @@ namespace Combat_tanks
                         // Extra fire is added only while controlfire is at or below 140. That is
                         // the case during play, and not in menu states, where it is held at 150.
                         if (controlfire <= 140)
-							fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Microsoft.Xna.Framework.Vector3.Zero);
+							fireParticles.AddParticle(new Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Vector3.Zero);
 						object1.alive = false;
                         controlfire1 = 100;
                     }
 
-					if (Microsoft.Xna.Framework.Vector3.Distance(object1.position, tankposition2) < 600)
+					if (Vector3.Distance(object1.position, tankposition2) < 600)
 					{
                         choquetanqueenemigoinstancia.Play();
 
@@ -582,7 +587,7 @@ namespace Combat_tanks
                         soundexplosioninstance.Play();
                         score = score + 350;
 
-                        tankpositiondamage2 = new Microsoft.Xna.Framework.Vector3(tankposition2.X, missilePower, tankposition2.Z);
+                        tankpositiondamage2 = new Vector3(tankposition2.X, missilePower, tankposition2.Z);
                         barra1.Valor = barra1.Valor - 80;
                         Controlposicionenemigo2 = Controlposicionenemigo2 + 100;
 						Controlenergiaenemigo2 = 100;
@@ -597,12 +602,12 @@ namespace Combat_tanks
 						Controlposicionenemigo2 = Controlposicionenemigo2 + 100;
 
                         if (controlfire <= 140)
-							fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Microsoft.Xna.Framework.Vector3.Zero);
+							fireParticles.AddParticle(new Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Vector3.Zero);
 						object1.alive = false;
                         controlfire1 = 100;
                     }
 
-					if (Microsoft.Xna.Framework.Vector3.Distance(object1.position, tankposition3) < 600)
+					if (Vector3.Distance(object1.position, tankposition3) < 600)
 					{
 
                         choquetanqueenemigoinstancia.Play();
@@ -627,7 +632,7 @@ namespace Combat_tanks
                         soundexplosioninstance.Play();
                         score = score + 350;
                         
-						tankpositiondamage3 = new Microsoft.Xna.Framework.Vector3(tankposition3.X, missilePower, tankposition3.Z);
+						tankpositiondamage3 = new Vector3(tankposition3.X, missilePower, tankposition3.Z);
 						barra1.Valor = barra1.Valor - 80;
 						Controlposicionenemigo3 = Controlposicionenemigo3 + 100;
 						Controlenergiaenemigo3 = 100;
@@ -642,7 +647,7 @@ namespace Combat_tanks
 						Controlposicionenemigo3 = Controlposicionenemigo3 + 100;
 
                         if (controlfire <= 140)
-							fireParticles.AddParticle(new Microsoft.Xna.Framework.Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Microsoft.Xna.Framework.Vector3.Zero);
+							fireParticles.AddParticle(new Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Vector3.Zero);
 						object1.alive = false;
                         controlfire1 = 100;
                     }
@@ -657,7 +662,7 @@ namespace Combat_tanks
 				if (object2.alive == true)
 				{
 					object2.position = object2.position + object2.velocity ;
-					if (Microsoft.Xna.Framework.Vector3.Distance(camera.Position, object2.position) > 15000)
+					if (Vector3.Distance(camera.Position, object2.position) > 15000)
 					{
 						object2.alive = false;
 					}
