@@ -26,7 +26,7 @@ namespace Combat_tanks
         Matrix projectionMatrix = Matrix.Identity;
 
         /// <summary>
-        /// Input is read only while ProcessKeyboard has set this to 200, which it does when the
+        /// Input is read only while ProcessInput has set this to 200, which it does when the
         /// stick or D-pad that moved belongs to the connected player's pad (100 for another pad).
         /// </summary>
         public int controlgamepad;
@@ -115,7 +115,7 @@ namespace Combat_tanks
 
             if (controleje <= 0 && controlgamepad == 200)
             {
-                // The first pad with stick or D-pad input drives, as in ProcessKeyboard.
+                // The first pad with stick or D-pad input drives, as in ProcessInput.
                 for (PlayerIndex i = PlayerIndex.One; i <= PlayerIndex.Four; i++)
                 {
                     GamePadState pad = GamePad.GetState(i);

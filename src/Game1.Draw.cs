@@ -468,18 +468,18 @@ namespace Combat_tanks
                 if (videodeadplayer.State.Equals(MediaState.Playing))
                 {
                     camera.controleje = 150;
-                    _texture2D = videodeadplayer.GetTexture();
+                    videodeadtexture = videodeadplayer.GetTexture();
                     spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.SaveState);
-                    spriteBatch.Draw(_texture2D, new Rectangle(0, 0, windowWidth, windowHeight), Color.White);
+                    spriteBatch.Draw(videodeadtexture, new Rectangle(0, 0, windowWidth, windowHeight), Color.White);
                     spriteBatch.End();
 
 
 
-                    _texture2D = videodeadplayer.GetTexture();
+                    videodeadtexture = videodeadplayer.GetTexture();
 
                     spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.SaveState);
 
-                    spriteBatch.Draw(_texture2D, new Rectangle(0, 0, windowWidth, windowHeight), Color.White);
+                    spriteBatch.Draw(videodeadtexture, new Rectangle(0, 0, windowWidth, windowHeight), Color.White);
 
                     spriteBatch.End();
                 }
@@ -3259,7 +3259,7 @@ namespace Combat_tanks
 
             // The alpha is clamped to 0–255 before the cast to byte. An out-of-range float would
             // otherwise not give a valid alpha. For example, -20 becomes 0 and 300 becomes 255.
-            spriteBatch.Draw(mCatCreature, new Rectangle(0, 0, windowWidth, windowHeight), 
+            spriteBatch.Draw(sangretexture1, new Rectangle(0, 0, windowWidth, windowHeight), 
                 new Color((byte)255, (byte)255, (byte)255, (byte)MathHelper.Clamp(mAlphaValue, 0, 255)));
 
         

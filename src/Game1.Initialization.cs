@@ -486,7 +486,7 @@ namespace Combat_tanks
                 missilesenemigos2[i].rotation.X = -MathHelper.Pi;
             }
 
-            mCatCreature = Content.Load<Texture2D>(@"Textures\Sangre1");
+            sangretexture1 = Content.Load<Texture2D>(@"Textures\Sangre1");
             sangretexture2 = Content.Load<Texture2D>(@"Textures\Sangre2");
             
             // SpriteBatch needs the graphics device, which exists by the time LoadContent runs.

@@ -7,7 +7,7 @@ namespace Combat_tanks
 {
 	public partial class Game1 : Microsoft.Xna.Framework.Game
 	{
-		private void ProcessKeyboard()
+		private void ProcessInput()
 		{
 			PlayerIndex playerindex = PlayerIndex.One;
 			PlayerIndex playerIndex = PlayerIndex.One;

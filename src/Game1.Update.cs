@@ -30,7 +30,7 @@ namespace Combat_tanks
         {
             if (!Guide.IsVisible)
             {
-                ProcessKeyboard();
+                ProcessInput();
                 Updatemenuinput();
                 avatarAnimation1.Update(gameTime.ElapsedGameTime, true);
 

@@ -122,7 +122,7 @@ namespace Combat_tanks
         AvatarAnimation avatarAnimation4;
 
 
-        Texture2D _texture2D;
+        Texture2D videodeadtexture;
         Video Videodead;
         VideoPlayer videodeadplayer;
 
@@ -371,7 +371,7 @@ namespace Combat_tanks
         GameObject[] missilesenemigos2 = new GameObject[numMissilesenemigos2];
         GameObject[] missilesenemigos3 = new GameObject[numMissilesenemigos3];
 
-        Texture2D mCatCreature;
+        Texture2D sangretexture1;
 
         GraphicsDeviceManager graphics;
         SpriteBatch spriteBatch;
