@@ -9,7 +9,6 @@ namespace Combat_tanks
 	{
 		private void ProcessInput()
 		{
-			PlayerIndex playerindex = PlayerIndex.One;
 			PlayerIndex playerIndex = PlayerIndex.One;
     while (playerIndex <= PlayerIndex.Four)
     {
@@ -17,9 +16,8 @@ namespace Combat_tanks
         // stops the same held press from running this block again.
         if (GamePad.GetState(playerIndex).Buttons.Start == ButtonState.Pressed && lobbyarranque >= 1000)
         {
-            playerindex = playerIndex;
             usuarioconectado = playerIndex;
-            SignedInGamer gamer = Gamer.SignedInGamers[playerindex];
+            SignedInGamer gamer = Gamer.SignedInGamers[playerIndex];
             if (gamer != null)
             {
                 currentGameState = GameState.LOBBY;
@@ -69,7 +67,6 @@ namespace Combat_tanks
         // Guide overlay is visible.
         if (GamePad.GetState(playerIndex).Buttons.X == ButtonState.Pressed && device == null && currentGameState == GameState.LOBBY && !Guide.IsVisible)
         {
-            playerindex = playerIndex;
             usuarioconectado = playerIndex;
             device = null;
             stateobj = "GetDevice for Player One";
@@ -93,7 +90,6 @@ namespace Combat_tanks
         // check below the only Start handler that can match next.
         if (GamePad.GetState(playerIndex).Buttons.Start == ButtonState.Pressed && controlpause9 == 100 && controlpause8 == 200 && currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2 && currentGameState != GameState.LEVEL_CHANGE && currentGameState != GameState.ESTADISTICAS && currentGameState != GameState.DEAD)
         {
-            playerindex = playerIndex;
             controlpause9 = 200;
             controlvibration = 0;
             // Vibration is cleared on the connected user's pad, not on the pad that pressed Start.
@@ -155,7 +151,6 @@ namespace Combat_tanks
         // 100, so the same held Start does not unpause in the same pass.
         if (GamePad.GetState(playerIndex).Buttons.Start == ButtonState.Pressed && controlpause7 == 200 && controlpause9 == 200 && currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2 && currentGameState != GameState.LEVEL_CHANGE && currentGameState != GameState.ESTADISTICAS)
         {
-            playerindex = playerIndex;
             controlpause9 = 100;
             paused = false;
             pausedForGuide = false;
@@ -264,7 +259,6 @@ namespace Combat_tanks
         // true.
         if (GamePad.GetState(playerIndex).Buttons.A == ButtonState.Pressed)
         {
-            playerindex = playerIndex;
             // cargavalor must be 0 or below to start a level. Each start sets it to 1000, which
             // stops the held A press from triggering another start in the following frames.
             if (currentcontrolniveles == controlniveles.Cero && cargavalor <= 0)
@@ -1505,7 +1499,6 @@ namespace Combat_tanks
         // pad. The state change to OPCION1 makes the later passes fail.
         if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue15 == 255 && controlmenuopcion1 == 200 && controlstorage == 100)
         {
-            playerindex = usuarioconectado;
             currentGameState = GameState.OPCION1;
             mAlphaValue19 = 255;
             camaradaño = 100;
@@ -1523,7 +1516,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue18 == 255 && controlstorage == 100)
         {
-            playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
             currentGameState = GameState.OPCION3;
         }
@@ -1534,7 +1526,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue32 == 255 && controlstorage == 100)
         {
-            playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
             base.Exit();
         }
@@ -1545,7 +1536,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue33 == 255)
         {
-            playerindex = usuarioconectado;
             currentGameState = GameState.HIGHSCORE;
             sonidomenuinstancia.Play();
         }
@@ -1559,7 +1549,6 @@ namespace Combat_tanks
         // this to ±2000 and Hard to ±800.
         if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.OPCION1 && mAlphaValue19 == 255 && controlmenuopcion == 200)
         {
-            playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
             currentGameState = GameState.LEVEL_CHANGE;
             currentdificultadjuego = Dificultadjuego.Easy;
@@ -1591,7 +1580,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.OPCION1 && mAlphaValue20 == 255)
         {
-            playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
             currentGameState = GameState.LEVEL_CHANGE;
             currentdificultadjuego = Dificultadjuego.Normal;
@@ -1618,7 +1606,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.OPCION1 && mAlphaValue21 == 255)
         {
-            playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
             currentGameState = GameState.LEVEL_CHANGE;
             currentdificultadjuego = Dificultadjuego.Hard;
@@ -1647,7 +1634,6 @@ namespace Combat_tanks
         // first pass acts because of the break.
         if (GamePad.GetState(usuarioconectado).Buttons.B == ButtonState.Pressed && currentGameState == GameState.OPCION1)
         {
-            playerindex = usuarioconectado;
             currentGameState = GameState.LOBBY;
             controlmenuopcion = 100;
             mAlphaValue15 = 255;
@@ -1666,7 +1652,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(usuarioconectado).Buttons.B == ButtonState.Pressed && currentGameState == GameState.OPCION2)
         {
-            playerindex = usuarioconectado;
             currentGameState = GameState.LOBBY;
             controlmenuopcion = 100;
             mAlphaValue15 = 255;
@@ -1685,7 +1670,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(usuarioconectado).Buttons.B == ButtonState.Pressed && (currentGameState == GameState.OPCION3 || currentGameState == GameState.OTHER || currentGameState == GameState.HIGHSCORE))
         {
-            playerindex = usuarioconectado;
             currentGameState = GameState.LOBBY;
             controlmenuopcion = 100;
             mAlphaValue15 = 255;
@@ -1725,7 +1709,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LOBBY && mAlphaValue17 == 255 && controlstorage == 100)
         {
-            playerindex = usuarioconectado;
             sonidomenuinstancia.Play();
             currentGameState = GameState.OPCION2;
             mAlphaValue10 = 0;
@@ -1751,7 +1734,6 @@ namespace Combat_tanks
     {
         if ((GamePad.GetState(usuarioconectado).DPad.Down == ButtonState.Pressed || GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y < 0f) && (currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2))
         {
-            playerindex = usuarioconectado;
             // This is the three-entry pause menu (22, 23, 24), which wraps from 24 back to 22. A
             // step happens only while PRESIONABAJO is 50. Setting it to 100 blocks further steps
             // until it is put back to 50.
@@ -1793,7 +1775,6 @@ namespace Combat_tanks
         // pad's left stick can move the highlight up. Up wraps from 22 to 24.
         if ((GamePad.GetState(usuarioconectado).DPad.Up == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.Y > 0f) && (currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.START && currentGameState != GameState.OPCION2))
         {
-            playerindex = usuarioconectado;
             if (mAlphaValue22 == 255 && PRESIONARRIBA == 50)
             {
                 mAlphaValue24 = 255;
@@ -1827,7 +1808,6 @@ namespace Combat_tanks
         // until it counts down.
         if ((GamePad.GetState(usuarioconectado).Triggers.Right > 0f || Keyboard.GetState().IsKeyDown(Keys.L)) && (currentGameState != GameState.START && currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.LOBBY && currentGameState != GameState.LEVEL_CHANGE && currentGameState != GameState.OPCION2 && tiempodisparo <= 0 && controlpause9 == 100))
         {
-            playerindex = usuarioconectado;
             FireMissile();
             soundefectoinstancia1.Play();
             tiempodisparo = 150;
@@ -1845,7 +1825,6 @@ namespace Combat_tanks
         // mode the next loop sends the player to buy instead.
         if (GamePad.GetState(playerIndex).Buttons.A == ButtonState.Pressed && mAlphaValue16 == 255 && !Guide.IsTrialMode && controlstorage == 100)
         {
-            playerindex = playerIndex;
             currentGameState = GameState.OTHER;
             break;
         }
@@ -1856,7 +1835,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).Buttons.A == ButtonState.Pressed && mAlphaValue16 == 255 && Guide.IsTrialMode)
         {
-            playerindex = playerIndex;
             SignedInGamer gamer2 = Gamer.SignedInGamers[playerIndex];
             // The marketplace is shown only to a gamer signed in to Live. Otherwise a message box
             // is shown, but only if no Guide overlay is already up.
@@ -1880,7 +1858,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).Buttons.X == ButtonState.Pressed && currentGameState == GameState.TRIAL && Guide.IsTrialMode)
         {
-            playerindex = playerIndex;
             SignedInGamer gamer2 = Gamer.SignedInGamers[playerIndex];
             if (gamer2 != null && gamer2.IsSignedInToLive)
             {
@@ -2021,7 +1998,6 @@ namespace Combat_tanks
         // pad in each loop counts.
         if (GamePad.GetState(playerIndex).ThumbSticks.Right.X < 0f)
         {
-            playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
             {
                 camera.controlgamepad = 200;
@@ -2039,7 +2015,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).ThumbSticks.Right.X > 0f)
         {
-            playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
             {
                 camera.controlgamepad = 200;
@@ -2057,7 +2032,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).ThumbSticks.Right.Y > 0f)
         {
-            playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
             {
                 camera.controlgamepad = 200;
@@ -2075,7 +2049,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).ThumbSticks.Right.Y < 0f)
         {
-            playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
             {
                 camera.controlgamepad = 200;
@@ -2093,7 +2066,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).DPad.Up == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.Y > 0f)
         {
-            playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
             {
                 camera.controlgamepad = 200;
@@ -2111,7 +2083,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).DPad.Down == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.Y < 0f)
         {
-            playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
             {
                 camera.controlgamepad = 200;
@@ -2129,7 +2100,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).DPad.Right == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.X > 0f)
         {
-            playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
             {
                 camera.controlgamepad = 200;
@@ -2147,7 +2117,6 @@ namespace Combat_tanks
     {
         if (GamePad.GetState(playerIndex).DPad.Left == ButtonState.Pressed || GamePad.GetState(playerIndex).ThumbSticks.Left.X < 0f)
         {
-            playerindex = playerIndex;
             if (playerIndex == usuarioconectado)
             {
                 camera.controlgamepad = 200;
