@@ -945,15 +945,15 @@ namespace Combat_tanks
 
                     // The write order here defines the file layout read in GetSavedData, and the
                     // two must change together.
-                    writer.Write((Int32)(highScore));
-                    writer.Write((Int32)(level));
-                    writer.Write((Int32)(SavecamerapositionX));
-                    writer.Write((Int32)(SavecamerapositionY));
-                    writer.Write((Int32)(SavecamerapositionZ));
-                    writer.Write((Int32)(Saveenergyenemy));
-                    writer.Write((Int32)(Savemission));
-                    writer.Write((Int32)(score1));
-                    writer.Write((Int32)(score2));
+                    writer.Write(highScore);
+                    writer.Write(level);
+                    writer.Write(SavecamerapositionX);
+                    writer.Write(SavecamerapositionY);
+                    writer.Write(SavecamerapositionZ);
+                    writer.Write(Saveenergyenemy);
+                    writer.Write(Savemission);
+                    writer.Write(score1);
+                    writer.Write(score2);
                 }
             }
         }

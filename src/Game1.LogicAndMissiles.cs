@@ -263,28 +263,28 @@ namespace Combat_tanks
 		/// </summary>
 		Vector3 GetMissileMuzzleVelocityA()
 		{
-			angulodisparo1 = (float)Math.Atan2((double)(camera.Position.X-tankposition.X), (double)(camera.Position.Z - tankposition.Z));
+			angulodisparo1 = (float)Math.Atan2(camera.Position.X-tankposition.X, camera.Position.Z - tankposition.Z);
 			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo1, 0.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower1;
 		}
 
 		Vector3 GetMissileMuzzleVelocityB()
 		{
-			angulodisparo2 = (float)Math.Atan2((double)(camera.Position.X - tankposition1.X), (double)(camera.Position.Z - tankposition1.Z));
+			angulodisparo2 = (float)Math.Atan2(camera.Position.X - tankposition1.X, camera.Position.Z - tankposition1.Z);
 			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo2, 0.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower1;
 		}
 
 		Vector3 GetMissileMuzzleVelocityC()
 		{
-			angulodisparo3 = (float)Math.Atan2((double)(camera.Position.X - tankposition2.X), (double)(camera.Position.Z - tankposition2.Z));
+			angulodisparo3 = (float)Math.Atan2(camera.Position.X - tankposition2.X, camera.Position.Z - tankposition2.Z);
 			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo3, 0.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower1;
 		}
 
 		Vector3 GetMissileMuzzleVelocityD()
 		{
-			angulodisparo4 = (float)Math.Atan2((double)(camera.Position.X - tankposition3.X), (double)(camera.Position.Z - tankposition3.Z));
+			angulodisparo4 = (float)Math.Atan2(camera.Position.X - tankposition3.X, camera.Position.Z - tankposition3.Z);
 			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo4, 0.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower1;
 		}
@@ -295,28 +295,28 @@ namespace Combat_tanks
 		/// </summary>
 		Vector3 GetMissileMuzzleVelocityE()
 		{
-			angulodisparo1 = (float)Math.Atan2((double)(camera.Position.X - tankposition.X), (double)(camera.Position.Z - tankposition.Z));
+			angulodisparo1 = (float)Math.Atan2(camera.Position.X - tankposition.X, camera.Position.Z - tankposition.Z);
 			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo1, 0.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower2;
 		}
 
 		Vector3 GetMissileMuzzleVelocityF()
 		{
-			angulodisparo2 = (float)Math.Atan2((double)(camera.Position.X - tankposition1.X), (double)(camera.Position.Z - tankposition1.Z));
+			angulodisparo2 = (float)Math.Atan2(camera.Position.X - tankposition1.X, camera.Position.Z - tankposition1.Z);
 			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo2, 0.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower2;
 		}
 
 		Vector3 GetMissileMuzzleVelocityG()
 		{
-			angulodisparo3 = (float)Math.Atan2((double)(camera.Position.X - tankposition2.X), (double)(camera.Position.Z - tankposition2.Z));
+			angulodisparo3 = (float)Math.Atan2(camera.Position.X - tankposition2.X, camera.Position.Z - tankposition2.Z);
 			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo3, 0.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower2;
 		}
 
 		Vector3 GetMissileMuzzleVelocityH()
 		{
-			angulodisparo4 = (float)Math.Atan2((double)(camera.Position.X - tankposition3.X), (double)(camera.Position.Z - tankposition3.Z));
+			angulodisparo4 = (float)Math.Atan2(camera.Position.X - tankposition3.X, camera.Position.Z - tankposition3.Z);
 			Matrix matrix = Matrix.CreateFromYawPitchRoll(angulodisparo4, 0.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Backward, matrix)) * missilePower2;
 		}
@@ -352,8 +352,8 @@ namespace Combat_tanks
 			foreach (GameObject enemy1_loopVariable in enemyShips)
 			{
 				enemy1 = enemy1_loopVariable;
-				angulodisparo5 = (float)Math.Atan2((double)(camera.Position.X - enemy1.position.X), (double)(camera.Position.Z - enemy1.position.Z));
-				angulodisparoa = (float)Math.Atan2((double)(camera.Position.Y - enemy1.position.Y), (double)(camera.Position.Z - enemy1.position.Z));
+				angulodisparo5 = (float)Math.Atan2(camera.Position.X - enemy1.position.X, camera.Position.Z - enemy1.position.Z);
+				angulodisparoa = (float)Math.Atan2(camera.Position.Y - enemy1.position.Y, camera.Position.Z - enemy1.position.Z);
 			}
 			// The pitch angle is negated so that a camera above the enemy tilts the +Z shot
 			// upward.
@@ -374,8 +374,8 @@ namespace Combat_tanks
 
 				//Calculation of the rotation angles from target
 
-				angulodisparo6 = (float) Math.Atan2((double)(camera.Position.X - enemy1.position.X), (double)(camera.Position.Z - enemy1.position.Z));
-				angulodisparob = (float) Math.Atan2((double)(camera.Position.Y - enemy1.position.Y), (double)(camera.Position.Z - enemy1.position.Z));
+				angulodisparo6 = (float) Math.Atan2(camera.Position.X - enemy1.position.X, camera.Position.Z - enemy1.position.Z);
+				angulodisparob = (float) Math.Atan2(camera.Position.Y - enemy1.position.Y, camera.Position.Z - enemy1.position.Z);
 
 			}
 
@@ -455,7 +455,7 @@ namespace Combat_tanks
                     }
 					// No smoke trail is drawn within 200 units, so the trail does not cover the
 					// camera.
-					if ((int)Vector3.Distance(camera.Position, (Vector3)(object1.position)) >= 200)
+					if ((int)Vector3.Distance(camera.Position, object1.position) >= 200)
 					{
 						firemissileparticles.AddParticle(object1.position, Vector3.Zero);
 					}

@@ -131,8 +131,8 @@ namespace Combat_tanks
 
             // Create the combined head rotation matrix, based on the camera's head rotation angles
             Matrix headRotation = Matrix.CreateFromYawPitchRoll(
-                (float)camera.HeadingDegrees * (float)Math.PI / 180f,
-                (float)camera.PitchDegrees * (float)Math.PI / 180f,
+                camera.HeadingDegrees * (float)Math.PI / 180f,
+                camera.PitchDegrees * (float)Math.PI / 180f,
                 0);
 
 
@@ -371,8 +371,8 @@ namespace Combat_tanks
         private Vector3 GetMissileMuzzleVelocity()
         {
             Matrix headRotation = Matrix.CreateFromYawPitchRoll(
-          (float)camera.HeadingDegrees * (float)Math.PI / 180f,
-          (float)camera.PitchDegrees * (float)Math.PI / 180f,
+          camera.HeadingDegrees * (float)Math.PI / 180f,
+          camera.PitchDegrees * (float)Math.PI / 180f,
           0);
             // move along -Z, which is forward in our model
             // guaranteed to have length of 1.0
