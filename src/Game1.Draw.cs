@@ -591,7 +591,6 @@ namespace Combat_tanks
                 Matrix tankWorld2 = Matrix.CreateRotationY(tankrotation2) * Matrix.CreateTranslation(tankposition2);
                 Matrix tankWorld3 = Matrix.CreateRotationY(tankrotation3) * Matrix.CreateTranslation(tankposition3);
 
-                Matrix tankWorlddamage = Matrix.CreateRotationY(tankrotation3) * Matrix.CreateTranslation(new Vector3(0,0,0));
 
                
                 tank.Draw(tankWorld, camera.ViewMatrix, camera.ProjectionMatrix);
@@ -649,23 +648,18 @@ namespace Combat_tanks
                 // These offsets are horizontal only: the world X and Z relative to the camera. The
                 // radar code below uses them after scaling and rotation.
                 Vector2 diffVect = new Vector2(tankposition.X - camera.Position.X, tankposition.Z - camera.Position.Z);
-                float distance = diffVect.LengthSquared();
 
                 Vector2 diffVect1 = new Vector2(tankposition1.X - camera.Position.X, tankposition1.Z - camera.Position.Z);
-                float distance1 = diffVect.LengthSquared();
 
 
                 // controlcambionivel is a 2D point whose Y component is compared with the camera's
                 // world Z.
                 Vector2 diffVect3 = new Vector2(controlcambionivel.X - camera.Position.X, controlcambionivel.Y - camera.Position.Z);
-                float distance3= diffVect.LengthSquared();
 
                 Vector2 diffVect4 = new Vector2(tankposition2.X - camera.Position.X, tankposition2.Z - camera.Position.Z);
-                float distance4 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect5 = new Vector2(tankposition3.X - camera.Position.X, tankposition3.Z - camera.Position.Z);
-                float distance5 = diffVect.LengthSquared();
 
 
 
@@ -1007,21 +1001,16 @@ namespace Combat_tanks
 
 
                 Vector2 diffVect = new Vector2(tankposition.X - camera.Position.X, tankposition.Z - camera.Position.Z);
-                float distance = diffVect.LengthSquared();
 
                 Vector2 diffVect1 = new Vector2(tankposition1.X - camera.Position.X, tankposition1.Z - camera.Position.Z);
-                float distance1 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect3 = new Vector2(controlcambionivel.X - camera.Position.X, controlcambionivel.Y - camera.Position.Z);
-                float distance3 = diffVect.LengthSquared();
 
                 Vector2 diffVect4 = new Vector2(tankposition2.X - camera.Position.X, tankposition2.Z - camera.Position.Z);
-                float distance4 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect5 = new Vector2(tankposition3.X - camera.Position.X, tankposition3.Z - camera.Position.Z);
-                float distance5 = diffVect.LengthSquared();
 
 
 
@@ -1355,21 +1344,16 @@ namespace Combat_tanks
 
 
                 Vector2 diffVect = new Vector2(tankposition.X - camera.Position.X, tankposition.Z - camera.Position.Z);
-                float distance = diffVect.LengthSquared();
 
                 Vector2 diffVect1 = new Vector2(tankposition1.X - camera.Position.X, tankposition1.Z - camera.Position.Z);
-                float distance1 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect3 = new Vector2(controlcambionivel.X - camera.Position.X, controlcambionivel.Y - camera.Position.Z);
-                float distance3 = diffVect.LengthSquared();
 
                 Vector2 diffVect4 = new Vector2(tankposition2.X - camera.Position.X, tankposition2.Z - camera.Position.Z);
-                float distance4 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect5 = new Vector2(tankposition3.X - camera.Position.X, tankposition3.Z - camera.Position.Z);
-                float distance5 = diffVect.LengthSquared();
 
 
 
@@ -1665,21 +1649,16 @@ namespace Combat_tanks
 
 
                 Vector2 diffVect = new Vector2(tankposition.X - camera.Position.X, tankposition.Z - camera.Position.Z);
-                float distance = diffVect.LengthSquared();
 
                 Vector2 diffVect1 = new Vector2(tankposition1.X - camera.Position.X, tankposition1.Z - camera.Position.Z);
-                float distance1 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect3 = new Vector2(controlcambionivel.X - camera.Position.X, controlcambionivel.Y - camera.Position.Z);
-                float distance3 = diffVect.LengthSquared();
 
                 Vector2 diffVect4 = new Vector2(tankposition2.X - camera.Position.X, tankposition2.Z - camera.Position.Z);
-                float distance4 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect5 = new Vector2(tankposition3.X - camera.Position.X, tankposition3.Z - camera.Position.Z);
-                float distance5 = diffVect.LengthSquared();
 
 
 
@@ -2032,7 +2011,6 @@ namespace Combat_tanks
                 Matrix tankWorld3 = Matrix.CreateRotationY(tankrotation3) * Matrix.CreateTranslation(tankposition3);
 
 
-                Matrix tankWorlddamage = Matrix.CreateRotationY(tankrotation3) * Matrix.CreateTranslation(new Vector3(0, 0, 0));
 
                 tank.Draw(tankWorld, camera.ViewMatrix, camera.ProjectionMatrix);
                 tank1.Draw(tankWorld1, camera.ViewMatrix, camera.ProjectionMatrix);
@@ -2082,21 +2060,16 @@ namespace Combat_tanks
 
 
                 Vector2 diffVect = new Vector2(tankposition.X - camera.Position.X, tankposition.Z - camera.Position.Z);
-                float distance = diffVect.LengthSquared();
 
                 Vector2 diffVect1 = new Vector2(tankposition1.X - camera.Position.X, tankposition1.Z - camera.Position.Z);
-                float distance1 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect3 = new Vector2(controlcambionivel.X - camera.Position.X, controlcambionivel.Y - camera.Position.Z);
-                float distance3 = diffVect.LengthSquared();
 
                 Vector2 diffVect4 = new Vector2(tankposition2.X - camera.Position.X, tankposition2.Z - camera.Position.Z);
-                float distance4 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect5 = new Vector2(tankposition3.X - camera.Position.X, tankposition3.Z - camera.Position.Z);
-                float distance5 = diffVect.LengthSquared();
 
 
 
@@ -2384,7 +2357,6 @@ namespace Combat_tanks
                 Matrix tankWorld3 = Matrix.CreateRotationY(tankrotation3) * Matrix.CreateTranslation(tankposition3);
 
 
-                Matrix tankWorlddamage = Matrix.CreateRotationY(tankrotation3) * Matrix.CreateTranslation(new Vector3(0, 0, 0));
 
                 tank.Draw(tankWorld, camera.ViewMatrix, camera.ProjectionMatrix);
                 tank1.Draw(tankWorld1, camera.ViewMatrix, camera.ProjectionMatrix);
@@ -2434,21 +2406,16 @@ namespace Combat_tanks
 
 
                 Vector2 diffVect = new Vector2(tankposition.X - camera.Position.X, tankposition.Z - camera.Position.Z);
-                float distance = diffVect.LengthSquared();
 
                 Vector2 diffVect1 = new Vector2(tankposition1.X - camera.Position.X, tankposition1.Z - camera.Position.Z);
-                float distance1 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect3 = new Vector2(controlcambionivel.X - camera.Position.X, controlcambionivel.Y - camera.Position.Z);
-                float distance3 = diffVect.LengthSquared();
 
                 Vector2 diffVect4 = new Vector2(tankposition2.X - camera.Position.X, tankposition2.Z - camera.Position.Z);
-                float distance4 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect5 = new Vector2(tankposition3.X - camera.Position.X, tankposition3.Z - camera.Position.Z);
-                float distance5 = diffVect.LengthSquared();
 
 
 
@@ -2726,7 +2693,6 @@ namespace Combat_tanks
                 Matrix tankWorld3 = Matrix.CreateRotationY(tankrotation3) * Matrix.CreateTranslation(tankposition3);
 
 
-                Matrix tankWorlddamage = Matrix.CreateRotationY(tankrotation3) * Matrix.CreateTranslation(new Vector3(0, 0, 0));
 
                 tank.Draw(tankWorld, camera.ViewMatrix, camera.ProjectionMatrix);
                 tank1.Draw(tankWorld1, camera.ViewMatrix, camera.ProjectionMatrix);
@@ -2776,21 +2742,16 @@ namespace Combat_tanks
 
 
                 Vector2 diffVect = new Vector2(tankposition.X - camera.Position.X, tankposition.Z - camera.Position.Z);
-                float distance = diffVect.LengthSquared();
 
                 Vector2 diffVect1 = new Vector2(tankposition1.X - camera.Position.X, tankposition1.Z - camera.Position.Z);
-                float distance1 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect3 = new Vector2(controlcambionivel.X - camera.Position.X, controlcambionivel.Y - camera.Position.Z);
-                float distance3 = diffVect.LengthSquared();
 
                 Vector2 diffVect4 = new Vector2(tankposition2.X - camera.Position.X, tankposition2.Z - camera.Position.Z);
-                float distance4 = diffVect.LengthSquared();
 
 
                 Vector2 diffVect5 = new Vector2(tankposition3.X - camera.Position.X, tankposition3.Z - camera.Position.Z);
-                float distance5 = diffVect.LengthSquared();
 
 
 

@@ -164,7 +164,7 @@ namespace Combat_tanks
         /// </summary>
         void confirmwarning(IAsyncResult result)
         {
-            int? choice = Guide.EndShowMessageBox(result);
+            Guide.EndShowMessageBox(result);
         }
 
       

@@ -127,7 +127,6 @@ namespace Combat_tanks
             float spotOuterCone = MathHelper.ToRadians(30);
             float spotRadius = 20000.0f;
 
-            Matrix view = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * (float)Math.PI / 180, camera.PitchDegrees * (float)Math.PI / 180, 0);
 
 
 

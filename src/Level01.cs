@@ -151,11 +151,6 @@ namespace Combat_tanks
             float _radius = 20000.0f;
 
 
-            // Built from the camera's heading and pitch in degrees; Draw does not read it
-            // afterwards.
-            Matrix camRotation = Matrix.CreateFromYawPitchRoll(
-                         camera.HeadingDegrees * (float)Math.PI / 180.0f,
-                         camera.PitchDegrees * (float)Math.PI / 180.0f, 0);
 
             foreach (ModelMesh mesh in _model1.Meshes)
             {

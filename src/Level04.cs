@@ -129,10 +129,6 @@ namespace Combat_tanks
 			float pinnerAngle = MathHelper.ToRadians(200);
 			float pouterAngle = MathHelper.ToRadians(450f);
 			float  radius=20000.0f;
-			Matrix rotationMatrix = Matrix.CreateFromYawPitchRoll(
-				camera.HeadingDegrees * (float)Math.PI / 180f,
-				camera.PitchDegrees * (float)Math.PI / 180f,
-				0);
 
 			foreach (ModelMesh mesh in _model1.Meshes)
 			{

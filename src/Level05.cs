@@ -129,11 +129,6 @@ namespace Combat_tanks
             // anywhere in the level.
             float lightRadius = 20000.0f;
 
-            // Create the combined head rotation matrix, based on the camera's head rotation angles
-            Matrix headRotation = Matrix.CreateFromYawPitchRoll(
-                camera.HeadingDegrees * (float)Math.PI / 180f,
-                camera.PitchDegrees * (float)Math.PI / 180f,
-                0);
 
 
 

@@ -137,8 +137,6 @@ namespace Combat_tanks
             float spotOuterCone = MathHelper.ToRadians(450);
             float spotradius = 20000;
 
-            // Degrees are turned into radians with Pi / 180; the result is not used in Draw.
-            Matrix heading = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * MathHelper.Pi / 180, camera.PitchDegrees * MathHelper.Pi / 180, 0);
 
             // For every mesh the parameters are written once per effect the mesh holds, even
             // though each write targets _effect alone; the loop variable is never read.

@@ -49,7 +49,6 @@ namespace Combat_tanks
         public void  Draw(Matrix world, Matrix view, Matrix projection)
         {
             tankModel.Root.Transform = world;
-            Matrix wheelTransform = Matrix.CreateRotationY(wheelRotationValue);
             // The absolute transforms are copied before the turret bone is updated, so a new
             // rotaciontorreta1 only shows from the next Draw call on.
             tankModel.CopyAbsoluteBoneTransformsTo(boneTransforms);

@@ -49,7 +49,6 @@ namespace Combat_tanks
             // Setting the root transform moves the whole tank, because every absolute transform is
             // built from the root.
             tankModel.Root.Transform = world;
-            Matrix wheelRotationMatrix = Matrix.CreateRotationY(wheelRotationValue );
             // The absolute transforms are copied before Torreta.Transform is set. The turret
             // rotation set in a given frame therefore appears only on the next Draw.
             tankModel.CopyAbsoluteBoneTransformsTo(boneTransforms);

@@ -77,9 +77,6 @@ namespace Combat_tanks
             // world matrix to every child bone.
             tankModel.Root.Transform = world;
 
-            // Not used when drawing; the wheels are never rotated.
-            Matrix wheelRotation =
-                Matrix.CreateRotationY(wheelRotationValue);
 
             // Absolute transforms are copied before Torreta.Transform is written, so the new
             // turret pose shows up only on the next Draw, one frame late.

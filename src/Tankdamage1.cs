@@ -64,9 +64,6 @@ namespace Combat_tanks
 
             tankModel.Root.Transform = world;
 
-            // Not used; the wreck has no moving parts.
-            Matrix wheelRotation =
-                Matrix.CreateRotationY(wheelRotationValue);
 
             tankModel.CopyAbsoluteBoneTransformsTo(boneTransforms);
             // Draw the model.

@@ -59,7 +59,6 @@ namespace Combat_tanks
             // into every bone.
             tankModel.Root.Transform = world;
 
-            Matrix wheelTransform = Matrix.CreateRotationY(wheelRotationValue);
             tankModel.CopyAbsoluteBoneTransformsTo(boneTransforms);
             foreach (ModelMesh mesh in tankModel.Meshes)
             {
