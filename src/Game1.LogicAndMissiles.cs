@@ -211,20 +211,18 @@ namespace Combat_tanks
 		/// </summary>
 		void  FireMissile()
 		 {
-			GameObject object1;
-			foreach (GameObject object1_loopVariable in missiles)
+			foreach (GameObject missile in missiles)
 			{
-				object1 = object1_loopVariable;
-				if (!object1.alive)
+				if (!missile.alive)
 				{
-					object1.velocity = GetMissileMuzzleVelocity();
+					missile.velocity = GetMissileMuzzleVelocity();
 					// The spawn point is moved along world -Z by shipMinVelocity1, whatever way
 					// the camera is facing.
-					object1.position = new Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - shipMinVelocity1);
+					missile.position = new Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - shipMinVelocity1);
 					// Degrees are converted to radians, for example 90 becomes about 1.5708. These
 					// are stored as yaw and pitch for drawing.
-					object1.rotation = new Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
-					object1.alive = true;
+					missile.rotation = new Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+					missile.alive = true;
                     soundefectoinstancia1.Play();
 					bullets--;
                  
@@ -239,10 +237,8 @@ namespace Combat_tanks
 		/// </summary>
 		void FireMissile1()
 		{
-			GameObject object1;
-			foreach (GameObject object1_loopVariable in enemymetrallatank)
+			foreach (GameObject object1 in enemymetrallatank)
 			{
-				object1 = object1_loopVariable;
 				if (!object1.alive)
 				{
 					object1.velocity = GetMissileMuzzleVelocity1();
@@ -347,11 +343,9 @@ namespace Combat_tanks
         private Vector3 GetMissileMuzzleVelocity2()
 		{
 
-			GameObject enemy1;
 			Matrix matrix1;
-			foreach (GameObject enemy1_loopVariable in enemyShips)
+			foreach (GameObject enemy1 in enemyShips)
 			{
-				enemy1 = enemy1_loopVariable;
 				angulodisparo5 = (float)Math.Atan2(camera.Position.X - enemy1.position.X, camera.Position.Z - enemy1.position.Z);
 				angulodisparoa = (float)Math.Atan2(camera.Position.Y - enemy1.position.Y, camera.Position.Z - enemy1.position.Z);
 			}
@@ -366,11 +360,9 @@ namespace Combat_tanks
 		private Vector3 GetMissileMuzzleVelocity3()
 		{
 
-			GameObject enemy1;
 			Matrix matrix1;
-			foreach (GameObject enemy1_loopVariable in enemyShips1)
+			foreach (GameObject enemy1 in enemyShips1)
 			{
-				enemy1 = enemy1_loopVariable;
 
 				//Calculation of the rotation angles from target
 
@@ -392,14 +384,10 @@ namespace Combat_tanks
 		/// </summary>
 		void DrawGameObject(GameObject gameobject)
 		{
-			 ModelMesh modelmesh;
-			foreach (ModelMesh modelmesh_loopVariable in gameobject.model.Meshes)
+			foreach (ModelMesh modelmesh in gameobject.model.Meshes)
 			{
-				modelmesh = modelmesh_loopVariable;
-				 BasicEffect effect;
-				foreach (BasicEffect effect_loopVariable in modelmesh.Effects)
+				foreach (BasicEffect effect in modelmesh.Effects)
 				{
-					effect = ( BasicEffect)effect_loopVariable;
 					effect.EnableDefaultLighting();
 					effect.PreferPerPixelLighting = true;
 					// XNA multiplies row vectors, so rotation is applied first, then scale, then
@@ -416,14 +404,10 @@ namespace Combat_tanks
 
 		void DrawGameObject1(GameObject gameobject)
 		{
-			 ModelMesh modelmesh;
-			foreach (ModelMesh modelmesh_loopVariable in gameobject.model.Meshes)
+			foreach (ModelMesh modelmesh in gameobject.model.Meshes)
 			{
-				modelmesh = modelmesh_loopVariable;
-				 BasicEffect effect;
-				foreach (BasicEffect effect_loopVariable in modelmesh.Effects)
+				foreach (BasicEffect effect in modelmesh.Effects)
 				{
-					effect = ( BasicEffect)effect_loopVariable;
 					effect.EnableDefaultLighting();
 					effect.PreferPerPixelLighting = true;
 					effect.World = Matrix.CreateFromYawPitchRoll(gameobject.rotation.X, gameobject.rotation.Y, gameobject.rotation.Z) * Matrix.CreateScale(gameobject.scale) * Matrix.CreateTranslation(gameobject.position);
@@ -439,29 +423,27 @@ namespace Combat_tanks
 		/// </summary>
 		void  UpdateMissiles()
 		{
-			 GameObject object1;
-			foreach (GameObject object1_loopVariable in missiles)
+			foreach (GameObject missile in missiles)
 			{
-				object1 = object1_loopVariable;
-				if (object1.alive == true)
+				if (missile.alive == true)
 				{
-					object1.position = object1.position + object1.velocity ;
+					missile.position = missile.position + missile.velocity ;
 					// Missiles more than 15000 units from the camera are freed for reuse.
-					if (Vector3.Distance(camera.Position, object1.position) > 15000)
+					if (Vector3.Distance(camera.Position, missile.position) > 15000)
 					{
 						
-						object1.alive = false;
+						missile.alive = false;
                      
                     }
 					// No smoke trail is drawn within 200 units, so the trail does not cover the
 					// camera.
-					if ((int)Vector3.Distance(camera.Position, object1.position) >= 200)
+					if ((int)Vector3.Distance(camera.Position, missile.position) >= 200)
 					{
-						firemissileparticles.AddParticle(object1.position, Vector3.Zero);
+						firemissileparticles.AddParticle(missile.position, Vector3.Zero);
 					}
 					// A hit is any missile within 600 units of the tank. Starting from 100 energy,
 					// a tank dies after 5 hits on Easy, 7 on Normal (15 per hit) and 10 on Hard.
-					if (Vector3.Distance(object1.position, tankposition) < 600)
+					if (Vector3.Distance(missile.position, tankposition) < 600)
 					{
 
 						
@@ -483,7 +465,7 @@ namespace Combat_tanks
 							controltanqueai = 100;
 						// After a hit the missile is marked dead, but the later tank checks in
 						// this pass still run on its current position.
-						object1.alive = false;
+						missile.alive = false;
 					}
 					// The kill check runs for every active missile, whether or not that missile
 					// hit this tank. Energy is reset to 100 straight away, so a kill is counted
@@ -507,13 +489,13 @@ namespace Combat_tanks
 					
                         controlpostank1 = 50;
 						
-						object1.alive = false;
+						missile.alive = false;
                         // This restarts about 100 frames of wreck fire in Logicgame.
                         controlfire1 = 100;
 
                     }
 
-					if (Vector3.Distance(object1.position, tankposition1) < 600)
+					if (Vector3.Distance(missile.position, tankposition1) < 600)
 					{
 
                         choquetanqueenemigoinstancia.Play();
@@ -533,7 +515,7 @@ namespace Combat_tanks
 							controltanqueai = 200;
 						else
 							controltanqueai = 100;
-						object1.alive = false;
+						missile.alive = false;
 					}
 					if (Controlenergiaenemigo1 <= 0)
 					{
@@ -559,11 +541,11 @@ namespace Combat_tanks
                         // the case during play, and not in menu states, where it is held at 150.
                         if (controlfire <= 140)
 							fireParticles.AddParticle(new Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Vector3.Zero);
-						object1.alive = false;
+						missile.alive = false;
                         controlfire1 = 100;
                     }
 
-					if (Vector3.Distance(object1.position, tankposition2) < 600)
+					if (Vector3.Distance(missile.position, tankposition2) < 600)
 					{
                         choquetanqueenemigoinstancia.Play();
 
@@ -580,7 +562,7 @@ namespace Combat_tanks
 							controltanqueai = 200;
 						else
 							controltanqueai = 100;
-						object1.alive = false;
+						missile.alive = false;
 					}
 					if (Controlenergiaenemigo2 <= 0)
 					{
@@ -603,11 +585,11 @@ namespace Combat_tanks
 
                         if (controlfire <= 140)
 							fireParticles.AddParticle(new Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Vector3.Zero);
-						object1.alive = false;
+						missile.alive = false;
                         controlfire1 = 100;
                     }
 
-					if (Vector3.Distance(object1.position, tankposition3) < 600)
+					if (Vector3.Distance(missile.position, tankposition3) < 600)
 					{
 
                         choquetanqueenemigoinstancia.Play();
@@ -625,7 +607,7 @@ namespace Combat_tanks
 							controltanqueai = 200;
 						else
 							controltanqueai = 100;
-						object1.alive = false;
+						missile.alive = false;
 					}
 					if (Controlenergiaenemigo3 <= 0)
 					{
@@ -648,7 +630,7 @@ namespace Combat_tanks
 
                         if (controlfire <= 140)
 							fireParticles.AddParticle(new Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Vector3.Zero);
-						object1.alive = false;
+						missile.alive = false;
                         controlfire1 = 100;
                     }
 
