@@ -736,7 +736,7 @@ namespace Combat_tanks
                 // 256 gives a scale of about 0.86. Origin RadarImageCenter centres the image on
                 // RadarCenterPos. The tint (100, 100, 100, 150) darkens the image to about 39%
                 // and, under AlphaBlend, makes it about 59% opaque.
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, 110 / (RadarImage.Height * .5f), SpriteEffects.None, 0);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * .5f), SpriteEffects.None, 0);
 
                 // The blip needs a horizontal distance of at most 8000 and a non-negative Y. A
                 // tank with negative Y gets no blip.
@@ -1070,7 +1070,7 @@ namespace Combat_tanks
                 if (tiempodisparo <= 0) spriteBatch.Draw(missilegreen, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
                 else if (tiempodisparo >= 10) spriteBatch.Draw(missilered, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
 
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, 110 / (RadarImage.Height * .5f), SpriteEffects.None, 0);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * .5f), SpriteEffects.None, 0);
 
                 // The radar mapping matches LEVEL00: 8000 world units equal 44 pixels, the blips
                 // rotate with the heading, and the radar centre is added last.
@@ -1413,7 +1413,7 @@ namespace Combat_tanks
                 if (tiempodisparo <= 0) spriteBatch.Draw(missilegreen, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
                 else if (tiempodisparo >= 10) spriteBatch.Draw(missilered, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
 
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, 110 / (RadarImage.Height * .5f), SpriteEffects.None, 0);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * .5f), SpriteEffects.None, 0);
 
                 if (Vector2.Distance(new Vector2(tankposition.X, tankposition.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 8000f && tankposition.Y >= 0)
                 {
@@ -1718,7 +1718,7 @@ namespace Combat_tanks
                 if (tiempodisparo <= 0) spriteBatch.Draw(missilegreen, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
                 else if (tiempodisparo >= 10) spriteBatch.Draw(missilered, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
 
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, 110 / (RadarImage.Height * .5f), SpriteEffects.None, 0);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * .5f), SpriteEffects.None, 0);
 
                 if (Vector2.Distance(new Vector2(tankposition.X, tankposition.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 8000f && tankposition.Y >= 0)
                 {
@@ -2130,7 +2130,7 @@ namespace Combat_tanks
                 if (tiempodisparo <= 0) spriteBatch.Draw(missilegreen, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
                 else if (tiempodisparo >= 10) spriteBatch.Draw(missilered, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
 
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, 110 / (RadarImage.Height * .5f), SpriteEffects.None, 0);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * .5f), SpriteEffects.None, 0);
 
                 if (Vector2.Distance(new Vector2(tankposition.X, tankposition.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 8000f && tankposition.Y >= 0)
                 {
@@ -2476,7 +2476,7 @@ namespace Combat_tanks
                 if (tiempodisparo <= 0) spriteBatch.Draw(missilegreen, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
                 else if (tiempodisparo >= 10) spriteBatch.Draw(missilered, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
 
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, 110 / (RadarImage.Height * .5f), SpriteEffects.None, 0);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * .5f), SpriteEffects.None, 0);
 
                 if (Vector2.Distance(new Vector2(tankposition.X, tankposition.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 8000f && tankposition.Y >= 0)
                 {
@@ -2812,7 +2812,7 @@ namespace Combat_tanks
                 if (tiempodisparo <= 0) spriteBatch.Draw(missilegreen, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
                 else if (tiempodisparo >= 10) spriteBatch.Draw(missilered, new Vector2(windowWidth - 200, windowHeight - 150), Color.White);
 
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, 110 / (RadarImage.Height * .5f), SpriteEffects.None, 0);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * .5f), SpriteEffects.None, 0);
 
                 if (Vector2.Distance(new Vector2(tankposition.X, tankposition.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 8000f && tankposition.Y >= 0)
                 {
@@ -3276,11 +3276,10 @@ namespace Combat_tanks
 
             #region Pausa
 
-            // The pause overlay is skipped on the lobby and option menus, and in whichever
-            // GameState member has the underlying value zero. Because it comes last, it can cover
-            // any other screen, including levels.
+            // The pause overlay is skipped on the lobby and option menus and on the title screen
+            // (START). Because it comes last, it can cover any other screen, including levels.
             if (controlpause9 == 200 && currentGameState != GameState.LOBBY
-                && currentGameState != GameState.OPCION1 && currentGameState != default(GameState)
+                && currentGameState != GameState.OPCION1 && currentGameState != GameState.START
                 && currentGameState != GameState.OPCION2)
             {
                 

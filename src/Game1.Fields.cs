@@ -841,7 +841,7 @@ namespace Combat_tanks
                         new LinearGravityModifier { Gravity = new Vector2(0, -150) },
                         new ScaleModifier { InitialScale = 64, UltimateScale = 130 },
                         new DampingModifier { DampingCoefficient = 0.95f },
-                        new RotationRateModifier { InitialRate = (float)(Math.PI/2.0), FinalRate = 0 },
+                        new RotationRateModifier { InitialRate = MathHelper.PiOver2, FinalRate = 0 },
                         new OpacityInterpolatorModifier { InitialOpacity = 0, FinalOpacity = 0.5f, MiddleOpacity = 0.1f, MiddlePosition = 0 },
                     }
                 },
@@ -902,7 +902,7 @@ namespace Combat_tanks
                         new LinearGravityModifier { Gravity = new Vector2(150, 0) },
                         new ScaleModifier { InitialScale = 64, UltimateScale = 256 },
                         new DampingModifier { DampingCoefficient = 0.95f },
-                        new RotationRateModifier { InitialRate = (float)(Math.PI/2.0), FinalRate = 0 },
+                        new RotationRateModifier { InitialRate = MathHelper.PiOver2, FinalRate = 0 },
                         new OpacityInterpolatorModifier { InitialOpacity = 0, FinalOpacity = 0.5f, MiddleOpacity = 0.1f, MiddlePosition = 0 },
                     }
                 },

@@ -100,12 +100,12 @@ namespace Combat_tanks
 
 
             // Setup camera details
-            camera.EyeHeightStanding = 110.0f;
-            camera.Acceleration = new Vector3(800.0f, 800.0f, 800.0f);
-            camera.VelocityWalking = new Vector3(200.0f, 200.0f, 200.0f);
+            camera.EyeHeightStanding = CAMERA_PLAYER_EYE_HEIGHT;
+            camera.Acceleration = new Vector3(CAMERA_ACCELERATION_X, CAMERA_ACCELERATION_Y, CAMERA_ACCELERATION_Z);
+            camera.VelocityWalking = new Vector3(CAMERA_VELOCITY_X, CAMERA_VELOCITY_Y, CAMERA_VELOCITY_Z);
             // Running doubles walking speed on X and Z (200 becomes 400), while Y uses its own
             // multiplier so the jump speed can be tuned apart from ground speed.
-            camera.VelocityRunning = new Vector3(camera.VelocityWalking.X * 2.0f, camera.VelocityWalking.Y * CAMERA_RUNNING_JUMP_MULTIPLIER, camera.VelocityWalking.Z * 2.0f);
+            camera.VelocityRunning = new Vector3(camera.VelocityWalking.X * CAMERA_RUNNING_MULTIPLIER, camera.VelocityWalking.Y * CAMERA_RUNNING_JUMP_MULTIPLIER, camera.VelocityWalking.Z * CAMERA_RUNNING_MULTIPLIER);
             // The aspect ratio uses windowWidth and windowHeight, not the back buffer size set
             // above; a 1280x720 window gives 1.777.
             camera.Perspective(CAMERA_FOVX, (float)windowWidth / (float)windowHeight, CAMERA_ZNEAR, CAMERA_ZFAR);
@@ -448,8 +448,8 @@ namespace Combat_tanks
             kits = Content.Load<Model>(@"Models\BOTIQUINES");
             kitssonido = Content.Load<SoundEffect>(@"Audio\ant_nexus");
 
-             missilesenemigos = new GameObject[2];
-            for (int i = 0; i < 2; i++)
+             missilesenemigos = new GameObject[numMissilesenemigos];
+            for (int i = 0; i < numMissilesenemigos; i++)
             {
                 missilesenemigos[i] = new GameObject();
                 missilesenemigos[i].model = Content.Load<Model>(@"Models\bullet");
@@ -459,8 +459,8 @@ namespace Combat_tanks
                 missilesenemigos[i].rotation.X = -MathHelper.Pi;
             }
 
-            missilesenemigos1 = new GameObject[2];
-            for (int i = 0; i < 2; i++)
+            missilesenemigos1 = new GameObject[numMissilesenemigos1];
+            for (int i = 0; i < numMissilesenemigos1; i++)
             {
                 missilesenemigos1[i] = new GameObject();
                 missilesenemigos1[i].model = Content.Load<Model>(@"Models\bullet");
@@ -468,8 +468,8 @@ namespace Combat_tanks
                 missilesenemigos1[i].rotation.X = -MathHelper.Pi;
             }
 
-            missilesenemigos3 = new GameObject[2];
-            for (int i = 0; i < 2; i++)
+            missilesenemigos3 = new GameObject[numMissilesenemigos3];
+            for (int i = 0; i < numMissilesenemigos3; i++)
             {
                 missilesenemigos3[i] = new GameObject();
                 missilesenemigos3[i].model = Content.Load<Model>(@"Models\bullet");
@@ -477,8 +477,8 @@ namespace Combat_tanks
                 missilesenemigos3[i].rotation.X = -MathHelper.Pi;
             }
 
-            missilesenemigos2 = new GameObject[2];
-            for (int i = 0; i < 2; i++)
+            missilesenemigos2 = new GameObject[numMissilesenemigos2];
+            for (int i = 0; i < numMissilesenemigos2; i++)
             {
                 missilesenemigos2[i] = new GameObject();
                 missilesenemigos2[i].model = Content.Load<Model>(@"Models\bullet");
@@ -510,12 +510,12 @@ namespace Combat_tanks
             sonidomenuinstancia = sonidomenu.CreateInstance();
            
             // There is one player missile, so only one can be in flight at a time.
-            missiles = new GameObject[1];
+            missiles = new GameObject[numMissiles];
             
             Estadisticas1 = Content.Load<SpriteFont>(@"Fonts\Estadisticas1");
             Estadisticas2 = Content.Load<SpriteFont>(@"Fonts\Estadisticas2");
 
-            for (int i = 0; i < 1; i++)
+            for (int i = 0; i < numMissiles; i++)
             {
                 missiles[i] = new GameObject();
                 missiles[i].model = Content.Load<Model>(@"Models\bullet");

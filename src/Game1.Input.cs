@@ -274,8 +274,8 @@ namespace Combat_tanks
                 currentGameState = GameState.LEVEL00;
                 level00.DrawOrder = 2;
                 sky.Visible = true;
-                iniciogame = new TimeSpan(0, 0, 0);
-                timeshoot = new TimeSpan(0, 0, 0);
+                iniciogame = TimeSpan.Zero;
+                timeshoot = TimeSpan.Zero;
                 // controlcambionivel holds the X/Z of the level exit. Each level start sets it to
                 // the same X and Z as that level's nivelNposition.
                 controlcambionivel = new Vector2(-18717f, 0f);
@@ -343,9 +343,9 @@ namespace Combat_tanks
                 niveljugado++;
                 Components.Add(level01);
                 level01.Visible = true;
-                timeshoot = new TimeSpan(0, 0, 0);
+                timeshoot = TimeSpan.Zero;
                 level++;
-                iniciogame = new TimeSpan(0, 0, 0);
+                iniciogame = TimeSpan.Zero;
                 level01.DrawOrder = 4;
                 level00.Dispose();
                 barra1.Valor = 1000;
@@ -471,13 +471,13 @@ namespace Combat_tanks
                 level02.Visible = true;
                 level01.Dispose();
                 level++;
-                iniciogame = new TimeSpan(0, 0, 0);
+                iniciogame = TimeSpan.Zero;
                 timemission = new TimeSpan(0, 3, 0);
                 level02.DrawOrder = 5;
                 controlcambionivel = new Vector2(6647f, -18780f);
                 nivel3position = new Vector3(6647f, 110f, -18780f);
                 cargavalor = 1000;
-                timeshoot = new TimeSpan(0, 0, 0);
+                timeshoot = TimeSpan.Zero;
                 lives++;
                 barra1.Valor = 1000;
                 camera.Position = new Vector3(0f, 110f, 0f);
@@ -586,7 +586,7 @@ namespace Combat_tanks
                 level03.Visible = true;
                 niveljugado++;
                 level++;
-                iniciogame = new TimeSpan(0, 0, 0);
+                iniciogame = TimeSpan.Zero;
                 timemission = new TimeSpan(0, 3, 0);
                 level02.Dispose();
                 level03.DrawOrder = 6;
@@ -596,7 +596,7 @@ namespace Combat_tanks
                 nivel4position = new Vector3(10128f, 110f, -25275f);
                 camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
-                timeshoot = new TimeSpan(0, 0, 0);
+                timeshoot = TimeSpan.Zero;
                 lives++;
                 barra1.Valor = 1000;
                 sonidomenuinstancia.Play();
@@ -710,10 +710,10 @@ namespace Combat_tanks
                 niveljugado++;
                 timemission = new TimeSpan(0, 3, 0);
                 level03.Dispose();
-                iniciogame = new TimeSpan(0, 0, 0);
+                iniciogame = TimeSpan.Zero;
                 level04.DrawOrder = 7;
                 level++;
-                timeshoot = new TimeSpan(0, 0, 0);
+                timeshoot = TimeSpan.Zero;
                 currentGameState = GameState.LEVEL04;
                 controlcambionivel = new Vector2(-4163f, -16614f);
                 cargavalor = 1000;
@@ -829,10 +829,10 @@ namespace Combat_tanks
                 niveljugado++;
                 timemission = new TimeSpan(0, 3, 0);
                 level04.Dispose();
-                iniciogame = new TimeSpan(0, 0, 0);
+                iniciogame = TimeSpan.Zero;
                 level05.DrawOrder = 8;
                 level++;
-                timeshoot = new TimeSpan(0, 0, 0);
+                timeshoot = TimeSpan.Zero;
                 currentGameState = GameState.LEVEL05;
                 controlcambionivel = new Vector2(-2611f, -17510f);
                 cargavalor = 1000;
@@ -949,10 +949,10 @@ namespace Combat_tanks
                 niveljugado++;
                 timemission = new TimeSpan(0, 3, 0);
                 level05.Dispose();
-                iniciogame = new TimeSpan(0, 0, 0);
+                iniciogame = TimeSpan.Zero;
                 level06.DrawOrder = 9;
                 level++;
-                timeshoot = new TimeSpan(0, 0, 0);
+                timeshoot = TimeSpan.Zero;
                 currentGameState = GameState.LEVEL06;
                 // controlcambionivel here repeats level04's exit and does not match
                 // nivel7position.
@@ -1449,7 +1449,7 @@ namespace Combat_tanks
                 menuintroinstance.Play();
                 controlmenuopcion1 = 100;
                 controlmenuopcion = 100;
-                iniciogame = new TimeSpan(0, 0, 0);
+                iniciogame = TimeSpan.Zero;
                 arranquegame = false;
                 mAlphaValue23 = 180;
                 controlpause9 = 100;
@@ -1880,7 +1880,7 @@ namespace Combat_tanks
             niveljugado++;
             Components.Add(level01);
             level01.Visible = true;
-            timeshoot = new TimeSpan(0, 0, 0);
+            timeshoot = TimeSpan.Zero;
             level++;
             level01.DrawOrder = 4;
             level00.Dispose();

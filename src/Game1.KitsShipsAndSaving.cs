@@ -340,14 +340,14 @@ namespace Combat_tanks
                         enemybomb.alive = true;
                        
                         // The bomb starts at the shooter's current position. Its falling speed is
-                        // a random value between shipMinVelocity1 and 30, negated so it moves
+                        // a random value between shipMinVelocity1 and shipMaxVelocity1, negated so it moves
                         // down.
                         enemybomb.position = new Vector3(shooter.position.X, shooter.position.Y, shooter.position.Z);
 
                          
 
                             enemybomb.velocity = new Vector3(0,
-                            -MathHelper.Lerp(shipMinVelocity1, 30,
+                            -MathHelper.Lerp(shipMinVelocity1, shipMaxVelocity1,
                         (float)r.NextDouble()), 0);
 
                         // Turns the bomb model a quarter turn about Y so it is drawn facing the
@@ -447,7 +447,7 @@ namespace Combat_tanks
 
 
                         enemybomb.velocity = new Vector3(0,
-                        -MathHelper.Lerp(shipMinVelocity1, 30,
+                        -MathHelper.Lerp(shipMinVelocity1, shipMaxVelocity1,
                     (float)r.NextDouble()), 0);
 
                         enemybomb.rotation = new Vector3(0, MathHelper.PiOver2, 0);

@@ -97,7 +97,7 @@ namespace Combat_tanks
 			// therefore matches whenever that part reads 7. Resetting to zero starts the count
 			// again.
 			if (controlmetralla1.Seconds == 7)
-			{ controlmetralla = 150; controlmetralla1 = new TimeSpan(0, 0, 0); }
+			{ controlmetralla = 150; controlmetralla1 = TimeSpan.Zero; }
 
 
 			// Death needs health strictly below zero, so a player at 0 health is still alive. Only
@@ -221,7 +221,7 @@ namespace Combat_tanks
 					missile.position = new Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - shipMinVelocity1);
 					// Degrees are converted to radians, for example 90 becomes about 1.5708. These
 					// are stored as yaw and pitch for drawing.
-					missile.rotation = new Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+					missile.rotation = new Vector3(camera.HeadingDegrees * MathHelper.Pi / 180.0f, camera.PitchDegrees * MathHelper.Pi / 180.0f, 0.0f);
 					missile.alive = true;
                     soundefectoinstancia1.Play();
 					bullets--;
@@ -243,7 +243,7 @@ namespace Combat_tanks
 				{
 					object1.velocity = GetMissileMuzzleVelocity1();
 					object1.position = new Vector3(camera.Position.X, camera.Position.Y, camera.Position.Z - shipMinVelocity1);
-					object1.rotation = new Vector3(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+					object1.rotation = new Vector3(camera.HeadingDegrees * MathHelper.Pi / 180.0f, camera.PitchDegrees * MathHelper.Pi / 180.0f, 0.0f);
 					object1.alive = true;
 					metralletainstance5.Play();
 					bullets--;
@@ -325,14 +325,14 @@ namespace Combat_tanks
 		private Vector3 GetMissileMuzzleVelocity()
 		{
 
-			Matrix matrix = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+			Matrix matrix = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * MathHelper.Pi / 180.0f, camera.PitchDegrees * MathHelper.Pi / 180.0f, 0.0f);
 			return Vector3.Normalize(Vector3.Transform(Vector3.Forward, matrix)) * missilePower;
 
 		}
 
         private Vector3 GetMissileMuzzleVelocity1()
         {
-            Matrix matrix = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * 3.14159274f / 180.0f, camera.PitchDegrees * 3.14159274f / 180.0f, 0.0f);
+            Matrix matrix = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * MathHelper.Pi / 180.0f, camera.PitchDegrees * MathHelper.Pi / 180.0f, 0.0f);
             return Vector3.Normalize(Vector3.Transform(Vector3.Forward, matrix)) * missilePower2;
 
         }

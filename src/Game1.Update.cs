@@ -164,7 +164,7 @@ namespace Combat_tanks
                     explosionParticles.AddParticle(posicionexplosiones1, Vector3.Zero);
                 // tiempocañon is reset to zero every frame, right after the elapsed time was added
                 // to it.
-                tiempocañon = new TimeSpan(0, 0, 0);
+                tiempocañon = TimeSpan.Zero;
 
                 // Smoke rises from an enemy tank once its energy reaches 98 or less. This adds one
                 // smoke particle per frame at height 200 above its X/Z position.
