@@ -691,7 +691,7 @@ namespace Combat_tanks
                 // Display game statistics.
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend,SpriteSortMode.FrontToBack,SaveStateMode.SaveState);
                 string line1 = "SCORE: " + score;
-                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, missilePower), Color.LightBlue);
+                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, 50), Color.LightBlue);
                 string line2 = "HEALTH: " + health;
                 // The HUD rows sit 40 pixels apart: health at 90, lives at 130, level at 170,
                 // enemy status at 210.
@@ -1039,7 +1039,7 @@ namespace Combat_tanks
                 // Display game statistics.
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 string line1 = "SCORE: " + score;
-                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, missilePower), Color.LightBlue);
+                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, 50), Color.LightBlue);
                 string line2 = "HEALTH: " + health;
                 spriteBatch.DrawString(Puntaje, line2, new Vector2(150, 90), Color.LightBlue);
                 string line3 = "LIVES: " + lives;
@@ -1382,7 +1382,7 @@ namespace Combat_tanks
                 // Display game statistics.
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 string line1 = "SCORE: " + score;
-                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, missilePower), Color.LightBlue);
+                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, 50), Color.LightBlue);
                 string line2 = "HEALTH: " + health;
                 spriteBatch.DrawString(Puntaje, line2, new Vector2(150, 90), Color.LightBlue);
                 string line3 = "LIVES: " + lives;
@@ -1687,7 +1687,7 @@ namespace Combat_tanks
                 // Display game statistics.
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 string line1 = "SCORE: " + score;
-                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, missilePower), Color.LightBlue);
+                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, 50), Color.LightBlue);
                 string line2 = "HEALTH: " + health;
                 spriteBatch.DrawString(Puntaje, line2, new Vector2(150, 90), Color.LightBlue);
                 string line3 = "LIVES: " + lives;
@@ -2099,7 +2099,7 @@ namespace Combat_tanks
                 // Display game statistics.
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 string line1 = "SCORE: " + score;
-                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, missilePower), Color.LightBlue);
+                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, 50), Color.LightBlue);
                 string line2 = "HEALTH: " + health;
                 spriteBatch.DrawString(Puntaje, line2, new Vector2(150, 90), Color.LightBlue);
                 string line3 = "LIVES: " + lives;
@@ -2445,7 +2445,7 @@ namespace Combat_tanks
                 // Display game statistics.
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 string line1 = "SCORE: " + score;
-                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, missilePower), Color.LightBlue);
+                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, 50), Color.LightBlue);
                 string line2 = "HEALTH: " + health;
                 spriteBatch.DrawString(Puntaje, line2, new Vector2(150, 90), Color.LightBlue);
                 string line3 = "LIVES: " + lives;
@@ -2781,7 +2781,7 @@ namespace Combat_tanks
                 // Display game statistics.
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 string line1 = "SCORE: " + score;
-                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, missilePower), Color.LightBlue);
+                spriteBatch.DrawString(Puntaje, line1, new Vector2(150, 50), Color.LightBlue);
                 string line2 = "HEALTH: " + health;
                 spriteBatch.DrawString(Puntaje, line2, new Vector2(150, 90), Color.LightBlue);
                 string line3 = "LIVES: " + lives;

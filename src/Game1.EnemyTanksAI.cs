@@ -160,13 +160,13 @@ namespace Combat_tanks
                         // values. This gives a uniform point in the rectangle rather than on its
                         // diagonal. For example, X with t = 0.5 gives Lerp(-261, -11265, 0.5) =
                         // -5763.
-                        Vector3 posIZInf = new Vector3(-261f, missilePower, -6300);
-                        Vector3 posDSup = new Vector3(-11265, missilePower, -14817);
+                        Vector3 posIZInf = new Vector3(-261f, 50f, -6300);
+                        Vector3 posDSup = new Vector3(-11265, 50f, -14817);
 
-                        // missilePower is used as the height of every spawned tank, so all tanks
+                        // Height 50 is used for every spawned tank, so all tanks
                         // placed here share one Y value.
                         tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                                 missilePower,
+                                                 50f,
                                                  MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                     }
                         // With barra1.Valor below 10 the tank is sent to a fixed point far outside
@@ -180,11 +180,11 @@ namespace Combat_tanks
                     // instead of 40.
                     if (controlpostank2 > 42&& barra1.Valor >= 10)
                     {
-                        Vector3 posIZInf = new Vector3(-261f, missilePower, -6300);
-                        Vector3 posDSup = new Vector3(-11265, missilePower, -14817);
+                        Vector3 posIZInf = new Vector3(-261f, 50f, -6300);
+                        Vector3 posDSup = new Vector3(-11265, 50f, -14817);
 
                         tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                                 missilePower,
+                                                 50f,
                                                  MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                     }
                      // This is the second tank's off-map point, which is the same point as the
@@ -196,11 +196,11 @@ namespace Combat_tanks
                     // The third tank uses the same box and rule, with threshold 44.
                     if (controlpostank3 > 44&& barra1.Valor >= 10)
                     {
-                        Vector3 posIZInf = new Vector3(-261f, missilePower, -6300);
-                        Vector3 posDSup = new Vector3(-11265, missilePower, -14817);
+                        Vector3 posIZInf = new Vector3(-261f, 50f, -6300);
+                        Vector3 posDSup = new Vector3(-11265, 50f, -14817);
 
                         tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                                 missilePower,
+                                                 50f,
                                                  MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                     }
                      if (controlpostank3 > 44 && barra1.Valor < 10) 
@@ -210,11 +210,11 @@ namespace Combat_tanks
                     // The fourth tank uses the same box and rule, with threshold 46.
                     if (controlpostank4 > 46&& barra1.Valor >= 10)
                     {
-                        Vector3 posIZInf = new Vector3(-261f, missilePower, -6300);
-                        Vector3 posDSup = new Vector3(-11265, missilePower, -14817);
+                        Vector3 posIZInf = new Vector3(-261f, 50f, -6300);
+                        Vector3 posDSup = new Vector3(-11265, 50f, -14817);
 
                         tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                                 missilePower,
+                                                 50f,
                                                  MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                     }
                      if (controlpostank4 > 46 && barra1.Valor < 10) 
@@ -234,11 +234,11 @@ namespace Combat_tanks
                 // and Z from -697 down to -13242.
                 if (controlpostank1 > 40 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(-3096f, missilePower, -697);
-                    Vector3 posDSup = new Vector3(-14929, missilePower, -13242);
+                    Vector3 posIZInf = new Vector3(-3096f, 50f, -697);
+                    Vector3 posDSup = new Vector3(-14929, 50f, -13242);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      // Parked tanks use the same off-map point as in LEVEL01.
@@ -248,11 +248,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank2 > 42 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(-3096f, missilePower, -697);
-                    Vector3 posDSup = new Vector3(-14929, missilePower, -13242);
+                    Vector3 posIZInf = new Vector3(-3096f, 50f, -697);
+                    Vector3 posDSup = new Vector3(-14929, 50f, -13242);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank2 > 42 && barra1.Valor < 10) 
@@ -261,11 +261,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank3 > 44 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(-3096f, missilePower, -697);
-                    Vector3 posDSup = new Vector3(-14929, missilePower, -13242);
+                    Vector3 posIZInf = new Vector3(-3096f, 50f, -697);
+                    Vector3 posDSup = new Vector3(-14929, 50f, -13242);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank3 > 44 && barra1.Valor < 10) 
@@ -274,11 +274,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank4 > 46 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(-3096f, missilePower, -697);
-                    Vector3 posDSup = new Vector3(-14929, missilePower, -13242);
+                    Vector3 posIZInf = new Vector3(-3096f, 50f, -697);
+                    Vector3 posDSup = new Vector3(-14929, 50f, -13242);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank4 > 46 && barra1.Valor < 10) 
@@ -293,14 +293,14 @@ namespace Combat_tanks
             // LEVEL03 spawns on positive X, between 0 and 16185, with Z between -7080 and -20000.
             if (currentGameState == GameState.LEVEL03)
             {
-                // With t = 0.5 on both axes, this box gives (8092.5, missilePower, -13540).
+                // With t = 0.5 on both axes, this box gives (8092.5, 50, -13540).
                 if (controlpostank1 > 40 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(0, missilePower, -7080);
-                    Vector3 posDSup = new Vector3(16185, missilePower, -20000);
+                    Vector3 posIZInf = new Vector3(0, 50f, -7080);
+                    Vector3 posDSup = new Vector3(16185, 50f, -20000);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank1 > 40 && barra1.Valor < 10) 
@@ -309,11 +309,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank2 > 42 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(0, missilePower, -7080);
-                    Vector3 posDSup = new Vector3(16185, missilePower, -20000);
+                    Vector3 posIZInf = new Vector3(0, 50f, -7080);
+                    Vector3 posDSup = new Vector3(16185, 50f, -20000);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank2 > 42 && barra1.Valor < 10) 
@@ -322,11 +322,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank3 > 44 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(0, missilePower, -7080);
-                    Vector3 posDSup = new Vector3(16185, missilePower, -20000);
+                    Vector3 posIZInf = new Vector3(0, 50f, -7080);
+                    Vector3 posDSup = new Vector3(16185, 50f, -20000);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank3 > 44 && barra1.Valor < 10) 
@@ -335,11 +335,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank4 > 46 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(0, missilePower, -7080);
-                    Vector3 posDSup = new Vector3(16185, missilePower, -20000);
+                    Vector3 posIZInf = new Vector3(0, 50f, -7080);
+                    Vector3 posDSup = new Vector3(16185, 50f, -20000);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank4 > 46 && barra1.Valor < 10) 
@@ -360,65 +360,65 @@ namespace Combat_tanks
                 if (Controlposicionenemigo == 100 && controlpostank1 > 40)
                 {
                     // Zone 100 is a narrow strip about 1233 wide in X, from 5767 to 7000.
-                    Vector3 posIZInf = new Vector3(5767, missilePower, -2659);
-                    Vector3 posDSup = new Vector3(7000, missilePower, -8658);
+                    Vector3 posIZInf = new Vector3(5767, 50f, -2659);
+                    Vector3 posDSup = new Vector3(7000, 50f, -8658);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo == 200 && controlpostank1 > 40)
                 {
-                    Vector3 posIZInf = new Vector3(12363, missilePower, -2519);
-                    Vector3 posDSup = new Vector3(16000, missilePower, -7589);
+                    Vector3 posIZInf = new Vector3(12363, 50f, -2519);
+                    Vector3 posDSup = new Vector3(16000, 50f, -7589);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo == 300 && controlpostank1 > 40)
                 {
-                    Vector3 posIZInf = new Vector3(8500, missilePower, -7455);
-                    Vector3 posDSup = new Vector3(16000, missilePower, -15000);
+                    Vector3 posIZInf = new Vector3(8500, 50f, -7455);
+                    Vector3 posDSup = new Vector3(16000, 50f, -15000);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo == 400 && controlpostank1 > 40)
                 {
-                    Vector3 posIZInf = new Vector3(-1800, missilePower, -12200);
-                    Vector3 posDSup = new Vector3(6530, missilePower, -15000);
+                    Vector3 posIZInf = new Vector3(-1800, 50f, -12200);
+                    Vector3 posDSup = new Vector3(6530, 50f, -15000);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo == 500 && controlpostank1 > 40)
                 {
-                    Vector3 posIZInf = new Vector3(-1800, missilePower, -15000);
-                    Vector3 posDSup = new Vector3(1240, missilePower, -22000);
+                    Vector3 posIZInf = new Vector3(-1800, 50f, -15000);
+                    Vector3 posDSup = new Vector3(1240, 50f, -22000);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo == 600 && controlpostank1 > 40)
                 {
-                    Vector3 posIZInf = new Vector3(500, missilePower, -24882);
-                    Vector3 posDSup = new Vector3(6600, missilePower, -27500);
+                    Vector3 posIZInf = new Vector3(500, 50f, -24882);
+                    Vector3 posDSup = new Vector3(6600, 50f, -27500);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo == 700 && controlpostank1 > 40)
                 {
-                    Vector3 posIZInf = new Vector3(8000, missilePower, -24882);
-                    Vector3 posDSup = new Vector3(14000, missilePower, -27500);
+                    Vector3 posIZInf = new Vector3(8000, 50f, -24882);
+                    Vector3 posDSup = new Vector3(14000, 50f, -27500);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 // Value 800 places the tank at a fixed point below the ground instead of in a box.
@@ -436,65 +436,65 @@ namespace Combat_tanks
                 //Unicamente considerando el caso tanque 2
                 if (Controlposicionenemigo1 == 100 && controlpostank2 > 42)
                 {
-                    Vector3 posIZInf = new Vector3(5767, missilePower, -2659);
-                    Vector3 posDSup = new Vector3(7000, missilePower, -8658);
+                    Vector3 posIZInf = new Vector3(5767, 50f, -2659);
+                    Vector3 posDSup = new Vector3(7000, 50f, -8658);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                            missilePower,
+                                            50f,
                                             MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo1 == 200 && controlpostank2 > 42)
                 {
-                    Vector3 posIZInf = new Vector3(12363, missilePower, -2519);
-                    Vector3 posDSup = new Vector3(16000, missilePower, -7589);
+                    Vector3 posIZInf = new Vector3(12363, 50f, -2519);
+                    Vector3 posDSup = new Vector3(16000, 50f, -7589);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo1 == 300 && controlpostank2 > 42)
                 {
-                    Vector3 posIZInf = new Vector3(8500, missilePower, -7455);
-                    Vector3 posDSup = new Vector3(16000, missilePower, -15000);
+                    Vector3 posIZInf = new Vector3(8500, 50f, -7455);
+                    Vector3 posDSup = new Vector3(16000, 50f, -15000);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo1 == 400 && controlpostank2 > 42)
                 {
-                    Vector3 posIZInf = new Vector3(-1800, missilePower, -12200);
-                    Vector3 posDSup = new Vector3(6530, missilePower, -15000);
+                    Vector3 posIZInf = new Vector3(-1800, 50f, -12200);
+                    Vector3 posDSup = new Vector3(6530, 50f, -15000);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo1 == 500 && controlpostank2 > 42)
                 {
-                    Vector3 posIZInf = new Vector3(-1800, missilePower, -15000);
-                    Vector3 posDSup = new Vector3(1240, missilePower, -22000);
+                    Vector3 posIZInf = new Vector3(-1800, 50f, -15000);
+                    Vector3 posDSup = new Vector3(1240, 50f, -22000);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo1 == 600 && controlpostank2 > 42)
                 {
-                    Vector3 posIZInf = new Vector3(500, missilePower, -24882);
-                    Vector3 posDSup = new Vector3(6600, missilePower, -27500);
+                    Vector3 posIZInf = new Vector3(500, 50f, -24882);
+                    Vector3 posDSup = new Vector3(6600, 50f, -27500);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo1 == 700 && controlpostank2 > 42)
                 {
-                    Vector3 posIZInf = new Vector3(8000, missilePower, -24882);
-                    Vector3 posDSup = new Vector3(14000, missilePower, -27500);
+                    Vector3 posIZInf = new Vector3(8000, 50f, -24882);
+                    Vector3 posDSup = new Vector3(14000, 50f, -27500);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 // This is the parking value for the second tank.
@@ -508,65 +508,65 @@ namespace Combat_tanks
                 //Unicamente considerando el caso tanque 3
                 if (Controlposicionenemigo2 == 100 && controlpostank3 > 44)
                 {
-                    Vector3 posIZInf = new Vector3(5767, missilePower, -2659);
-                    Vector3 posDSup = new Vector3(7000, missilePower, -8658);
+                    Vector3 posIZInf = new Vector3(5767, 50f, -2659);
+                    Vector3 posDSup = new Vector3(7000, 50f, -8658);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo2 == 200 && controlpostank3 > 44)
                 {
-                    Vector3 posIZInf = new Vector3(12363, missilePower, -2519);
-                    Vector3 posDSup = new Vector3(16000, missilePower, -7589);
+                    Vector3 posIZInf = new Vector3(12363, 50f, -2519);
+                    Vector3 posDSup = new Vector3(16000, 50f, -7589);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo2 == 300 && controlpostank3 > 44)
                 {
-                    Vector3 posIZInf = new Vector3(8500, missilePower, -7455);
-                    Vector3 posDSup = new Vector3(16000, missilePower, -15000);
+                    Vector3 posIZInf = new Vector3(8500, 50f, -7455);
+                    Vector3 posDSup = new Vector3(16000, 50f, -15000);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo2 == 400 && controlpostank3 > 44)
                 {
-                    Vector3 posIZInf = new Vector3(-1800, missilePower, -12200);
-                    Vector3 posDSup = new Vector3(6530, missilePower, -15000);
+                    Vector3 posIZInf = new Vector3(-1800, 50f, -12200);
+                    Vector3 posDSup = new Vector3(6530, 50f, -15000);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo2 == 500 && controlpostank3 > 44)
                 {
-                    Vector3 posIZInf = new Vector3(-1800, missilePower, -15000);
-                    Vector3 posDSup = new Vector3(1240, missilePower, -22000);
+                    Vector3 posIZInf = new Vector3(-1800, 50f, -15000);
+                    Vector3 posDSup = new Vector3(1240, 50f, -22000);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo2 == 600 && controlpostank3 > 44)
                 {
-                    Vector3 posIZInf = new Vector3(500, missilePower, -24882);
-                    Vector3 posDSup = new Vector3(6600, missilePower, -27500);
+                    Vector3 posIZInf = new Vector3(500, 50f, -24882);
+                    Vector3 posDSup = new Vector3(6600, 50f, -27500);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo2 == 700 && controlpostank3 > 44)
                 {
-                    Vector3 posIZInf = new Vector3(8000, missilePower, -24882);
-                    Vector3 posDSup = new Vector3(14000, missilePower, -27500);
+                    Vector3 posIZInf = new Vector3(8000, 50f, -24882);
+                    Vector3 posDSup = new Vector3(14000, 50f, -27500);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo2 == 800 && controlpostank3 > 44)
@@ -579,65 +579,65 @@ namespace Combat_tanks
                 //Unicamente considerando el caso tanque 4
                 if (Controlposicionenemigo3 == 100 && controlpostank4 > 46)
                 {
-                    Vector3 posIZInf = new Vector3(5767, missilePower, -2659);
-                    Vector3 posDSup = new Vector3(7000, missilePower, -8658);
+                    Vector3 posIZInf = new Vector3(5767, 50f, -2659);
+                    Vector3 posDSup = new Vector3(7000, 50f, -8658);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo3 == 200 && controlpostank4 > 46)
                 {
-                    Vector3 posIZInf = new Vector3(12363, missilePower, -2519);
-                    Vector3 posDSup = new Vector3(16000, missilePower, -7589);
+                    Vector3 posIZInf = new Vector3(12363, 50f, -2519);
+                    Vector3 posDSup = new Vector3(16000, 50f, -7589);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo3 == 300 && controlpostank4 > 46)
                 {
-                    Vector3 posIZInf = new Vector3(8500, missilePower, -7455);
-                    Vector3 posDSup = new Vector3(16000, missilePower, -15000);
+                    Vector3 posIZInf = new Vector3(8500, 50f, -7455);
+                    Vector3 posDSup = new Vector3(16000, 50f, -15000);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo3 == 400 && controlpostank4 > 46)
                 {
-                    Vector3 posIZInf = new Vector3(-1800, missilePower, -12200);
-                    Vector3 posDSup = new Vector3(6530, missilePower, -15000);
+                    Vector3 posIZInf = new Vector3(-1800, 50f, -12200);
+                    Vector3 posDSup = new Vector3(6530, 50f, -15000);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo3 == 500 && controlpostank4 > 46)
                 {
-                    Vector3 posIZInf = new Vector3(-1800, missilePower, -15000);
-                    Vector3 posDSup = new Vector3(1240, missilePower, -22000);
+                    Vector3 posIZInf = new Vector3(-1800, 50f, -15000);
+                    Vector3 posDSup = new Vector3(1240, 50f, -22000);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo3 == 600 && controlpostank4 > 46)
                 {
-                    Vector3 posIZInf = new Vector3(500, missilePower, -24882);
-                    Vector3 posDSup = new Vector3(6600, missilePower, -27500);
+                    Vector3 posIZInf = new Vector3(500, 50f, -24882);
+                    Vector3 posDSup = new Vector3(6600, 50f, -27500);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo3 == 700 && controlpostank4 > 46)
                 {
-                    Vector3 posIZInf = new Vector3(8000, missilePower, -24882);
-                    Vector3 posDSup = new Vector3(14000, missilePower, -27500);
+                    Vector3 posIZInf = new Vector3(8000, 50f, -24882);
+                    Vector3 posDSup = new Vector3(14000, 50f, -27500);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                 if (Controlposicionenemigo3 == 800 && controlpostank4 > 46)
@@ -656,11 +656,11 @@ namespace Combat_tanks
 
                 if (controlpostank1 > 40 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(2737f, missilePower, -4651);
-                    Vector3 posDSup = new Vector3(-11079f, missilePower, -12300);
+                    Vector3 posIZInf = new Vector3(2737f, 50f, -4651);
+                    Vector3 posDSup = new Vector3(-11079f, 50f, -12300);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank1 > 40 && barra1.Valor < 10) 
@@ -669,11 +669,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank2 > 42 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(2737f, missilePower, -4651);
-                    Vector3 posDSup = new Vector3(-11079f, missilePower, -12300);
+                    Vector3 posIZInf = new Vector3(2737f, 50f, -4651);
+                    Vector3 posDSup = new Vector3(-11079f, 50f, -12300);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank2 > 42 && barra1.Valor < 10) 
@@ -682,11 +682,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank3 > 44 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(2737f, missilePower, -4651);
-                    Vector3 posDSup = new Vector3(-11079f, missilePower, -12300);
+                    Vector3 posIZInf = new Vector3(2737f, 50f, -4651);
+                    Vector3 posDSup = new Vector3(-11079f, 50f, -12300);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank3 > 44 && barra1.Valor < 10) 
@@ -695,11 +695,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank4 > 46 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(2737f, missilePower, -4651);
-                    Vector3 posDSup = new Vector3(-11079f, missilePower, -12300);
+                    Vector3 posIZInf = new Vector3(2737f, 50f, -4651);
+                    Vector3 posDSup = new Vector3(-11079f, 50f, -12300);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank4 > 46 && barra1.Valor < 10) 
@@ -717,11 +717,11 @@ namespace Combat_tanks
 
                 if (controlpostank1 > 40 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(118f, missilePower, -3544);
-                    Vector3 posDSup = new Vector3(7132, missilePower, -14140);
+                    Vector3 posIZInf = new Vector3(118f, 50f, -3544);
+                    Vector3 posDSup = new Vector3(7132, 50f, -14140);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      // Parked tanks share this single point. The collision checks below see them
@@ -732,11 +732,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank2 > 42 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(118f, missilePower, -3544);
-                    Vector3 posDSup = new Vector3(7132, missilePower, -14140);
+                    Vector3 posIZInf = new Vector3(118f, 50f, -3544);
+                    Vector3 posDSup = new Vector3(7132, 50f, -14140);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank2 > 42 && barra1.Valor < 10) 
@@ -745,11 +745,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank3 > 44 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(118f, missilePower, -3544);
-                    Vector3 posDSup = new Vector3(7132, missilePower, -14140);
+                    Vector3 posIZInf = new Vector3(118f, 50f, -3544);
+                    Vector3 posDSup = new Vector3(7132, 50f, -14140);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank3 > 44 && barra1.Valor < 10) 
@@ -758,11 +758,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank4 > 46 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(118f, missilePower, -3544);
-                    Vector3 posDSup = new Vector3(7132, missilePower, -14140);
+                    Vector3 posIZInf = new Vector3(118f, 50f, -3544);
+                    Vector3 posDSup = new Vector3(7132, 50f, -14140);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank4 > 46 && barra1.Valor < 10) 
@@ -785,11 +785,11 @@ namespace Combat_tanks
 
                 if (controlpostank1 > 40 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(-2600f, missilePower, -2900);
-                    Vector3 posDSup = new Vector3(9500, missilePower, -14700);
+                    Vector3 posIZInf = new Vector3(-2600f, 50f, -2900);
+                    Vector3 posDSup = new Vector3(9500, 50f, -14700);
 
                     tankposition = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank1 > 40 && barra1.Valor < 10) 
@@ -798,11 +798,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank2 > 42 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(-2600f, missilePower, -2900);
-                    Vector3 posDSup = new Vector3(9500, missilePower, -14700);
+                    Vector3 posIZInf = new Vector3(-2600f, 50f, -2900);
+                    Vector3 posDSup = new Vector3(9500, 50f, -14700);
 
                     tankposition1 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank2 > 42 && barra1.Valor < 10) 
@@ -811,11 +811,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank3 > 44 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(-2600f, missilePower, -2900);
-                    Vector3 posDSup = new Vector3(9500, missilePower, -14700);
+                    Vector3 posIZInf = new Vector3(-2600f, 50f, -2900);
+                    Vector3 posDSup = new Vector3(9500, 50f, -14700);
 
                     tankposition2 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank3 > 44 && barra1.Valor < 10) 
@@ -824,11 +824,11 @@ namespace Combat_tanks
                     }
                     if (controlpostank4 > 46 && barra1.Valor >= 10)
                 {
-                    Vector3 posIZInf = new Vector3(-2600f, missilePower, -2900);
-                    Vector3 posDSup = new Vector3(9500, missilePower, -14700);
+                    Vector3 posIZInf = new Vector3(-2600f, 50f, -2900);
+                    Vector3 posDSup = new Vector3(9500, 50f, -14700);
 
                     tankposition3 = new Vector3(MathHelper.Lerp(posIZInf.X, posDSup.X, (float)r.NextDouble()),
-                                             missilePower,
+                                             50f,
                                              MathHelper.Lerp(posIZInf.Z, posDSup.Z, (float)r.NextDouble()));
                 }
                      if (controlpostank4 > 46 && barra1.Valor < 10) 
@@ -911,10 +911,10 @@ namespace Combat_tanks
             // phase. Since every roll is at least 150, each cycle moves first and then turns.
             if (controlangulotorreta1 <= 140)
             {
-                // tankrotation keeps shrinking by CAMERA_ZNEAR, and angulo adds it each frame. The
+                // tankrotation keeps shrinking by 0.01, and angulo adds it each frame. The
                 // turn rate therefore grows every frame. For example, with a step of 1 the angle
                 // changes by -1, -2, -3 and so on, for a total of -6 after three frames.
-                tankrotation -= CAMERA_ZNEAR;
+                tankrotation -= 0.01f;
 
                 angulo = angulo + tankrotation;
 
@@ -941,7 +941,7 @@ namespace Combat_tanks
             // The second tank follows the same turn and move split, using its own angle chain.
             if (controlangulotorreta2 <= 140)
             {
-                tankrotation1 -= CAMERA_ZNEAR;
+                tankrotation1 -= 0.01f;
 
                 angulo1 = angulo1 + tankrotation1;
 
@@ -961,7 +961,7 @@ namespace Combat_tanks
             // The third tank follows the same turn and move split.
             if (controlangulotorreta3 <= 140)
             {
-                tankrotation2 -= CAMERA_ZNEAR;
+                tankrotation2 -= 0.01f;
 
                 angulo2 = angulo2 + tankrotation2;
 
@@ -982,7 +982,7 @@ namespace Combat_tanks
             // The fourth tank follows the same turn and move split.
             if (controlangulotorreta4 <= 140)
             {
-                tankrotation3 -= CAMERA_ZNEAR;
+                tankrotation3 -= 0.01f;
 
                 angulo3 = angulo3 + tankrotation3;
 

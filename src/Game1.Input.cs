@@ -283,10 +283,10 @@ namespace Combat_tanks
                 Controlenergiaenemigo1 = 100;
                 Controlenergiaenemigo2 = 100;
                 Controlenergiaenemigo3 = 100;
-                controlangulotorreta1 = missilePower2;
-                controlangulotorreta2 = missilePower2;
-                controlangulotorreta3 = missilePower2;
-                controlangulotorreta4 = missilePower2;
+                controlangulotorreta1 = 100f;
+                controlangulotorreta2 = 100f;
+                controlangulotorreta3 = 100f;
+                controlangulotorreta4 = 100f;
                 timemission = new TimeSpan(0, 3, 0);
                 barra1.Valor = 1000;
                 score = 0;
@@ -306,12 +306,12 @@ namespace Combat_tanks
                 Controlposicionenemigo1 = 100;
                 Controlposicionenemigo2 = 100;
                 Controlposicionenemigo3 = 100;
-                // Enemy heights use missilePower as their Y. tankposition2/3 and the damage
+                // Enemy heights use 50 as their Y. tankposition2/3 and the damage
                 // positions go to -10000 in Y, which puts them out of play.
-                shipMintrucuPosition = new Vector3(-3096f, missilePower, -697f);
-                shipMaxtrucuPosition = new Vector3(-14929f, missilePower, -13242f);
-                tankposition = new Vector3(-4469f, missilePower, -1900f);
-                tankposition1 = new Vector3(-6728f, missilePower, -800f);
+                shipMintrucuPosition = new Vector3(-3096f, 50f, -697f);
+                shipMaxtrucuPosition = new Vector3(-14929f, 50f, -13242f);
+                tankposition = new Vector3(-4469f, 50f, -1900f);
+                tankposition1 = new Vector3(-6728f, 50f, -800f);
                 tankposition2 = new Vector3(-25000f, -10000f, -6800f);
                 tankposition3 = new Vector3(-25000f, -10000f, -7127f);
                 controlkits = 100;
@@ -360,10 +360,10 @@ namespace Combat_tanks
                 controlcambionivel = new Vector2(-8149f, -15620f);
                 currentGameState = GameState.LEVEL01;
                 cargavalor = 1000;
-                controlangulotorreta1 = missilePower2;
-                controlangulotorreta2 = missilePower2;
-                controlangulotorreta3 = missilePower2;
-                controlangulotorreta4 = missilePower2;
+                controlangulotorreta1 = 100f;
+                controlangulotorreta2 = 100f;
+                controlangulotorreta3 = 100f;
+                controlangulotorreta4 = 100f;
                 camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
                 sonidomenuinstancia.Play();
@@ -374,8 +374,8 @@ namespace Combat_tanks
                 Controlposicionenemigo3 = 100;
                 tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
-                tankposition = new Vector3(5000f, missilePower, -300f);
-                tankposition1 = new Vector3(7100f, missilePower, 598f);
+                tankposition = new Vector3(5000f, 50f, -300f);
+                tankposition1 = new Vector3(7100f, 50f, 598f);
                 controlkits = 100;
                 // This chain runs after currentGameState has been switched to the new level, so
                 // savelevel records the level being entered. Here that is LEVEL01, which gives 1,
@@ -482,10 +482,10 @@ namespace Combat_tanks
                 barra1.Valor = 1000;
                 camera.Position = new Vector3(0f, 110f, 0f);
                 bullets = 100;
-                controlangulotorreta1 = missilePower2;
-                controlangulotorreta2 = missilePower2;
-                controlangulotorreta3 = missilePower2;
-                controlangulotorreta4 = missilePower2;
+                controlangulotorreta1 = 100f;
+                controlangulotorreta2 = 100f;
+                controlangulotorreta3 = 100f;
+                controlangulotorreta4 = 100f;
                 currentGameState = GameState.LEVEL02;
                 Controlenergiaenemigo = 100;
                 Controlenergiaenemigo1 = 100;
@@ -501,8 +501,8 @@ namespace Combat_tanks
                 tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
-                tankposition = new Vector3(6500f, missilePower, -1000f);
-                tankposition1 = new Vector3(5357f, missilePower, -1250f);
+                tankposition = new Vector3(6500f, 50f, -1000f);
+                tankposition1 = new Vector3(5357f, 50f, -1250f);
                 controlkits = 100;
                 if (currentGameState == GameState.LEVEL00)
                 {
@@ -609,16 +609,16 @@ namespace Combat_tanks
                 Controlenergiaenemigo1 = 100;
                 Controlenergiaenemigo2 = 100;
                 Controlenergiaenemigo3 = 100;
-                controlangulotorreta1 = missilePower2;
-                controlangulotorreta2 = missilePower2;
-                controlangulotorreta3 = missilePower2;
-                controlangulotorreta4 = missilePower2;
+                controlangulotorreta1 = 100f;
+                controlangulotorreta2 = 100f;
+                controlangulotorreta3 = 100f;
+                controlangulotorreta4 = 100f;
                 tankpositiondamage = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
-                tankposition = new Vector3(4900f, missilePower, -2494f);
-                tankposition1 = new Vector3(3900f, missilePower, -3652f);
+                tankposition = new Vector3(4900f, 50f, -2494f);
+                tankposition1 = new Vector3(3900f, 50f, -3652f);
                 // Health is set to 100 just before the snapshot, so Savehealth stores 100. The
                 // player still gets 400 a few lines later.
                 health = 100;
@@ -733,16 +733,16 @@ namespace Combat_tanks
                 Controlenergiaenemigo1 = 100;
                 Controlenergiaenemigo2 = 100;
                 Controlenergiaenemigo3 = 100;
-                controlangulotorreta1 = missilePower2;
-                controlangulotorreta2 = missilePower2;
-                controlangulotorreta3 = missilePower2;
-                controlangulotorreta4 = missilePower2;
+                controlangulotorreta1 = 100f;
+                controlangulotorreta2 = 100f;
+                controlangulotorreta3 = 100f;
+                controlangulotorreta4 = 100f;
                 tankpositiondamage = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
-                tankposition = new Vector3(4900f, missilePower, -2494f);
-                tankposition1 = new Vector3(3900f, missilePower, -3652f);
+                tankposition = new Vector3(4900f, 50f, -2494f);
+                tankposition1 = new Vector3(3900f, 50f, -3652f);
                 health = 100;
                 controlkits = 100;
                 if (currentGameState == GameState.LEVEL00)
@@ -852,16 +852,16 @@ namespace Combat_tanks
                 Controlenergiaenemigo1 = 100;
                 Controlenergiaenemigo2 = 100;
                 Controlenergiaenemigo3 = 100;
-                controlangulotorreta1 = missilePower2;
-                controlangulotorreta2 = missilePower2;
-                controlangulotorreta3 = missilePower2;
-                controlangulotorreta4 = missilePower2;
+                controlangulotorreta1 = 100f;
+                controlangulotorreta2 = 100f;
+                controlangulotorreta3 = 100f;
+                controlangulotorreta4 = 100f;
                 tankpositiondamage = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
-                tankposition = new Vector3(4900f, missilePower, -2494f);
-                tankposition1 = new Vector3(3900f, missilePower, -3652f);
+                tankposition = new Vector3(4900f, 50f, -2494f);
+                tankposition1 = new Vector3(3900f, 50f, -3652f);
                 health = 100;
                 controlkits = 100;
                 if (currentGameState == GameState.LEVEL00)
@@ -974,16 +974,16 @@ namespace Combat_tanks
                 Controlenergiaenemigo1 = 100;
                 Controlenergiaenemigo2 = 100;
                 Controlenergiaenemigo3 = 100;
-                controlangulotorreta1 = missilePower2;
-                controlangulotorreta2 = missilePower2;
-                controlangulotorreta3 = missilePower2;
-                controlangulotorreta4 = missilePower2;
+                controlangulotorreta1 = 100f;
+                controlangulotorreta2 = 100f;
+                controlangulotorreta3 = 100f;
+                controlangulotorreta4 = 100f;
                 tankpositiondamage = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage1 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
                 tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
-                tankposition = new Vector3(4900f, missilePower, -2494f);
-                tankposition1 = new Vector3(3900f, missilePower, -3652f);
+                tankposition = new Vector3(4900f, 50f, -2494f);
+                tankposition1 = new Vector3(3900f, 50f, -3652f);
                 health = 100;
                 controlkits = 100;
                 if (currentGameState == GameState.LEVEL00)
@@ -1555,10 +1555,10 @@ namespace Combat_tanks
             // Easy, Normal and Hard use missilePower1 values of 30, 35 and 40. Their missile power
             // ranges are 20–30, 30–40 and 40–60.
             missilePower1 = 30f;
-            shipMinPosition = new Vector3(camera.Position.X - 5000f, 4000f, camera.Position.Z - RadarRange);
+            shipMinPosition = new Vector3(camera.Position.X - 5000f, 4000f, camera.Position.Z - 20000f);
             shipMaxPosition = new Vector3(camera.Position.X + 5000f, 12000f, camera.Position.Z - 30000f);
             shipMinVelocity = 30f;
-            shipMaxVelocity = missilePower;
+            shipMaxVelocity = 50f;
             shipMinminesPosition = new Vector3(camera.Position.X - 5000f, 10f, camera.Position.Z - 5000f);
             shipMaxminesPosition = new Vector3(camera.Position.X + 5000f, 10f, camera.Position.Z + 5000f);
             controlniveldificultad = 50;
@@ -1583,9 +1583,9 @@ namespace Combat_tanks
             sonidomenuinstancia.Play();
             currentGameState = GameState.LEVEL_CHANGE;
             currentdificultadjuego = Dificultadjuego.Normal;
-            shipMinPosition = new Vector3(camera.Position.X - 2000f, 4000f, camera.Position.Z - RadarRange);
+            shipMinPosition = new Vector3(camera.Position.X - 2000f, 4000f, camera.Position.Z - 20000f);
             shipMaxPosition = new Vector3(camera.Position.X + 2000f, 12000f, camera.Position.Z - 30000f);
-            shipMinVelocity = missilePower;
+            shipMinVelocity = 50f;
             shipMaxVelocity = 80f;
             missilePower1 = 35f;
             powerdisparomissilesmin = 30;
@@ -1609,7 +1609,7 @@ namespace Combat_tanks
             sonidomenuinstancia.Play();
             currentGameState = GameState.LEVEL_CHANGE;
             currentdificultadjuego = Dificultadjuego.Hard;
-            shipMinPosition = new Vector3(camera.Position.X - 800f, 4000f, camera.Position.Z - RadarRange);
+            shipMinPosition = new Vector3(camera.Position.X - 800f, 4000f, camera.Position.Z - 20000f);
             shipMaxPosition = new Vector3(camera.Position.X + 800f, 12000f, camera.Position.Z - 30000f);
             shipMinVelocity = 80f;
             missilePower1 = 40f;
@@ -1895,10 +1895,10 @@ namespace Combat_tanks
             controlcambionivel = new Vector2(-8391f, -14384f);
             currentGameState = GameState.LEVEL01;
             cargavalor = 1000;
-            controlangulotorreta1 = missilePower2;
-            controlangulotorreta2 = missilePower2;
-            controlangulotorreta3 = missilePower2;
-            controlangulotorreta4 = missilePower2;
+            controlangulotorreta1 = 100f;
+            controlangulotorreta2 = 100f;
+            controlangulotorreta3 = 100f;
+            controlangulotorreta4 = 100f;
             camera.Position = new Vector3(0f, 110f, 0f);
             bullets = 100;
             sonidomenuinstancia.Play();
@@ -1911,8 +1911,8 @@ namespace Combat_tanks
             Controlposicionenemigo3 = 100;
             tankpositiondamage2 = new Vector3(0f, -10000f, 0f);
             tankpositiondamage3 = new Vector3(0f, -10000f, 0f);
-            tankposition = new Vector3(5000f, missilePower, -300f);
-            tankposition1 = new Vector3(7100f, missilePower, 598f);
+            tankposition = new Vector3(5000f, 50f, -300f);
+            tankposition1 = new Vector3(7100f, 50f, 598f);
             controlkits = 100;
             if (currentGameState == GameState.LEVEL00)
             {

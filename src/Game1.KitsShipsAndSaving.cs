@@ -259,10 +259,10 @@ namespace Combat_tanks
 
                     if ((camera.Position.Z - enemyShip1.position.Z) < -8000)
                     {
-                        // This group spawns closer than the first group, between 15000 units and
-                        // RadarRange ahead of the camera.
+                        // This group spawns closer than the first group, between 15000 and 20000
+                        // units ahead of the camera.
                         shipMinPosition = new Vector3(camera.Position.X - 5000, 4000, camera.Position.Z - 15000);
-                        shipMaxPosition = new Vector3(camera.Position.X + 5000, 12000, camera.Position.Z - RadarRange);
+                        shipMaxPosition = new Vector3(camera.Position.X + 5000, 12000, camera.Position.Z - 20000);
                         enemyShip1.alive = false;
                         limitesmissile2 = true;
                     }
@@ -319,12 +319,12 @@ namespace Combat_tanks
 
 
                         enemybomb.position += enemybomb.velocity;
-                        // A bomb that drops below the shipMinVelocity1 height explodes. The blast
-                        // is placed at the bomb's X and Z, at height missilePower2, and
+                        // A bomb that drops below height 20 explodes. The blast
+                        // is placed at the bomb's X and Z, at height 100, and
                         // controlexplosion9 = 30 starts the explosion effect.
-                        if (enemybomb.position.Y < shipMinVelocity1)
+                        if (enemybomb.position.Y < 20f)
                         {
-                            posicionexplosiones1 = new Vector3(enemybomb.position.X, missilePower2, enemybomb.position.Z);
+                            posicionexplosiones1 = new Vector3(enemybomb.position.X, 100f, enemybomb.position.Z);
                             controlexplosion9 = 30;
                             soundefectoinstancia4.Play();
                             enemybomb.alive = false;
@@ -425,9 +425,9 @@ namespace Combat_tanks
 
 
                         enemybomb.position += enemybomb.velocity;
-                        if (enemybomb.position.Y < shipMinVelocity1)
+                        if (enemybomb.position.Y < 20f)
                         {
-                            posicionexplosiones1 = new Vector3(enemybomb.position.X, missilePower2, enemybomb.position.Z);
+                            posicionexplosiones1 = new Vector3(enemybomb.position.X, 100f, enemybomb.position.Z);
                             controlexplosion9 = 30;
                             soundefectoinstancia4.Play();
                             enemybomb.alive = false;
@@ -513,7 +513,7 @@ namespace Combat_tanks
 
 
                     // Missiles follow the same pattern as bombs. They are nested per shooter,
-                    // respawn at the shooter, and explode below the shipMinVelocity1 height.
+                    // respawn at the shooter, and explode below height 20.
                     if (missile.alive == true  && health>=0)
                     {
                       
@@ -522,9 +522,9 @@ namespace Combat_tanks
                         missile.position += missile.velocity;
 
 
-                        if (missile.position.Y <  shipMinVelocity1 )
+                        if (missile.position.Y <  20f )
                         {
-                            posicionexplosiones1 = new Vector3(missile.position.X, missilePower2, missile.position.Z);
+                            posicionexplosiones1 = new Vector3(missile.position.X, 100f, missile.position.Z);
                             controlexplosion9 = 30;
                             soundefectoinstancia4.Play();
                             missile.alive = false;
@@ -636,9 +636,9 @@ namespace Combat_tanks
                         misil.position += misil.velocity;
 
 
-                        if (misil.position.Y < shipMinVelocity1)
+                        if (misil.position.Y < 20f)
                         {
-                            posicionexplosiones1 = new Vector3(misil.position.X, missilePower2, misil.position.Z);
+                            posicionexplosiones1 = new Vector3(misil.position.X, 100f, misil.position.Z);
                             controlexplosion9 = 30;
                             soundefectoinstancia4.Play();
                             misil.alive = false;

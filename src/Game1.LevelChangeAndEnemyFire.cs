@@ -448,10 +448,10 @@ namespace Combat_tanks
             {
                 if (missile.alive == false)
                 {
-                    // A new missile starts at the tank's X and Z, at height missilePower2. It
+                    // A new missile starts at the tank's X and Z, at height 100. It
                     // faces the firing angle plus pi, which is the reverse direction.
                     missile.velocity = GetMissileMuzzleVelocityA();
-                    missile.position = new Vector3(tankposition.X, missilePower2, tankposition.Z);
+                    missile.position = new Vector3(tankposition.X, 100f, tankposition.Z);
                     missile.rotation = new Vector3(angulodisparo1 + (float)Math.PI, 0, 0);
                     missile.alive = true;
                     break;
@@ -507,7 +507,7 @@ namespace Combat_tanks
                 if (missile.alive == false)
                 {
                     missile.velocity = GetMissileMuzzleVelocityB();
-                    missile.position = new Vector3(tankposition1.X, missilePower2, tankposition1.Z);
+                    missile.position = new Vector3(tankposition1.X, 100f, tankposition1.Z);
                     missile.rotation = new Vector3(angulodisparo2 + (float)Math.PI, 0, 0);
                     missile.alive = true;
                     break;
@@ -554,7 +554,7 @@ namespace Combat_tanks
                 if (missile.alive == false)
                 {
                     missile.velocity = GetMissileMuzzleVelocityC();
-                    missile.position = new Vector3(tankposition2.X, missilePower2, tankposition2.Z);
+                    missile.position = new Vector3(tankposition2.X, 100f, tankposition2.Z);
                     missile.rotation = new Vector3(angulodisparo3 + (float)Math.PI, 0, 0);
                     missile.alive = true;
                     break;
@@ -600,7 +600,7 @@ namespace Combat_tanks
                 if (missile.alive == false)
                 {
                     missile.velocity = GetMissileMuzzleVelocityD();
-                    missile.position = new Vector3(tankposition3.X, missilePower2, tankposition3.Z);
+                    missile.position = new Vector3(tankposition3.X, 100f, tankposition3.Z);
                     missile.rotation = new Vector3(angulodisparo4 + (float)Math.PI, 0, 0);
                     missile.alive = true;
                     break;

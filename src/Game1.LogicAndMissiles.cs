@@ -51,8 +51,8 @@ namespace Combat_tanks
 
 
 			// The visual aid fades in only on LEVEL00, and only when the camera is within
-			// missilePower2 of ayudavisual.
-			if (currentGameState == GameState.LEVEL00 && Vector3.Distance(camera.Position, ayudavisual) <= missilePower2)
+			// 100 units of ayudavisual.
+			if (currentGameState == GameState.LEVEL00 && Vector3.Distance(camera.Position, ayudavisual) <= 100f)
 				mAlphaValue10 = 255;
 
 				if (armadura < 0)
@@ -193,12 +193,12 @@ namespace Combat_tanks
 			if (firecontrol == true && controlfire1 >= 0)
 			{
 
-				// Flames are placed at the wreck's X and Z but at height missilePower2, not at the
+				// Flames are placed at the wreck's X and Z but at height 100, not at the
 				// wreck's stored Y.
-				fireParticles.AddParticle(new Vector3(tankpositiondamage.X, missilePower2, tankpositiondamage.Z), Vector3.Zero);
-				fireParticles.AddParticle(new Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Vector3.Zero);
-				fireParticles.AddParticle(new Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Vector3.Zero);
-				fireParticles.AddParticle(new Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Vector3.Zero);
+				fireParticles.AddParticle(new Vector3(tankpositiondamage.X, 100f, tankpositiondamage.Z), Vector3.Zero);
+				fireParticles.AddParticle(new Vector3(tankpositiondamage1.X, 100f, tankpositiondamage1.Z), Vector3.Zero);
+				fireParticles.AddParticle(new Vector3(tankpositiondamage2.X, 100f, tankpositiondamage2.Z), Vector3.Zero);
+				fireParticles.AddParticle(new Vector3(tankpositiondamage3.X, 100f, tankpositiondamage3.Z), Vector3.Zero);
 			}
 
 
@@ -216,9 +216,9 @@ namespace Combat_tanks
 				if (!missile.alive)
 				{
 					missile.velocity = GetMissileMuzzleVelocity();
-					// The spawn point is moved along world -Z by shipMinVelocity1, whatever way
+					// The spawn point is moved along world -Z by 20, whatever way
 					// the camera is facing.
-					missile.position = new Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - shipMinVelocity1);
+					missile.position = new Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - 20f);
 					// Degrees are converted to radians, for example 90 becomes about 1.5708. These
 					// are stored as yaw and pitch for drawing.
 					missile.rotation = new Vector3(camera.HeadingDegrees * MathHelper.Pi / 180.0f, camera.PitchDegrees * MathHelper.Pi / 180.0f, 0.0f);
@@ -242,7 +242,7 @@ namespace Combat_tanks
 				if (!object1.alive)
 				{
 					object1.velocity = GetMissileMuzzleVelocity1();
-					object1.position = new Vector3(camera.Position.X, camera.Position.Y, camera.Position.Z - shipMinVelocity1);
+					object1.position = new Vector3(camera.Position.X, camera.Position.Y, camera.Position.Z - 20f);
 					object1.rotation = new Vector3(camera.HeadingDegrees * MathHelper.Pi / 180.0f, camera.PitchDegrees * MathHelper.Pi / 180.0f, 0.0f);
 					object1.alive = true;
 					metralletainstance5.Play();
@@ -475,9 +475,9 @@ namespace Combat_tanks
 						
                         soundexplosioninstance.Play();
                         score = score + 350;
-                        // The wreck point keeps the tank's X and Z, with height missilePower. The
+                        // The wreck point keeps the tank's X and Z, with height 50. The
                         // health drain in Logicgame measures distance to this point.
-                        tankpositiondamage = new Vector3(tankposition.X, missilePower, tankposition.Z);
+                        tankpositiondamage = new Vector3(tankposition.X, 50f, tankposition.Z);
                         barra1.Valor = barra1.Valor - 80;
                         // Together with the add below, a kill raises the position control by 200
                         // in total.
@@ -523,7 +523,7 @@ namespace Combat_tanks
                         score = score + 350;
 						barra1.Valor = barra1.Valor - 80;
                         
-						tankpositiondamage1 = new Vector3(tankposition1.X, missilePower, tankposition1.Z);
+						tankpositiondamage1 = new Vector3(tankposition1.X, 50f, tankposition1.Z);
 						firecontrol = true;
 						Controlposicionenemigo1 = Controlposicionenemigo1 + 100;
 						Controlenergiaenemigo1 = 100;
@@ -540,7 +540,7 @@ namespace Combat_tanks
                         // Extra fire is added only while controlfire is at or below 140. That is
                         // the case during play, and not in menu states, where it is held at 150.
                         if (controlfire <= 140)
-							fireParticles.AddParticle(new Vector3(tankpositiondamage1.X, missilePower2, tankpositiondamage1.Z), Vector3.Zero);
+							fireParticles.AddParticle(new Vector3(tankpositiondamage1.X, 100f, tankpositiondamage1.Z), Vector3.Zero);
 						missile.alive = false;
                         controlfire1 = 100;
                     }
@@ -569,7 +569,7 @@ namespace Combat_tanks
                         soundexplosioninstance.Play();
                         score = score + 350;
 
-                        tankpositiondamage2 = new Vector3(tankposition2.X, missilePower, tankposition2.Z);
+                        tankpositiondamage2 = new Vector3(tankposition2.X, 50f, tankposition2.Z);
                         barra1.Valor = barra1.Valor - 80;
                         Controlposicionenemigo2 = Controlposicionenemigo2 + 100;
 						Controlenergiaenemigo2 = 100;
@@ -584,7 +584,7 @@ namespace Combat_tanks
 						Controlposicionenemigo2 = Controlposicionenemigo2 + 100;
 
                         if (controlfire <= 140)
-							fireParticles.AddParticle(new Vector3(tankpositiondamage2.X, missilePower2, tankpositiondamage2.Z), Vector3.Zero);
+							fireParticles.AddParticle(new Vector3(tankpositiondamage2.X, 100f, tankpositiondamage2.Z), Vector3.Zero);
 						missile.alive = false;
                         controlfire1 = 100;
                     }
@@ -614,7 +614,7 @@ namespace Combat_tanks
                         soundexplosioninstance.Play();
                         score = score + 350;
                         
-						tankpositiondamage3 = new Vector3(tankposition3.X, missilePower, tankposition3.Z);
+						tankpositiondamage3 = new Vector3(tankposition3.X, 50f, tankposition3.Z);
 						barra1.Valor = barra1.Valor - 80;
 						Controlposicionenemigo3 = Controlposicionenemigo3 + 100;
 						Controlenergiaenemigo3 = 100;
@@ -629,7 +629,7 @@ namespace Combat_tanks
 						Controlposicionenemigo3 = Controlposicionenemigo3 + 100;
 
                         if (controlfire <= 140)
-							fireParticles.AddParticle(new Vector3(tankpositiondamage3.X, missilePower2, tankpositiondamage3.Z), Vector3.Zero);
+							fireParticles.AddParticle(new Vector3(tankpositiondamage3.X, 100f, tankpositiondamage3.Z), Vector3.Zero);
 						missile.alive = false;
                         controlfire1 = 100;
                     }
