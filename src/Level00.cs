@@ -156,9 +156,9 @@ namespace Combat_tanks
                     effect.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(spotInnerCone);
                     effect.Parameters["light"].StructureMembers["spotOuterCone"].SetValue(spotOuterCone);
                     effect.Parameters["light"].StructureMembers["radius"].SetValue(spotRadius);
-                    // The spotlight points where the camera looks, and line 131 puts it at the
+                    // The spotlight points where the camera looks, and "pos" below puts it at the
                     // camera. Together they act like a flashlight that follows the view.
-                    effect.Parameters["light"].StructureMembers["dir"].SetValue(GetMissileMuzzleVelocity());
+                    effect.Parameters["light"].StructureMembers["dir"].SetValue(GetViewDirection());
                     effect.Parameters["light"].StructureMembers["pos"].SetValue(camera.Position);
                     effect.Parameters["light"].StructureMembers["ambient"].SetValue(ambient.ToVector4());
                     effect.Parameters["light"].StructureMembers["diffuse"].SetValue(diffuse.ToVector4());
@@ -219,7 +219,7 @@ namespace Combat_tanks
                     effect1.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(spotInnerCone);
                     effect1.Parameters["light"].StructureMembers["spotOuterCone"].SetValue(spotOuterCone);
                     effect1.Parameters["light"].StructureMembers["radius"].SetValue(spotRadius);
-                    effect1.Parameters["light"].StructureMembers["dir"].SetValue(GetMissileMuzzleVelocity());
+                    effect1.Parameters["light"].StructureMembers["dir"].SetValue(GetViewDirection());
                     effect1.Parameters["light"].StructureMembers["pos"].SetValue(camera.Position);
                     effect1.Parameters["light"].StructureMembers["ambient"].SetValue(ambient.ToVector4());
                     effect1.Parameters["light"].StructureMembers["diffuse"].SetValue(diffuse.ToVector4());
@@ -275,7 +275,7 @@ namespace Combat_tanks
                     effect2.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(spotInnerCone);
                     effect2.Parameters["light"].StructureMembers["spotOuterCone"].SetValue(spotOuterCone);
                     effect2.Parameters["light"].StructureMembers["radius"].SetValue(spotRadius);
-                    effect2.Parameters["light"].StructureMembers["dir"].SetValue(GetMissileMuzzleVelocity());
+                    effect2.Parameters["light"].StructureMembers["dir"].SetValue(GetViewDirection());
                     effect2.Parameters["light"].StructureMembers["pos"].SetValue(camera.Position);
                     effect2.Parameters["light"].StructureMembers["ambient"].SetValue(ambient.ToVector4());
                     effect2.Parameters["light"].StructureMembers["diffuse"].SetValue(diffuse.ToVector4());
@@ -331,7 +331,7 @@ namespace Combat_tanks
                     effect3.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(spotInnerCone);
                     effect3.Parameters["light"].StructureMembers["spotOuterCone"].SetValue(spotOuterCone);
                     effect3.Parameters["light"].StructureMembers["radius"].SetValue(spotRadius);
-                    effect3.Parameters["light"].StructureMembers["dir"].SetValue(GetMissileMuzzleVelocity());
+                    effect3.Parameters["light"].StructureMembers["dir"].SetValue(GetViewDirection());
                     effect3.Parameters["light"].StructureMembers["pos"].SetValue(camera.Position);
                     effect3.Parameters["light"].StructureMembers["ambient"].SetValue(ambient.ToVector4());
                     effect3.Parameters["light"].StructureMembers["diffuse"].SetValue(diffuse.ToVector4());
@@ -361,7 +361,7 @@ namespace Combat_tanks
         /// degrees. For example, heading 90 and pitch 0 rotate Forward (0,0,-1) to (-1,0,0).
         /// Normalize keeps the length at 1, and the final * 1.0f leaves it unchanged.
         /// </summary>
-        private Vector3 GetMissileMuzzleVelocity()
+        private Vector3 GetViewDirection()
         {
             // Degrees are converted to radians as degrees * π / 180, so 90 becomes ≈1.5708.
             Matrix cameraMatrix =  Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * (float)Math.PI / 180, camera.PitchDegrees * (float)Math.PI / 180, 0);

@@ -461,7 +461,7 @@ namespace Combat_tanks
         /// Gives the camera's unit forward direction; no speed is applied, because the scale factor
         /// is 1.
         /// </summary>
-        private Vector3 GetMissileMuzzleVelocity()
+        private Vector3 GetViewDirection()
         {
             // Roll is 0, so only yaw from heading and pitch from pitch affect the direction;
             // degrees are converted with π/180.

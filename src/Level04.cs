@@ -139,14 +139,14 @@ namespace Combat_tanks
 					_effect.CurrentTechnique = _effect.Techniques["PerPixelSpotLighting"];
 					// Translation is zero and rotation is 0, so this is the mesh's absolute bone
 					// transform times two identity matrices.
-					Matrix aux = transforms1[mesh.ParentBone.Index] * Matrix.CreateRotationY(rotation) * Matrix.CreateTranslation(translation);
+					Matrix world = transforms1[mesh.ParentBone.Index] * Matrix.CreateRotationY(rotation) * Matrix.CreateTranslation(translation);
 					// The inverse transpose keeps normals perpendicular to surfaces when the world
 					// matrix carries non-uniform scale; Invert needs a non-singular bone
 					// transform.
-					Matrix aux2 = Matrix.Transpose(Matrix.Invert(aux));
-					_effect.Parameters["worldMatrix"].SetValue(aux);
-					_effect.Parameters["worldViewProjectionMatrix"].SetValue(aux * camera.ViewMatrix * camera.ProjectionMatrix);
-					_effect.Parameters["worldInverseTransposeMatrix"].SetValue(aux2);
+					Matrix worldInverseTransposeMatrix = Matrix.Transpose(Matrix.Invert(world));
+					_effect.Parameters["worldMatrix"].SetValue(world);
+					_effect.Parameters["worldViewProjectionMatrix"].SetValue(world * camera.ViewMatrix * camera.ProjectionMatrix);
+					_effect.Parameters["worldInverseTransposeMatrix"].SetValue(worldInverseTransposeMatrix);
 					_effect.Parameters["globalAmbient"].SetValue(GlobalAmbient.ToVector4());
                     _effect.Parameters["cameraPos"].SetValue(camera.Position);
 					_effect.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(pinnerAngle);
@@ -205,11 +205,11 @@ namespace Combat_tanks
 				foreach (Effect item in mesh.Effects)
 				{
 					_effect1.CurrentTechnique = _effect1.Techniques["PerPixelSpotLighting"];
-					Matrix aux = transforms2[mesh.ParentBone.Index] * Matrix.CreateRotationY(rotation) * Matrix.CreateTranslation(translation);
-					Matrix aux2 = Matrix.Transpose(Matrix.Invert(aux));
-					_effect1.Parameters["worldMatrix"].SetValue(aux);
-					_effect1.Parameters["worldViewProjectionMatrix"].SetValue(aux * camera.ViewMatrix * camera.ProjectionMatrix);
-					_effect1.Parameters["worldInverseTransposeMatrix"].SetValue(aux2);
+					Matrix world = transforms2[mesh.ParentBone.Index] * Matrix.CreateRotationY(rotation) * Matrix.CreateTranslation(translation);
+					Matrix worldInverseTransposeMatrix = Matrix.Transpose(Matrix.Invert(world));
+					_effect1.Parameters["worldMatrix"].SetValue(world);
+					_effect1.Parameters["worldViewProjectionMatrix"].SetValue(world * camera.ViewMatrix * camera.ProjectionMatrix);
+					_effect1.Parameters["worldInverseTransposeMatrix"].SetValue(worldInverseTransposeMatrix);
 					_effect1.Parameters["globalAmbient"].SetValue(GlobalAmbient.ToVector4());
                     _effect1.Parameters["cameraPos"].SetValue(camera.Position);
 					_effect1.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(pinnerAngle);
@@ -261,11 +261,11 @@ namespace Combat_tanks
 				foreach (Effect item in mesh.Effects)
 				{
 					_effect2.CurrentTechnique = _effect2.Techniques["PerPixelSpotLighting"];
-					Matrix aux = transforms3[mesh.ParentBone.Index] * Matrix.CreateRotationY(rotation) * Matrix.CreateTranslation(translation);
-					Matrix aux2 = Matrix.Transpose(Matrix.Invert(aux));
-					_effect2.Parameters["worldMatrix"].SetValue(aux);
-					_effect2.Parameters["worldViewProjectionMatrix"].SetValue(aux * camera.ViewMatrix * camera.ProjectionMatrix);
-					_effect2.Parameters["worldInverseTransposeMatrix"].SetValue(aux2);
+					Matrix world = transforms3[mesh.ParentBone.Index] * Matrix.CreateRotationY(rotation) * Matrix.CreateTranslation(translation);
+					Matrix worldInverseTransposeMatrix = Matrix.Transpose(Matrix.Invert(world));
+					_effect2.Parameters["worldMatrix"].SetValue(world);
+					_effect2.Parameters["worldViewProjectionMatrix"].SetValue(world * camera.ViewMatrix * camera.ProjectionMatrix);
+					_effect2.Parameters["worldInverseTransposeMatrix"].SetValue(worldInverseTransposeMatrix);
 					_effect2.Parameters["globalAmbient"].SetValue(GlobalAmbient.ToVector4());
                     _effect2.Parameters["cameraPos"].SetValue(camera.Position);
 					_effect2.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(pinnerAngle);
@@ -299,7 +299,7 @@ namespace Combat_tanks
 		/// Returns the unit forward vector for the camera's heading and pitch; for example, heading
 		/// 90 and pitch 0 give about (-1, 0, 0).
 		/// </summary>
-		private Vector3 GetMissileMuzzleVelocity()
+		private Vector3 GetViewDirection()
 		{
 			Matrix rotationMatrix = Matrix.CreateFromYawPitchRoll(
 				camera.HeadingDegrees * (float)Math.PI / 180f,

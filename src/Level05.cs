@@ -96,7 +96,7 @@ namespace Combat_tanks
         {
             // With a zero offset and a zero angle, the rotation and translation below are
             // identity, so each mesh sits at its bone transform from the model file.
-            Vector3 v = new Vector3(0, 0, 0);
+            Vector3 translation = new Vector3(0, 0, 0);
             float angle = 0;
             // The absolute bone transforms fold each parent bone into its child. Indexing them by
             // mesh.ParentBone.Index places nested meshes correctly.
@@ -144,7 +144,7 @@ namespace Combat_tanks
                     // World is bone, then rotation about Y, then translation, in that order. XNA
                     // multiplies row vectors, so the leftmost matrix is applied first.
                     Matrix localWorld = transforms[mesh.ParentBone.Index] * Matrix.CreateRotationY(angle) *
-                        Matrix.CreateTranslation(v);
+                        Matrix.CreateTranslation(translation);
                     // Normals are transformed by the inverse transpose of the world matrix so they
                     // stay perpendicular under non-uniform scale. Matrix.Invert needs a
                     // non-singular world, so a zero scale on any bone would break it.
@@ -161,7 +161,7 @@ namespace Combat_tanks
                     // The spot direction and position follow the camera, so the level is lit like
                     // a flashlight from the player's view. The direction is recomputed once per
                     // mesh effect.
-                    _effect.Parameters["light"].StructureMembers["dir"].SetValue(GetMissileMuzzleVelocity());
+                    _effect.Parameters["light"].StructureMembers["dir"].SetValue(GetViewDirection());
                     _effect.Parameters["light"].StructureMembers["pos"].SetValue(camera.Position);
                     _effect.Parameters["light"].StructureMembers["ambient"].SetValue(lightAmbient.ToVector4());
                     _effect.Parameters["light"].StructureMembers["diffuse"].SetValue(lightDiffuse.ToVector4());
@@ -211,7 +211,7 @@ namespace Combat_tanks
                 {
                     _effect1.CurrentTechnique = _effect1.Techniques["PerPixelSpotLighting"];
                     Matrix localWorld = transforms2[mesh.ParentBone.Index] * Matrix.CreateRotationY(angle) *
-                        Matrix.CreateTranslation(v);
+                        Matrix.CreateTranslation(translation);
                    
                     Matrix worldInverseTransposeMatrix = Matrix.Transpose(Matrix.Invert(localWorld));
                     _effect1.Parameters["worldMatrix"].SetValue(localWorld);
@@ -223,7 +223,7 @@ namespace Combat_tanks
                     _effect1.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(spotInnerCone);
                     _effect1.Parameters["light"].StructureMembers["spotOuterCone"].SetValue(spotOuterCone);
                     _effect1.Parameters["light"].StructureMembers["radius"].SetValue(lightRadius);
-                    _effect1.Parameters["light"].StructureMembers["dir"].SetValue(GetMissileMuzzleVelocity());
+                    _effect1.Parameters["light"].StructureMembers["dir"].SetValue(GetViewDirection());
                     _effect1.Parameters["light"].StructureMembers["pos"].SetValue(camera.Position);
                     _effect1.Parameters["light"].StructureMembers["ambient"].SetValue(lightAmbient.ToVector4());
                     _effect1.Parameters["light"].StructureMembers["diffuse"].SetValue(lightDiffuse.ToVector4());
@@ -268,7 +268,7 @@ namespace Combat_tanks
                 {
                     _effect2.CurrentTechnique = _effect2.Techniques["PerPixelSpotLighting"];
                     Matrix localWorld = transforms3[mesh.ParentBone.Index] * Matrix.CreateRotationY(angle) *
-                        Matrix.CreateTranslation(v);
+                        Matrix.CreateTranslation(translation);
                     Matrix worldInverseTransposeMatrix = Matrix.Transpose(Matrix.Invert(localWorld));
                     _effect2.Parameters["worldMatrix"].SetValue(localWorld);
                     _effect2.Parameters["worldViewProjectionMatrix"].SetValue(localWorld *
@@ -279,7 +279,7 @@ namespace Combat_tanks
                     _effect2.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(spotInnerCone);
                     _effect2.Parameters["light"].StructureMembers["spotOuterCone"].SetValue(spotOuterCone);
                     _effect2.Parameters["light"].StructureMembers["radius"].SetValue(lightRadius);
-                    _effect2.Parameters["light"].StructureMembers["dir"].SetValue(GetMissileMuzzleVelocity());
+                    _effect2.Parameters["light"].StructureMembers["dir"].SetValue(GetViewDirection());
                     _effect2.Parameters["light"].StructureMembers["pos"].SetValue(camera.Position);
                     _effect2.Parameters["light"].StructureMembers["ambient"].SetValue(lightAmbient.ToVector4());
                     _effect2.Parameters["light"].StructureMembers["diffuse"].SetValue(lightDiffuse.ToVector4());
@@ -323,7 +323,7 @@ namespace Combat_tanks
                 {
                     _effect3.CurrentTechnique = _effect3.Techniques["PerPixelSpotLighting"];
                     Matrix localWorld = transforms4[mesh.ParentBone.Index] * Matrix.CreateRotationY(angle) *
-                        Matrix.CreateTranslation(v);
+                        Matrix.CreateTranslation(translation);
                   
                     Matrix worldInverseTransposeMatrix = Matrix.Transpose(Matrix.Invert(localWorld));
                     _effect3.Parameters["worldMatrix"].SetValue(localWorld);
@@ -335,7 +335,7 @@ namespace Combat_tanks
                     _effect3.Parameters["light"].StructureMembers["spotInnerCone"].SetValue(spotInnerCone);
                     _effect3.Parameters["light"].StructureMembers["spotOuterCone"].SetValue(spotOuterCone);
                     _effect3.Parameters["light"].StructureMembers["radius"].SetValue(lightRadius);
-                    _effect3.Parameters["light"].StructureMembers["dir"].SetValue(GetMissileMuzzleVelocity());
+                    _effect3.Parameters["light"].StructureMembers["dir"].SetValue(GetViewDirection());
                     _effect3.Parameters["light"].StructureMembers["pos"].SetValue(camera.Position);
                     _effect3.Parameters["light"].StructureMembers["ambient"].SetValue(lightAmbient.ToVector4());
                     _effect3.Parameters["light"].StructureMembers["diffuse"].SetValue(lightDiffuse.ToVector4());
@@ -363,7 +363,7 @@ namespace Combat_tanks
         /// with no roll. Degrees are converted with pi/180; for example, a heading of 90 gives a
         /// yaw of about 1.5708.
         /// </summary>
-        private Vector3 GetMissileMuzzleVelocity()
+        private Vector3 GetViewDirection()
         {
             Matrix headRotation = Matrix.CreateFromYawPitchRoll(
           camera.HeadingDegrees * (float)Math.PI / 180f,

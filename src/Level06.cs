@@ -414,7 +414,7 @@ namespace Combat_tanks
         /// Turns the camera's heading and pitch, which are stored in degrees, into a unit vector
         /// pointing forward. The final multiply by 1 leaves the length at 1.
         /// </summary>
-        private Vector3 GetMissileMuzzleVelocity()
+        private Vector3 GetViewDirection()
         {
             // Create a transformation matrix from our pitch and heading.
             Matrix heading = Matrix.CreateFromYawPitchRoll(camera.HeadingDegrees * MathHelper.Pi / 180, camera.PitchDegrees * MathHelper.Pi / 180, 0);
