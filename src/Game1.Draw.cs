@@ -664,23 +664,23 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
 
                     // After this loop the shared fields hold the offset of the last missile in the
                     // list. With an empty list they keep whatever values they held before.
-                    diffVectmissiles1 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles1 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles1 = diffVectmissiles1.LengthSquared();
 
 
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 { 
 
-                    diffVectmissiles2 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles2 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles2 = diffVectmissiles2.LengthSquared();
 
 
@@ -828,13 +828,13 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
                     // A missile blip needs a horizontal distance of at most 15000 and barra1.Valor
                     // of at least 10. The friendly marker needs Valor at or below 0, so missile
                     // blips and the friendly marker never show in the same frame.
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles1 *= .0055f;
                         diffVectmissiles1 = Vector2.Transform(diffVectmissiles1, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -850,10 +850,10 @@ namespace Combat_tanks
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles2 *= .0055f;
                         diffVectmissiles2 = Vector2.Transform(diffVectmissiles2, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -1015,21 +1015,21 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
 
-                    diffVectmissiles1 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles1 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles1 = diffVectmissiles1.LengthSquared();
 
 
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    diffVectmissiles2 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles2 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles2 = diffVectmissiles2.LengthSquared();
 
 
@@ -1145,10 +1145,10 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles1 *= .0055f;
                         diffVectmissiles1 = Vector2.Transform(diffVectmissiles1, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -1164,10 +1164,10 @@ namespace Combat_tanks
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles2 *= .0055f;
                         diffVectmissiles2 = Vector2.Transform(diffVectmissiles2, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -1358,21 +1358,21 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
 
-                    diffVectmissiles1 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles1 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles1 = diffVectmissiles1.LengthSquared();
 
 
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    diffVectmissiles2 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles2 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles2 = diffVectmissiles2.LengthSquared();
 
 
@@ -1486,10 +1486,10 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles1 *= .0055f;
                         diffVectmissiles1 = Vector2.Transform(diffVectmissiles1, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -1505,10 +1505,10 @@ namespace Combat_tanks
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles2 *= .0055f;
                         diffVectmissiles2 = Vector2.Transform(diffVectmissiles2, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -1663,21 +1663,21 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
 
-                    diffVectmissiles1 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles1 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles1 = diffVectmissiles1.LengthSquared();
 
 
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    diffVectmissiles2 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles2 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles2 = diffVectmissiles2.LengthSquared();
 
 
@@ -1791,10 +1791,10 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles1 *= .0055f;
                         diffVectmissiles1 = Vector2.Transform(diffVectmissiles1, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -1810,10 +1810,10 @@ namespace Combat_tanks
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles2 *= .0055f;
                         diffVectmissiles2 = Vector2.Transform(diffVectmissiles2, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -2074,21 +2074,21 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
 
-                    diffVectmissiles1 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles1 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles1 = diffVectmissiles1.LengthSquared();
 
 
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    diffVectmissiles2 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles2 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles2 = diffVectmissiles2.LengthSquared();
 
 
@@ -2203,10 +2203,10 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles1 *= .0055f;
                         diffVectmissiles1 = Vector2.Transform(diffVectmissiles1, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -2222,10 +2222,10 @@ namespace Combat_tanks
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles2 *= .0055f;
                         diffVectmissiles2 = Vector2.Transform(diffVectmissiles2, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -2420,21 +2420,21 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
 
-                    diffVectmissiles1 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles1 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles1 = diffVectmissiles1.LengthSquared();
 
 
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    diffVectmissiles2 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles2 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles2 = diffVectmissiles2.LengthSquared();
 
 
@@ -2549,10 +2549,10 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles1 *= .0055f;
                         diffVectmissiles1 = Vector2.Transform(diffVectmissiles1, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -2568,10 +2568,10 @@ namespace Combat_tanks
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles2 *= .0055f;
                         diffVectmissiles2 = Vector2.Transform(diffVectmissiles2, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -2756,21 +2756,21 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
 
-                    diffVectmissiles1 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles1 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles1 = diffVectmissiles1.LengthSquared();
 
 
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    diffVectmissiles2 = new Vector2(missiles.position.X - camera.Position.X, missiles.position.Z - camera.Position.Z);
+                    diffVectmissiles2 = new Vector2(enemyMissile.position.X - camera.Position.X, enemyMissile.position.Z - camera.Position.Z);
                     distancemissiles2 = diffVectmissiles2.LengthSquared();
 
 
@@ -2885,10 +2885,10 @@ namespace Combat_tanks
 
 
 
-                foreach (GameObject missiles in enemymissilesShips)
+                foreach (GameObject enemyMissile in enemymissilesShips)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles1 *= .0055f;
                         diffVectmissiles1 = Vector2.Transform(diffVectmissiles1, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
@@ -2904,10 +2904,10 @@ namespace Combat_tanks
                 }
 
 
-                foreach (GameObject missiles in enemymissilesShips1)
+                foreach (GameObject enemyMissile in enemymissilesShips1)
                 {
 
-                    if (Vector2.Distance(new Vector2(missiles.position.X, missiles.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
+                    if (Vector2.Distance(new Vector2(enemyMissile.position.X, enemyMissile.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) <= 15000f && barra1.Valor >= 10)
                     {
                         diffVectmissiles2 *= .0055f;
                         diffVectmissiles2 = Vector2.Transform(diffVectmissiles2, Matrix.CreateRotationZ(camera.HeadingDegrees * MathHelper.Pi / 180f));
