@@ -340,8 +340,8 @@ namespace Combat_tanks
                         enemybomb.alive = true;
                        
                         // The bomb starts at the shooter's current position. Its falling speed is
-                        // a random value between shipMinVelocity1 and shipMaxVelocity1, negated so it moves
-                        // down.
+                        // a random value between shipMinVelocity1 and shipMaxVelocity1, negated so
+                        // it moves down.
                         enemybomb.position = new Vector3(shooter.position.X, shooter.position.Y, shooter.position.Z);
 
                          

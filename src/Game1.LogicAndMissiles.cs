@@ -216,7 +216,7 @@ namespace Combat_tanks
 				if (!missile.alive)
 				{
 					missile.velocity = GetMissileMuzzleVelocity();
-					// The spawn point is moved along world -Z by 20, whatever way
+					// The spawn point is moved 20 units along world -Z, whatever way
 					// the camera is facing.
 					missile.position = new Vector3( camera.Position.X,camera.Position.Y,camera.Position.Z - 20f);
 					// Degrees are converted to radians, for example 90 becomes about 1.5708. These
